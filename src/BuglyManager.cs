@@ -1,0 +1,22 @@
+using UnityEngine;
+
+/// <summary>
+/// Thin wrapper that forwards the user ID and default settings to BuglyAgent.
+/// </summary>
+public class BuglyManager : MonoSingleton<BuglyManager>
+{
+    string _appID = "YOUR_BUGLY_APP_ID";
+    public void SetUserID(string userid)
+    {
+        BuglyAgent.SetUserId(userid);
+    }
+
+    public void SetConfigDefault(string channel, string version, string user, long delay)
+    {
+        BuglyAgent.ConfigDefault(channel, version, user, delay);
+    }
+    public void Uninitialize()
+    {
+    }
+
+}

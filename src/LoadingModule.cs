@@ -1,0 +1,379 @@
+using fogs.proto.msg;
+using UnityEngine;
+
+/// <summary>
+/// Drives the sign-in sequence: handshake reply, entering the plat server, character creation,
+/// rejoining a running match, entering a match, and logout. The networking is in LoadingNetwork,
+/// which routes server replies back here.
+/// </summary>
+public class LoadingModule : Singleton<LoadingModule>
+{
+    public LoadingNetwork Loadingnetwork;
+    public NewGuideNetWork NewGuidenetWork;
+    public string Reconnectip = string.Empty;
+    public string ReConnectIP;
+    public int ReConnectEndPoint;
+    public int Reconnectpoint;
+    public QuestCDKeyResp PlatServerData;
+    public GameObject TransitionUI;
+    public bool IsTransition;
+    public QuestCDKeyResp SaveQuestCDKeyResp;
+    public int tempMaxBount;
+    public float tempMaxTime;
+
+    /// <summary>
+    /// Resets the stored reconnect endpoint and builds fresh network helpers. Only the guide helper
+    /// registers its messages here. The transition prefab is loaded once and kept across later
+    /// calls.
+    /// </summary>
+    public void Initialize()
+    {
+        ReConnectIP = string.Empty;
+        ReConnectEndPoint = 0;
+
+       
+
+        Loadingnetwork = new LoadingNetwork();
+        NewGuidenetWork = new NewGuideNetWork();
+        NewGuidenetWork.RegisterMsg();
+        if (TransitionUI == null)
+        {
+            TransitionUI = Resources.Load("Prefabs_UI/ItemPrefabs/Transition") as GameObject;
+        }
+    }
+
+    /// <summary>
+    /// A result of 0 means the handshake succeeded. Any other value is passed to CheckErrortype to
+    /// show a message box.
+    /// </summary>
+    public void LoginHandshakeResonpse(QuestCDKeyResp current)
+    {
+        Debug.Log("LoginHandshakeResonpse ......... current.result " + current.result);
+        if (current.result == 0) //Login info is ok
+        {
+            SaveQuestCDKeyResp = current;
+            // The login connection is closed before the plat connection opens. The plat server
+            // uses the same IP as the selected login server, but the port comes from the handshake
+            // reply.
+            Singleton<NetWorkModule>.Instance.LoginNetWork.Closed();
+            LogInServerData Info = NetWorkModule.mLoginServerData[NetWorkModule.CurrentLoginIPIndex];
+            Singleton<NetWorkModule>.Instance.PlatNetWork.ConnectToServer(Info.Ip, (int) current.plat_port);
+            // Kept so EnterGameRsp can resend the enter request with direct_in set if entering a
+            // match fails.
+            PlatServerData = current;
+            // The enter request goes out on PlatNetWork, so it relies on the ConnectToServer call
+            // just above.
+            Loadingnetwork.EnterServerQuest(current);
+        }
+        else
+        {
+            CheckErrortype(current.result);
+        }
+    }
+
+    /// <summary>
+    /// Success paths fall through to CheckErrortype at the end. That call does nothing for result
+    /// 0, so only failures reach a message box.
+    /// </summary>
+    public void EnterPlatResonpse(EnterPlatResp current)
+    {
+        if (current.result == 0)
+        {
+            if (current.freshman == 0) //old player
+            {
+                // A returning player with modify_status 0 is sent to character creation like a new
+                // player. The return skips the in-game branches and the location report below,
+                // because ChooseAvatar sends the location itself.
+                if ((int) current.char_info.b_info.modify_status == 0)
+                {
+                    ChooseAvatar(current);
+                    return;
+                }
+                if (current.in_game == 0)
+                {
+                    Singleton<MainPlayer>.Instance.InitMainPlayMessage(current);
+
+                    MonoSingleton<HintManager>.Instance.CloseLoad();
+                    MonoSingleton<Boot>.Instance.StateMachine.ChangeState(Assets.Script.Common.StateMachine.HallState.StateName);
+                    if (!Singleton<UISystem>.Instance.UISystemBG.gameObject.activeSelf)
+                    {
+                        Singleton<UISystem>.Instance.UISystemBG.gameObject.SetActive(true);
+                    }
+                    NewGuidenetWork.Initialize();
+                }
+                else if (current.in_game == 1) //In Game
+                {
+                    Singleton<MainPlayer>.Instance.InitMainPlayMessage(current);
+                    LogInServerData Info = NetWorkModule.mLoginServerData[NetWorkModule.CurrentLoginIPIndex];
+                    Reconnectip = Info.Ip;
+                    Reconnectpoint = (int) current.game_port;
+
+                    Loadingnetwork.EnterAgain(Reconnectip, Reconnectpoint);
+                    Singleton<RoomModule>.Instance.Roomnetwork.SendEnterGameServer();
+                    // Room messages are registered after the enter request is sent. A reply that
+                    // arrives before this line would have no room handlers.
+                    Singleton<RoomModule>.Instance.Roomnetwork.RegisterMsg();
+                    Singleton<RoomModule>.Instance.Roomnetwork._actionNotify = null;
+                }
+
+                MonoSingleton<LocationManager>.Instance.GetLocationPoint(Loadingnetwork.SendMyLocation);
+            }
+            else if (current.freshman == 1) //new player goto LoginUI to select avtar
+            {
+                ChooseAvatar(current);
+            }
+        }
+        // Also runs after a successful reply. It is a no-op for 0 and shows an error for any other
+        // result.
+        CheckErrortype(current.result);
+    }
+
+    /// <summary>
+    /// Maps a server result code to a message box. 0 is ignored. 108 gets a two-choice box (log in
+    /// again or cancel) instead of the normal one. Unknown codes close the message box that was
+    /// just opened, so nothing is left on screen.
+    /// </summary>
+    public void CheckErrortype(int current)
+    {
+        if (current != 0 && current != 108)
+        {
+            MonoSingleton<HintManager>.Instance.CloseLoad();
+            Singleton<UISystem>.Instance.ShowGameUI("MessageBoxUI");
+            switch (current)
+            {
+                // 102 and 51 share one message, and the password field is cleared as well. The
+                // null checks allow for a login UI that is not loaded yet.
+                case 102:
+                case 51:
+                    Singleton<UISystem>.Instance.MessageBoxUI.SetInfo("Mã kiểm tra sai", "Xác thực Login",
+                        "Xác thực Login", Singleton<UISystem>.Instance.LoginUI.RestLoginUI, MsgBoxDisType.TEXT,
+                        MessageBoxType.None);
+                    if (Singleton<UISystem>.Instance.LoginUI != null && Singleton<UISystem>.Instance.LoginUI._ui != null && Singleton<UISystem>.Instance.LoginUI._ui.LabPassword != null)
+                    {
+                        Singleton<UISystem>.Instance.LoginUI._ui.LabPassword.value = string.Empty;
+                    }
+                    break;
+                case 103:
+                    Singleton<UISystem>.Instance.MessageBoxUI.SetInfo("Server đóng, thử lại sau!", "Xác thực Login",
+                        "Xác thực Login", Singleton<UISystem>.Instance.LoginUI.RestLoginUI);
+                    break;
+                case 104:
+                    Singleton<UISystem>.Instance.MessageBoxUI.SetInfo("Server bận", "Xác thực Login", "Xác thực Login",
+                        Singleton<UISystem>.Instance.LoginUI.RestLoginUI);
+                    break;
+                case 105:
+                    Singleton<UISystem>.Instance.MessageBoxUI.SetInfo("Server lỗi", "Xác thực Login", "Xác thực Login",
+                        Singleton<UISystem>.Instance.LoginUI.RestLoginUI);
+                    break;
+                case 106:
+                    Singleton<UISystem>.Instance.MessageBoxUI.SetInfo("Server lỗi", "Xác thực Login", "Xác thực Login",
+                        Singleton<UISystem>.Instance.LoginUI.RestLoginUI);
+                    break;
+                case 107:
+                    Singleton<UISystem>.Instance.MessageBoxUI.SetInfo("Không tải được TK", "Xác thực Login",
+                        "Xác thực Login", Singleton<UISystem>.Instance.LoginUI.RestLoginUI);
+                    break;
+                case 109:
+                    Singleton<UISystem>.Instance.MessageBoxUI.SetInfo("TK rỗng", "Đăng ký TK", "Xác thực Login",
+                        Singleton<UISystem>.Instance.LoginUI.RestLoginUI);
+                    break;
+                case 110:
+                    Singleton<UISystem>.Instance.MessageBoxUI.SetInfo("Sai MK", "Đăng ký TK");
+                    if (Singleton<UISystem>.Instance.LoginUI != null && Singleton<UISystem>.Instance.LoginUI._ui != null && Singleton<UISystem>.Instance.LoginUI._ui.LabPassword != null)
+                    {
+                        Singleton<UISystem>.Instance.LoginUI._ui.LabPassword.value = string.Empty;
+                    }
+                    break;
+                case 111:
+                    Singleton<UISystem>.Instance.MessageBoxUI.SetInfo("TK đã có", "Đăng ký TK", "Xác thực Login",
+                        Singleton<UISystem>.Instance.LoginUI.RestLoginUI, MsgBoxDisType.TEXT, MessageBoxType.None);
+                    break;
+                case 150:
+                    Singleton<UISystem>.Instance.MessageBoxUI.SetInfo("TK đã có", "Đăng ký TK", "Xác thực Login",
+                        Singleton<UISystem>.Instance.LoginUI.RestLoginUI, MsgBoxDisType.TEXT, MessageBoxType.None);
+                    break;
+                default:
+                    Singleton<UISystem>.Instance.CloseGameUI("MessageBoxUI");
+                    break;
+            }
+        }
+        else if (current == 108)
+        {
+            MonoSingleton<HintManager>.Instance.CloseLoad();
+            Singleton<UISystem>.Instance.ShowGameUI("MessageTwochooseUI");
+            Singleton<UISystem>.Instance.MessageTwoChooseBoxUI.SetInfo("TK đang online, đăng nhập?", Singleton<UISystem>.Instance.LoginUI.LoginAgain,
+                Singleton<UISystem>.Instance.LoginUI.LoginCancel);
+        }
+    }
+
+    /// <summary>
+    /// Opens the login UI in model selection with the server-proposed name. Gender starts as boy,
+    /// and the first-choice flag is set.
+    /// </summary>
+    public void ChooseAvatar(EnterPlatResp current)
+    {
+        Singleton<UISystem>.Instance.ShowGameUI("LoginUI");
+        Singleton<LoginModule>.Instance.MyGener = LoginModule.ChooseGener.boy;
+        Singleton<LoginModule>.Instance.IsFirstChooseGender = true;//turn on
+        Singleton<UISystem>.Instance.LoginUI.GotoChoosemodel(current.original_name);
+        MonoSingleton<LocationManager>.Instance.GetLocationPoint(Loadingnetwork.SendMyLocation);
+    }
+
+    /// <summary>
+    /// On failure the client does not stay in the match flow. It resends EnterServer with direct_in
+    /// = 1 using the saved handshake data, which returns the player to the plat.
+    /// </summary>
+    public void EnterGameRsp(EnterGameResp current)
+    {
+        CommonFunction.DebugLog(" EnterGameResp current.scene_id " + current.scene_id + ";mapID = " + Singleton<GameModule>.Instance.CurrentMapID +
+                       ";current.model = " + current.model + ";type = " + current.type + ";current.difficulty = " + current.difficulty, 
+                       LogType.Log);
+        if (current.result == 0)
+        {
+            Singleton<GameModule>.Instance.CurrentMap = current.scene_id;
+            Singleton<GameModule>.Instance.CurrentLevel = current.level_id;
+            GameRule.TotalRound = current.max_bout;
+            GameRule.TotalTime = current.max_time;
+            // scene_id is a string. int.Parse throws on a non-numeric value, and that would abort
+            // this handler before any match state is set.
+            Singleton<GameModule>.Instance.CurrentMapID = int.Parse(current.scene_id);
+            var info = Singleton<PVEDataManager>.Instance.LandConfigData.GetMapInfoByID(Singleton<GameModule>.Instance.CurrentMapID);
+
+            // An unknown map stops here. The round, time and map fields set above have already
+            // changed, but the mode, speed and player list have not.
+            if (info == null)
+            {
+                Debug.LogWarning("Cant Find the mapinfo of map  = " + Singleton<GameModule>.Instance.CurrentMapID);
+                return;
+            }
+
+            Singleton<ChooseGameTypeModule>.Instance.MainGameModel = current.model;
+            Singleton<ChooseGameTypeModule>.Instance.MainGameDiffculty = current.difficulty;
+            Singleton<ChooseGameTypeModule>.Instance.MainGameType = current.type;
+            int modeOut = 0;
+            // CurrentMode is left at its previous value when the config has no mode for this map
+            // and difficulty.
+            if (MonoSingleton<Boot>.Instance.PVPMapConfig.GetMode(int.Parse(current.scene_id), current.difficulty,
+                out modeOut))
+            {
+                Singleton<GameModule>.Instance.CurrentMode = modeOut;
+            }
+
+            // Config stores speed in hundredths, for example 150 becomes 1.5.
+            Singleton<GameModule>.Instance.RollSpeed = info.mMapdata.RollSpeed / 100f;
+
+            CommonFunction.DebugLog("info.mMapdata.MapResourceName  " + info.mMapdata.MapResourceName + ";name = " + info.mMapdata.MapName, LogType.Log);
+            // A normal entry just rebuilds the player list. A reconnect also stores the full reply
+            // for later state restore and reinitializes the room module. It refreshes the local
+            // player from the entry whose accid matches this account.
+            if (current.is_reconnect == 0)
+            {
+                Singleton<RoomModule>.Instance.EnterGame(info.mMapdata.MapResourceName);
+                Singleton<GameModule>.Instance.GamePlayersData.Clear();
+                for (int i = 0; i < current.players.Count; i++)
+                {
+                    Singleton<GameModule>.Instance.GamePlayersData.Add(current.players[i].member_info);
+                }
+            }
+            else
+            {
+                Singleton<RoomModule>.Instance.EnterGame(info.mMapdata.MapResourceName);
+                Singleton<GameModule>.Instance.IsReconnect = true;
+                Singleton<GameModule>.Instance.ReconnectData = current;
+                Singleton<RoomModule>.Instance.Initialize();
+                Singleton<GameModule>.Instance.GamePlayersData.Clear();
+                for (int i = 0; i < current.players.Count; i++)
+                {
+                    if (current.players[i].member_info.accid == Singleton<MainPlayer>.Instance.AccountID)
+                    {
+                        Singleton<MainPlayer>.Instance.ReconnectInitMainPlayMessage(current.players[i].member_info);
+                    }
+                    Singleton<GameModule>.Instance.GamePlayersData.Add(current.players[i].member_info);
+                }
+            }
+        }
+        else
+        {
+            Loadingnetwork.EnterServerQuest(PlatServerData, 1u, 0u);
+            CommonFunction.DebugLog("Direct in plat", LogType.Warning);
+        }
+    }
+
+    /// <summary>
+    /// Character creation succeeded. The reply is repackaged as an EnterPlatResp with in_game
+    /// forced to 0, so the usual player setup runs and the client goes straight to the hall.
+    /// </summary>
+    public void ModifyCharInfoResp(ModifyCharInfoResp current)
+    {
+        CommonFunction.DebugLog("After creation, get avatar then enter game ", LogType.Log);
+        Singleton<UISystem>.Instance.CloseGameUI("LoginUI");
+        EnterPlatResp info = new EnterPlatResp();
+        info.acc_id = current.acc_id;
+        info.result = (int) current.result;
+        info.char_info = current.char_info;
+        info.props_native = current.props_native;
+        info.props_avatar = current.props_avatar;
+        info.props_item = current.props_item;
+        info.props_final = current.props_final;
+        info.in_game = 0;
+        Singleton<MainPlayer>.Instance.InitMainPlayMessage(info);
+        Singleton<LoginModule>.Instance.CloseModel();
+        MonoSingleton<Boot>.Instance.StateMachine.ChangeState(Assets.Script.Common.StateMachine.HallState.StateName);
+
+        NewGuidenetWork.Initialize();
+    }
+
+    /// <summary>
+    /// Fills the name box with a server-suggested name. This assumes the login UI view exists.
+    /// </summary>
+    public void CharNameResp(CharNameResp current)
+    {
+        Singleton<UISystem>.Instance.LoginUI._ui.InputName.value = current.name;
+    }
+
+    public void SendLogoutReq(GameObject go)
+    {
+        Loadingnetwork.SendLogoutRequest();
+    }
+
+    /// <summary>
+    /// On result 0 the client logs out locally. It marks the new-guide tip as shown and asks the
+    /// SDK, if present, to switch account. 112 means the account was logged in elsewhere; closing
+    /// that message also logs out. Other codes are ignored.
+    /// </summary>
+    public void LogoutResp(LogoutResp current)
+    {
+        if (current.result == 0)
+        {
+            GameObject data = null;
+            Singleton<GameModule>.Instance.LogoutAndLoginAnother(data);
+            if (!Singleton<UISystem>.Instance.ChooseGameTypeUI.IsNewguidtips)
+            {
+                Singleton<UISystem>.Instance.ChooseGameTypeUI.IsNewguidtips = true;
+            }
+            if(MonoSingleton<ScheduleSDKManager>.Instance.mSDKManager != null)
+            {
+                MonoSingleton<ScheduleSDKManager>.Instance.mSDKManager.switchAccount();
+            }
+        }
+        else if (current.result == 112)
+        {
+            Singleton<UISystem>.Instance.ShowGameUI("MessageBoxUI");
+            Singleton<UISystem>.Instance.MessageBoxUI.SetInfo("Tài khoản đăng nhập tại máy khác", "Tài khoản bất thường",
+                string.Empty, Singleton<GameModule>.Instance.LogoutAndLoginAnother);
+        }
+    }
+
+    /// <summary>
+    /// The IsTransition flag makes sure only one transition object is created. Nothing shown here
+    /// clears it.
+    /// </summary>
+    public void ShowTransition()
+    {
+        if (!IsTransition)
+        {
+            var item = CommonFunction.InstantiateObject(TransitionUI, Singleton<UISystem>.Instance.parentTran);
+            IsTransition = true;
+        }
+    }
+}

@@ -6,6 +6,13 @@ using UnityEngine;
 public class BuglyManager : MonoSingleton<BuglyManager>
 {
     string _appID = "YOUR_BUGLY_APP_ID";
+    /// <summary>
+    /// Reports carry the platform as their channel; the user id follows at sign-in.
+    /// </summary>
+    public void Initialize()
+    {
+        SetConfigDefault(Application.platform.ToString(), "1.0", _appID, 0);
+    }
     public void SetUserID(string userid)
     {
         BuglyAgent.SetUserId(userid);

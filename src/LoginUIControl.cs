@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using UnityEngine;
 using System.Security.Cryptography;
-using LC.Protocol;
+
 using Assets.Script.Common;
-using Assets.Script.Module;
+
 
 public class LoginUIControl : UIBase
 {

@@ -1,6 +1,6 @@
 using UnityEngine;
-using ELSATRA;
-using BelteZo;
+
+
 
 /// <summary>
 /// Android SDK bridge that calls methods on the current Unity activity and gets results through

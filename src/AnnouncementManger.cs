@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class AnnouncementManger : MonoSingleton<AnnouncementManger>
+{
+    public void Initialize()
+    {
+    }
+}

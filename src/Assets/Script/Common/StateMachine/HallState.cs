@@ -1,0 +1,20 @@
+namespace Assets.Script.Common.StateMachine
+{
+    public class HallState : State
+    {
+        public static string StateName
+        {
+            get { return typeof(HallState).Name; }
+        }
+
+        public override void Enter()
+        {
+            Singleton<UISystem>.Instance.ShowGameUI("HallUI");
+        }
+
+        public override void Exit()
+        {
+            Singleton<UISystem>.Instance.CloseGameUI("HallUI");
+        }
+    }
+}

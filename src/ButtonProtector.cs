@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class ButtonProtector : MonoSingleton<ButtonProtector>
+{
+    public void Initialize()
+    {
+    }
+}

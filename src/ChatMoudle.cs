@@ -1,0 +1,9 @@
+/// <summary>
+/// A module that Boot.InitModule initializes.
+/// </summary>
+public class ChatMoudle
+{
+    public void Initialize()
+    {
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A config table that Boot.ReadConfig creates.
+/// </summary>
+public class GameTipsConfig
+{
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// A module that Boot.InitModule initializes.
+/// </summary>
+public class HallModule
+{
+    public void Initialize()
+    {
+    }
+}

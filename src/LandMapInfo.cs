@@ -1,0 +1,7 @@
+/// <summary>
+/// What the board of one map is made of.
+/// </summary>
+public class LandMapInfo
+{
+    public MapData mMapdata;
+}

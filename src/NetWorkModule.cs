@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using Assets.Script.Common;
+
+/// <summary>
+/// The game's three server connections and the command table. Frames arrive on the connections'
+/// threads and are queued; Update, registered with the Scheduler, runs their handlers on the frame
+/// loop's thread.
+/// </summary>
+public class NetWorkModule
+{
+    public delegate void MsgHandler(uint type, MemoryStream msg, uint accountid, uint length);
+
+    private class Frame
+    {
+        public TNetWork Source;
+        public uint Cmd;
+        public uint AccId;
+        // Null marks a lost connection.
+        public byte[] Body;
+    }
+
+    public static List<LogInServerData> mLoginServerData = ReadLoginServers();
+    public static int CurrentLoginIPIndex;
+
+    public TNetWork LoginNetWork;
+    public TNetWork PlatNetWork;
+    public TNetWork GameNetWork;
+
+    /// <summary>
+    /// Raised on the frame loop's thread when a connection that was meant to stay open is lost.
+    /// </summary>
+    public event Action<TNetWork> Disconnected;
+
+    private readonly Dictionary<uint, MsgHandler> _handlers = new Dictionary<uint, MsgHandler>();
+    private readonly ConcurrentQueue<Frame> _received = new ConcurrentQueue<Frame>();
+
+    public NetWorkModule()
+    {
+        LoginNetWork = new TNetWork(this);
+        PlatNetWork = new TNetWork(this);
+        GameNetWork = new TNetWork(this);
+        Scheduler.Instance.AddUpdator(Update);
+    }
+
+    /// <summary>
+    /// One handler per command: registering again replaces it, so modules that register on every
+    /// Initialize (and RoomNetwork's double LOBBY_BEEN_INVITED) still run it once per message.
+    /// </summary>
+    public void Register(uint cmd, MsgHandler handler)
+    {
+        _handlers[cmd] = handler;
+    }
+
+    public void Enqueue(TNetWork source, uint cmd, uint accid, byte[] body)
+    {
+        _received.Enqueue(new Frame { Source = source, Cmd = cmd, AccId = accid, Body = body });
+    }
+
+    public void OnDisconnected(TNetWork source)
+    {
+        _received.Enqueue(new Frame { Source = source });
+    }
+
+    public void Update()
+    {
+        Frame frame;
+        while (_received.TryDequeue(out frame))
+        {
+            if (frame.Body == null)
+            {
+                if (Disconnected != null)
+                {
+                    Disconnected(frame.Source);
+                }
+                // LEAD: the off-net prompt (ShowOffNetUI) is raised here.
+                continue;
+            }
+            MsgHandler handler;
+            if (_handlers.TryGetValue(frame.Cmd, out handler))
+            {
+                handler(frame.Cmd, new MemoryStream(frame.Body), frame.AccId, (uint) frame.Body.Length);
+            }
+            else
+            {
+                Console.Error.WriteLine("NetWorkModule: no handler for command " + frame.Cmd);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Resources/Settings/LoginServers.txt holds one "ip port" a line; GAME_LOGIN_SERVER=ip:port
+    /// replaces the list, so a test can point the game at a server on a free port.
+    /// </summary>
+    public static List<LogInServerData> ReadLoginServers()
+    {
+        List<LogInServerData> list = new List<LogInServerData>();
+        string env = Environment.GetEnvironmentVariable("GAME_LOGIN_SERVER");
+        if (!string.IsNullOrEmpty(env))
+        {
+            int colon = env.LastIndexOf(':');
+            list.Add(new LogInServerData { Ip = env.Substring(0, colon), Port = int.Parse(env.Substring(colon + 1)) });
+            return list;
+        }
+        string path = Path.Combine(AppContext.BaseDirectory, "Resources", "Settings", "LoginServers.txt");
+        foreach (string line in File.ReadAllLines(path))
+        {
+            string[] parts = line.Split((char[]) null, StringSplitOptions.RemoveEmptyEntries);
+            if (parts.Length < 2 || parts[0].StartsWith("#"))
+            {
+                continue;
+            }
+            list.Add(new LogInServerData { Ip = parts[0], Port = int.Parse(parts[1]) });
+        }
+        return list;
+    }
+
+    /// <summary>
+    /// The off-net prompt; its button signs in again from the login screen.
+    /// </summary>
+    public void ShowOffNetUI()
+    {
+        Singleton<UISystem>.Instance.ShowGameUI("MessageBoxUI");
+        Singleton<UISystem>.Instance.MessageBoxUI.SetInfo(ConstString.OFFNETTIPS, ConstString.OFFNETTIPSTITLE, ConstString.OFFNETTIPSBUTTON,
+            Singleton<GameModule>.Instance.DoWhenOffNet);
+    }
+}

@@ -1,0 +1,12 @@
+/// <summary>
+/// The rankings module; its network also carries the heartbeat switch.
+/// </summary>
+public class RankMoudle
+{
+    public RankNetWork mRankNetWork;
+
+    public void Initialize()
+    {
+        mRankNetWork = new RankNetWork();
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class RenderTextureManager : MonoSingleton<RenderTextureManager>
+{
+    public void Initialize()
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class StoreSystem : MonoSingleton<StoreSystem>
+{
+    public void Initialize()
+    {
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using ProtoBuf;
+
+namespace fogs.proto.msg
+{
+    [Serializable, ProtoContract(Name = "LogoutResp")]
+    public class LogoutResp : IExtensible
+    {
+        public LogoutResp() {}
+
+        private uint _result;
+        [ProtoMember(1, IsRequired = false, Name = "result", DataFormat = DataFormat.TwosComplement)]
+        [System.ComponentModel.DefaultValue(default(uint))]
+        public uint result
+        {
+            get { return _result; }
+            set { _result = value; }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

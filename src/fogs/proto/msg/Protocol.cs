@@ -1,0 +1,36 @@
+namespace fogs.proto.msg
+{
+    /// <summary>
+    /// Lobby, game, store and settings commands, both ways.
+    /// </summary>
+    [global::ProtoBuf.ProtoContract(Name = @"Protocol")]
+    public enum Protocol
+    {
+        LOBBY_ACTION_REQUEST = 3001,
+        LOBBY_ACTION_NOTIFY = 3002,
+        LOBBY_ROOM_INFO_NOTIFY = 3003,
+        LOBBY_STARTGAME_NOTIFY = 3004,
+        LOBBY_EXTRACTITEM_REQUEST = 3005,
+        LOBBY_EXTRACTITEM_RESPONSE = 3006,
+        LOBBY_EXCHANGEITEM_RESPONSE = 3007,
+        LOBBY_INVITE_FRIEND_REQUEST = 3008,
+        LOBBY_BEEN_INVITED = 3009,
+        LOBBY_ANSWER_INVITATION = 3010,
+        LOBBY_ANSWER_INVITATIONRESP = 3011,
+        LOBBY_SINGLE_GAMERESP = 3012,
+        LOBBY_SYNC_CLEARANCE_IDS_NOTIFY = 3013,
+        GAME_ENTER_SERVER = 3101,
+        OTHER_BUY_REQUEST = 3201,
+        OTHER_BUY_RESPONSE = 3202,
+        SLL_ORDER_NUM_REQUEST = 3203,
+        SLL_ORDER_NUM_RESPONSE = 3204,
+        PLAYER_BUYDIAMOND_REQ = 3205,
+        PLAYER_BUYDIAMOND_RESP = 3206,
+        PLAYER_ADDDIAMOND_REQ = 3207,
+        PLAYER_ADDDIAMOND_RESP = 3208,
+        CHARGE_INFO_DATA_REQ = 3301,
+        CHARGE_INFO_DATA_RESP = 3302,
+        SUGGESTION_FEEDBACK_REQUEST = 3303,
+        SUGGESTION_FEEDBACK_RESPONSE = 3304
+    }
+}

@@ -1,0 +1,59 @@
+// Stand-in of the game's servers: the console program. Arguments: login, plat and game ports and
+// the heartbeat interval in seconds (defaults 9100 9101 9102 5; the client's login server list is
+// src/Resources/Settings/LoginServers.txt). Each console line asks for something only a server
+// starts, or tells the servers a fact.
+using System;
+using System.Threading;
+
+public static class Program
+{
+    public static void Main(string[] args)
+    {
+        ServerStandIn servers = new ServerStandIn();
+        if (args.Length > 3)
+        {
+            servers.HeartbeatSeconds = int.Parse(args[3]);
+        }
+        servers.Start(Arg(args, 0, 9100), Arg(args, 1, 9101), Arg(args, 2, 9102));
+        Console.WriteLine("login " + servers.LoginPort + ", plat " + servers.PlatPort + ", game "
+            + servers.GamePort + " on 127.0.0.1");
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0)
+            {
+                continue;
+            }
+            switch (words[0])
+            {
+                case "heartbeat":
+                    servers.SendHeartbeats();
+                    break;
+                case "online":
+                    Console.WriteLine(words.Length > 1 && servers.SetOnlineElsewhere(words[1]) ? "ok" : "no such account");
+                    break;
+                case "cdkey":
+                    lock (servers.Sync)
+                    {
+                        servers.PrivilegeCodes.Add(words.Length > 1 ? words[1] : string.Empty);
+                    }
+                    break;
+                case "quit":
+                    servers.Stop();
+                    return;
+                default:
+                    Console.WriteLine("heartbeat | online ACCOUNT (signed in on another device)"
+                        + " | cdkey CODE (a privilege code it knows) | quit");
+                    break;
+            }
+        }
+        // Without a console the servers run until the process is ended.
+        Thread.Sleep(Timeout.Infinite);
+    }
+
+    private static int Arg(string[] args, int index, int fallback)
+    {
+        return args.Length > index ? int.Parse(args[index]) : fallback;
+    }
+}

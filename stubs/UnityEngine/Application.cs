@@ -1,0 +1,69 @@
+// Stand-in for Unity's Application, Screen and SystemInfo: an Android phone whose data folder the host names.
+using System;
+using System.IO;
+
+namespace UnityEngine
+{
+    public enum RuntimePlatform
+    {
+        WindowsPlayer = 2,
+        WindowsEditor = 7,
+        IPhonePlayer = 8,
+        Android = 11
+    }
+
+    public static class Application
+    {
+        private static string _persistentDataPath = Path.Combine(AppContext.BaseDirectory, "persistent");
+
+        public static int targetFrameRate { get; set; } = -1;
+
+        public static RuntimePlatform platform
+        {
+            get { return RuntimePlatform.Android; }
+        }
+
+        public static string persistentDataPath
+        {
+            get { return _persistentDataPath; }
+            internal set { _persistentDataPath = value; }
+        }
+
+        // The host ends the process once it sees this.
+        internal static bool quitRequested;
+
+        public static void Quit()
+        {
+            quitRequested = true;
+        }
+    }
+
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+        public const int SystemSetting = -2;
+    }
+
+    public static class Screen
+    {
+        public static int width
+        {
+            get { return 1280; }
+        }
+
+        public static int height
+        {
+            get { return 720; }
+        }
+
+        public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
+    }
+
+    public static class SystemInfo
+    {
+        public static string deviceUniqueIdentifier
+        {
+            get { return "standin-device-0001"; }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for Unity's Collider, BoxCollider and Animation components: state holders, nothing simulated.
+namespace UnityEngine
+{
+    public class Collider : Component
+    {
+        public bool enabled { get; set; } = true;
+    }
+
+    public class BoxCollider : Collider
+    {
+    }
+
+    public class Animation : Behaviour
+    {
+        // The clip last asked for; clips finish at once.
+        public string lastPlayed;
+
+        public bool Play(string animation)
+        {
+            lastPlayed = animation;
+            return true;
+        }
+    }
+}

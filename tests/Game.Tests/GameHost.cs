@@ -1,0 +1,93 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Starts the game the way the host example does, afresh for each test: the engine stand-in is
+/// reset and so are the game's singletons, then Boot is created and frames run.
+/// </summary>
+public static class GameHost
+{
+    public const float FrameTime = 1f / 45f;
+
+    public static Boot Start()
+    {
+        if (Singleton<NetWorkModule>.Instance != null)
+        {
+            Singleton<NetWorkModule>.Instance.LoginNetWork.Closed();
+            Singleton<NetWorkModule>.Instance.PlatNetWork.Closed();
+            Singleton<NetWorkModule>.Instance.GameNetWork.Closed();
+        }
+        Player.Reset();
+        ResetSingletons();
+        string data = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+        Player.SetPersistentDataPath(data);
+        Boot boot = new GameObject("Boot").AddComponent<Boot>();
+        Run(FrameTime);
+        return boot;
+    }
+
+    public static void Run(float seconds)
+    {
+        for (float t = 0; t < seconds; t += FrameTime)
+        {
+            Player.Frame(FrameTime);
+        }
+    }
+
+    /// <summary>
+    /// Runs frames until the condition holds, letting the network's threads deliver between them.
+    /// </summary>
+    public static bool RunUntil(Func<bool> condition, float seconds = 5f)
+    {
+        DateTime end = DateTime.Now.AddSeconds(seconds);
+        while (!condition())
+        {
+            if (DateTime.Now > end)
+            {
+                return false;
+            }
+            Player.Frame(FrameTime);
+            System.Threading.Thread.Sleep(2);
+        }
+        return true;
+    }
+
+    public static string Screen()
+    {
+        return string.Join("\n", Player.Show());
+    }
+
+    private static void ResetSingletons()
+    {
+        Assembly game = typeof(Boot).Assembly;
+        foreach (Type type in game.GetTypes().Where(t => t.IsClass && !t.IsGenericTypeDefinition && !t.IsAbstract))
+        {
+            Type holder = null;
+            if (typeof(MonoBehaviour).IsAssignableFrom(type))
+            {
+                holder = typeof(MonoSingleton<>).MakeGenericType(type);
+            }
+            else if (type.GetConstructor(Type.EmptyTypes) != null)
+            {
+                holder = typeof(Singleton<>).MakeGenericType(type);
+            }
+            if (holder != null)
+            {
+                holder.GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            }
+            FieldInfo own = type.GetField("m_Instance", BindingFlags.NonPublic | BindingFlags.Static);
+            if (own != null)
+            {
+                own.SetValue(null, null);
+            }
+        }
+        typeof(Assets.Script.Common.Scheduler).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+    }
+}

@@ -161,6 +161,7 @@ public class Boot : MonoSingleton<Boot>
     public void InitModule()
     {
         Singleton<HallModule>.Instance.Initialize();
+        Singleton<LoadingModule>.Instance.Initialize();
         Singleton<RoomModule>.Instance.Initialize();
         Singleton<MyChestModule>.Instance.Initialize();
         Singleton<TaskAndMailMoudle>.Instance.Initialize();

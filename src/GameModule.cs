@@ -27,10 +27,10 @@ public class GameModule
     /// </summary>
     public void DoWhenOffNet(GameObject go)
     {
+        MonoSingleton<Boot>.Instance.OpenOrCloseHeartbeat(false);
         Singleton<NetWorkModule>.Instance.LoginNetWork.Closed();
         Singleton<NetWorkModule>.Instance.PlatNetWork.Closed();
         Singleton<NetWorkModule>.Instance.GameNetWork.Closed();
-        MonoSingleton<Boot>.Instance.IsOpenHeartBeatMsg = false;
         MonoSingleton<Boot>.Instance.StateMachine.ChangeState(LoginState.StateName);
     }
 

@@ -19,6 +19,24 @@ public class HallUIControl : UIBase
         }
         _ui.Initialize();
         UIEventListener.Get(_ui.HeadBtn).onClick = OpenInfoDetails;
+        UIEventListener.Get(_ui.SettingBtn).onClick = OpenSetting;
+        UIEventListener.Get(_ui.LogoutBtn).onClick = Singleton<LoadingModule>.Instance.SendLogoutReq;
+        RefreshPlayer();
+    }
+
+    /// <summary>
+    /// Shows the player's name and money as MainPlayer holds them.
+    /// </summary>
+    public void RefreshPlayer()
+    {
+        _ui.PlayerName.text = Singleton<MainPlayer>.Instance.CharName;
+        _ui.Gold.text = Singleton<MainPlayer>.Instance.GoldNumber.ToString();
+        _ui.Diamond.text = Singleton<MainPlayer>.Instance.DiamondNumber.ToString();
+    }
+
+    public void OpenSetting(GameObject go)
+    {
+        Singleton<UISystem>.Instance.ShowGameUI("SystemSettingsUI");
     }
 
     /// <summary>

@@ -34,6 +34,7 @@ public class LoadingModule : Singleton<LoadingModule>
        
 
         Loadingnetwork = new LoadingNetwork();
+        Loadingnetwork.RegisterMsg();
         NewGuidenetWork = new NewGuideNetWork();
         NewGuidenetWork.RegisterMsg();
         if (TransitionUI == null)

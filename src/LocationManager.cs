@@ -65,7 +65,7 @@ public class LocationManager : MonoSingleton<LocationManager>
         WWW www;
         try
         {
-            string url = string.Format("http://maps.googleapis.com/maps/api/geocode/xml?latlng={0},{1}&sensor=true&language=vi", data.latitude, data.longitude);
+            string url = string.Format(GameSettings.GeocodeUrl + "?latlng={0},{1}&sensor=true&language=vi", data.latitude, data.longitude);
             www = new WWW(url);
         }
         catch (Exception e)

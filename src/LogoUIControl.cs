@@ -49,7 +49,16 @@ public class LogoUIControl : UIBase
     {
         if (!m_SDKLogining)
         {
-            SDKLogIn();
+            // A player who signed in with an account or the device this session goes back to
+            // the login screen; otherwise the platform's SDK signs in.
+            if (LoginIDManager.GetLoginType() == LoginType.None)
+            {
+                SDKLogIn();
+            }
+            else
+            {
+                DefaultEnterGame();
+            }
         }
     }
 

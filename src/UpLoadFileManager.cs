@@ -101,7 +101,7 @@ public class UpLoadFileManager : MonoSingleton<UpLoadFileManager>
         WWWForm form = new WWWForm();
         form.AddField("enctype", "multipart/form-data");
         form.AddBinaryData("fileUpload", bytes, _fileName, "image/png");
-        WWW www = new WWW("http://203.0.113.10/uploadFile/ReceiveFile.php", form);
+        WWW www = new WWW(GameSettings.FileHost + "/uploadFile/ReceiveFile.php", form);
 
         yield return www;
         if (www.error != null)
@@ -150,7 +150,7 @@ public class UpLoadFileManager : MonoSingleton<UpLoadFileManager>
             Debug.LogError("GetPhoto Error");
         }
         id = (id % 1000) + 1;
-        string url = string.Format("http://203.0.113.10/uploadFile/upload/{0}/{1}.png", id, vName);
+        string url = string.Format(GameSettings.FileHost + "/uploadFile/upload/{0}/{1}.png", id, vName);
         WWW www = new WWW(url);
         yield return www;
         if (vGetPic != null)

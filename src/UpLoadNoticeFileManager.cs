@@ -101,7 +101,7 @@ public class UpLoadNoticeFileManager : MonoSingleton<UpLoadNoticeFileManager>
     /// </summary>
     private void UpdateResource()
     {
-        string tempUrl = "http://203.0.113.10/Assets_a/";
+        string tempUrl = GameSettings.FileHost + "/Assets_a/";
         string tempPath = Application.persistentDataPath + "/Assets_a/";
 
         for (int i = 0; i < _serverFileList.Count; i++)
@@ -165,7 +165,7 @@ public class UpLoadNoticeFileManager : MonoSingleton<UpLoadNoticeFileManager>
 
     public void LoadNoticeOrEventsTex(string vName, GetTex vGetTex = null)
     {
-        string url = "http://203.0.113.10/Assets_a/" + vName;
+        string url = GameSettings.FileHost + "/Assets_a/" + vName;
         string localPath = string.Format(Application.persistentDataPath + "/Assets_a/{0}", vName);
         // A name that resolves outside the folder is still fetched, but with an empty path, so
         // nothing is written to disk.

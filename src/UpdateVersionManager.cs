@@ -98,7 +98,7 @@ public class UpdateVersionManager : MonoSingleton<UpdateVersionManager>
     /// <returns></returns>
     private void GetUpdateList()
     {
-        string tempUrl = "http://203.0.113.10/assetbundle_a/";
+        string tempUrl = GameSettings.FileHost + "/assetbundle_a/";
         string tempPath = Application.persistentDataPath + "/assetbundle_a/";
         switch (Application.platform)
         {
@@ -153,7 +153,7 @@ public class UpdateVersionManager : MonoSingleton<UpdateVersionManager>
     }
     IEnumerator UpdateResource()
     {
-        string tempUrl = "http://203.0.113.10/assetbundle_a/";
+        string tempUrl = GameSettings.FileHost + "/assetbundle_a/";
         string tempPath = Application.persistentDataPath + "/assetbundle_a/";
         switch (Application.platform)
         {

@@ -120,6 +120,10 @@ namespace UnityEngine.StandIn
                 {
                     line += " input=\"" + Escape(input.value) + "\"";
                 }
+                foreach (UITexture texture in go.GetComponents<UITexture>())
+                {
+                    line += texture.mainTexture != null ? " texture=\"" + Escape(texture.mainTexture.name) + "\"" : string.Empty;
+                }
                 foreach (UISlider slider in go.GetComponents<UISlider>())
                 {
                     line += " value=" + slider.value.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);

@@ -10,6 +10,7 @@ namespace Assets.Script.Common.StateMachine
         public override void Enter()
         {
             Singleton<UISystem>.Instance.ShowGameUI("HallUI");
+            MonoSingleton<Boot>.Instance.OpenOrCloseHeartbeat(true);
         }
 
         public override void Exit()

@@ -6,5 +6,15 @@ namespace Assets.Script.Common.StateMachine
         {
             get { return typeof(LoginState).Name; }
         }
+
+        public override void Enter()
+        {
+            Singleton<UISystem>.Instance.ShowGameUI("LoginUI");
+        }
+
+        public override void Exit()
+        {
+            Singleton<UISystem>.Instance.CloseGameUI("LoginUI");
+        }
     }
 }

@@ -18,7 +18,6 @@ public class NetWorkModule
         public TNetWork Source;
         public uint Cmd;
         public uint AccId;
-        // Null marks a lost connection.
         public byte[] Body;
     }
 
@@ -28,11 +27,6 @@ public class NetWorkModule
     public TNetWork LoginNetWork;
     public TNetWork PlatNetWork;
     public TNetWork GameNetWork;
-
-    /// <summary>
-    /// Raised on the frame loop's thread when a connection that was meant to stay open is lost.
-    /// </summary>
-    public event Action<TNetWork> Disconnected;
 
     private readonly Dictionary<uint, MsgHandler> _handlers = new Dictionary<uint, MsgHandler>();
     private readonly ConcurrentQueue<Frame> _received = new ConcurrentQueue<Frame>();
@@ -59,25 +53,11 @@ public class NetWorkModule
         _received.Enqueue(new Frame { Source = source, Cmd = cmd, AccId = accid, Body = body });
     }
 
-    public void OnDisconnected(TNetWork source)
-    {
-        _received.Enqueue(new Frame { Source = source });
-    }
-
     public void Update()
     {
         Frame frame;
         while (_received.TryDequeue(out frame))
         {
-            if (frame.Body == null)
-            {
-                if (Disconnected != null)
-                {
-                    Disconnected(frame.Source);
-                }
-                // LEAD: the off-net prompt (ShowOffNetUI) is raised here.
-                continue;
-            }
             MsgHandler handler;
             if (_handlers.TryGetValue(frame.Cmd, out handler))
             {

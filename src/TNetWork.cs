@@ -50,7 +50,6 @@ public class TNetWork
         {
             Console.Error.WriteLine("TNetWork: connect to " + ip + ":" + port + " failed: " + e.Message);
             client.Dispose();
-            _owner.OnDisconnected(this);
             return;
         }
         client.NoDelay = true;
@@ -149,7 +148,6 @@ public class TNetWork
         }
         client.Close();
         Console.Error.WriteLine("TNetWork: connection lost: " + reason);
-        _owner.OnDisconnected(this);
     }
 
     public static byte[] Pack(uint cmd, uint accid, byte[] body)

@@ -43,6 +43,15 @@ public static class Program
                     servers.Stop();
                     return;
                 default:
+                    Action<string[]> command;
+                    if (servers.Commands.TryGetValue(words[0], out command))
+                    {
+                        lock (servers.Sync)
+                        {
+                            command(words);
+                        }
+                        break;
+                    }
                     Console.WriteLine("heartbeat | online ACCOUNT (signed in on another device)"
                         + " | cdkey CODE (a privilege code it knows) | quit");
                     break;

@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 using fogs.proto.msg;
 using ProtoBuf;
 
-public class ServerStandIn
+public partial class ServerStandIn
 {
     public const string Login = "login";
     public const string Plat = "plat";
@@ -78,6 +78,34 @@ public class ServerStandIn
     public int LoginPort;
     public int PlatPort;
     public int GamePort;
+    /// <summary>
+    /// The requests each area of the game adds in its own file (ServerStandIn.Area.cs), by
+    /// command; a handler answers and returns the request it read.
+    /// </summary>
+    public readonly Dictionary<uint, Func<Connection, uint, byte[], object>> Handlers = new Dictionary<uint, Func<Connection, uint, byte[], object>>();
+    /// <summary>
+    /// The console lines each area adds: the first word, then the handler of the words.
+    /// </summary>
+    public readonly Dictionary<string, Action<string[]>> Commands = new Dictionary<string, Action<string[]>>();
+
+    partial void AddStoreHandlers();
+    partial void AddSettingHandlers();
+    partial void AddRoomHandlers();
+    partial void AddGameHandlers();
+    partial void AddGuideHandlers();
+    partial void AddFashionHandlers();
+    partial void AddFileHandlers();
+
+    public ServerStandIn()
+    {
+        AddStoreHandlers();
+        AddSettingHandlers();
+        AddRoomHandlers();
+        AddGameHandlers();
+        AddGuideHandlers();
+        AddFashionHandlers();
+        AddFileHandlers();
+    }
 
     private readonly List<TcpListener> _listeners = new List<TcpListener>();
     private Timer _heartbeat;
@@ -286,6 +314,13 @@ public class ServerStandIn
                 break;
             case (uint) CSCMD.CSCMD_C_HEARTBEAT_ACTION_REQ:
                 got.Msg = Read<HeartbeatAction>(body);
+                break;
+            default:
+                Func<Connection, uint, byte[], object> handler;
+                if (Handlers.TryGetValue(cmd, out handler))
+                {
+                    got.Msg = handler(c, accid, body);
+                }
                 break;
             case (uint) Protocol.GAME_ENTER_SERVER:
                 got.Msg = Read<EnterServer>(body);

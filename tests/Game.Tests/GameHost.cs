@@ -15,6 +15,43 @@ using Xunit;
 public static class GameHost
 {
     public const float FrameTime = 1f / 45f;
+    public const string Panel = "UIsystem/Camera/Anchor/Panel/";
+
+    /// <summary>
+    /// The servers' stand-in of the last StartWithServers, on free ports of this machine.
+    /// </summary>
+    public static ServerStandIn Servers;
+
+    /// <summary>
+    /// A fresh game whose login server list points at a fresh servers' stand-in.
+    /// </summary>
+    public static Boot StartWithServers()
+    {
+        if (Servers != null)
+        {
+            Servers.Stop();
+        }
+        Servers = new ServerStandIn();
+        Servers.HeartbeatSeconds = 3600;
+        Servers.Start(0, 0, 0);
+        NetWorkModule.mLoginServerData = new System.Collections.Generic.List<LogInServerData> { new LogInServerData { Ip = "127.0.0.1", Port = Servers.LoginPort } };
+        return Start();
+    }
+
+    /// <summary>
+    /// Signs a new player in through the SDK from the logo, creates the character with the name
+    /// the server makes, and waits for the hall.
+    /// </summary>
+    public static Boot SignInToHall()
+    {
+        Boot boot = StartWithServers();
+        Run(1.1f);
+        Player.Click(Panel + "LogoUI/EnterBox");
+        Assert.True(RunUntil(() => GameObject.Find(Panel + "LoginUI/ChooseModelUI") != null));
+        Player.Click(Panel + "LoginUI/ChooseModelUI/EnterGame");
+        Assert.True(RunUntil(() => boot.StateMachine.CurrentState().Name == "HallState"));
+        return boot;
+    }
 
     public static Boot Start()
     {

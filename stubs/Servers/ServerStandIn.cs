@@ -95,6 +95,8 @@ public partial class ServerStandIn
     partial void AddGuideHandlers();
     partial void AddFashionHandlers();
     partial void AddFileHandlers();
+    // The match's area fills in what the game server tells of each player entering a match.
+    partial void FillGamePlayer(GamePlayerInfo player, Account account);
 
     public ServerStandIn()
     {

@@ -236,16 +236,16 @@ public class LoginUIControl : UIBase
         int number = 0;
         switch (go.name)
         {
-            case "Head1":
+            case "ChooseHead1":
                 number = 0;
                 break;
-            case "Head2":
+            case "ChooseHead2":
                 number = 1;
                 break;
-            case "Head3":
+            case "ChooseHead3":
                 number = 2;
                 break;
-            case "Head4":
+            case "ChooseHead4":
                 number = 3;
                 break;
         }
@@ -265,16 +265,16 @@ public class LoginUIControl : UIBase
         int number = 0;
         switch (go.name)
         {
-            case "Clothing1":
+            case "ChooseClothing1":
                 number = 4;
                 break;
-            case "Clothing2":
+            case "ChooseClothing2":
                 number = 5;
                 break;
-            case "Clothing3":
+            case "ChooseClothing3":
                 number = 6;
                 break;
-            case "Clothing4":
+            case "ChooseClothing4":
                 number = 7;
                 break;
         }

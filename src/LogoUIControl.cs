@@ -100,6 +100,7 @@ public class LogoUIControl : UIBase
         MonoSingleton<SceneManager>.Instance.ChangeScene("HallScene", null);
         MonoSingleton<ScheduleSDKManager>.Instance.mSDKManager.mLoginCallBack = SendAuthorize;
         MonoSingleton<ScheduleSDKManager>.Instance.mSDKManager.AntiAddictionCallBack = AntiAddictionCallBack;
+        SetThreePlatLoginState(true);
         MonoSingleton<ScheduleSDKManager>.Instance.mSDKManager.startLogin();
     }
 

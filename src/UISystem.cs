@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
+using Object = UnityEngine.Object;
 
 /// <summary>
 /// Opens and closes the game's screens by name. A screen's view is its prefab placed under
@@ -10,6 +13,7 @@ public class UISystem
     public List<string> OpeningUI = new List<string>();
     public Transform parentTran;
     public GameObject UISystemBG;
+    private readonly Dictionary<string, GameObject> _views = new Dictionary<string, GameObject>();
 
     public LogoUIControl LogoUI;
     public MessageTwoChooseBoxUIControl MessageTwoChooseBoxUI;
@@ -29,6 +33,14 @@ public class UISystem
         Transform camera = AddChild(root.transform, "Camera");
         parentTran = AddChild(AddChild(camera, "Anchor"), "Panel");
         UISystemBG = AddChild(parentTran, "UISystemBG").gameObject;
+        // Every control exists from the start: code reaches some before their screen first opens.
+        foreach (FieldInfo field in GetType().GetFields())
+        {
+            if (typeof(UIBase).IsAssignableFrom(field.FieldType))
+            {
+                field.SetValue(this, Activator.CreateInstance(field.FieldType));
+            }
+        }
     }
 
     public void Uninitialize()
@@ -81,6 +93,7 @@ public class UISystem
         CloseGameUI(name);
         GameObject view = CommonFunction.InstantiateObject(ResourceLoadManager.Instance.LoadPrefab("Prefabs_UI/" + name), parentTran);
         view.name = name;
+        _views[name] = view;
         OpeningUI.Add(name);
         control.Initialize();
     }
@@ -95,12 +108,10 @@ public class UISystem
         UIBase control = GetControl(name);
         control.Uninitialize();
         control.Destroy();
-        Transform view = parentTran.FindChild(name);
-        if (view != null)
-        {
-            // Hidden at once, so a Find before the end of the frame no longer sees it.
-            view.gameObject.SetActive(false);
-            Object.Destroy(view.gameObject);
-        }
+        GameObject view = _views[name];
+        _views.Remove(name);
+        // Hidden at once, so a Find before the end of the frame no longer sees it.
+        view.SetActive(false);
+        Object.Destroy(view);
     }
 }

@@ -33,6 +33,12 @@ public static class Program
                 case "online":
                     Console.WriteLine(words.Length > 1 && servers.SetOnlineElsewhere(words[1]) ? "ok" : "no such account");
                     break;
+                case "account":
+                    lock (servers.Sync)
+                    {
+                        servers.NewAccount(words[1], words.Length > 2 ? words[2] : string.Empty);
+                    }
+                    break;
                 case "cdkey":
                     lock (servers.Sync)
                     {
@@ -52,7 +58,7 @@ public static class Program
                         }
                         break;
                     }
-                    Console.WriteLine("heartbeat | online ACCOUNT (signed in on another device)"
+                    Console.WriteLine("heartbeat | account NAME PASSWORD | online ACCOUNT (signed in on another device)"
                         + " | cdkey CODE (a privilege code it knows) | quit");
                     break;
             }

@@ -418,6 +418,13 @@ public partial class ServerStandIn
         }
         else
         {
+            // A forced entry signs the other connection out: it hears of the new device.
+            if (account.Online != null && account.Online != c)
+            {
+                LogoutResp kicked = new LogoutResp();
+                kicked.result = (uint) ERROR_CODE.LOGIN_ELSEWHERE;
+                account.Online.Send((uint) SCCMD.SCCMD_S_LOGOUT_RESP, account.AccId, kicked);
+            }
             account.Online = c;
             account.OnlineElsewhere = false;
             c.AccId = account.AccId;
@@ -467,7 +474,7 @@ public partial class ServerStandIn
         return request;
     }
 
-    private Account NewAccount(string name, string password)
+    public Account NewAccount(string name, string password)
     {
         Account account = new Account { AccId = _nextAccId++, Name = name, Password = password };
         Accounts[name] = account;

@@ -11,6 +11,7 @@ namespace fogs.proto.msg
         ACCOUNT_NOT_EXIST = 109,
         PASSWORD_ERROR = 110,
         ACCOUNT_EXIST = 111,
+        LOGIN_ELSEWHERE = 112,
         // Character creation: LoadingNetwork handles these itself.
         ACCOUNT_NAME_EXIST = 120,
         LONG_NAME = 121,

@@ -10,6 +10,7 @@ public class HallUI
     public UILabel Diamond;
     public GameObject SettingBtn;
     public GameObject LogoutBtn;
+    public GameObject StoreBtn;
 
     public void Initialize()
     {
@@ -22,6 +23,7 @@ public class HallUI
         Diamond = _uiRoot.transform.FindChild("Diamond").GetComponent<UILabel>();
         SettingBtn = _uiRoot.transform.FindChild("SettingBtn").gameObject;
         LogoutBtn = _uiRoot.transform.FindChild("InfoDetails/LogoutBtn").gameObject;
+        StoreBtn = _uiRoot.transform.FindChild("StoreBtn").gameObject;
     }
 
     public void Uninitialize()

@@ -21,6 +21,7 @@ public class HallUIControl : UIBase
         UIEventListener.Get(_ui.HeadBtn).onClick = OpenInfoDetails;
         UIEventListener.Get(_ui.SettingBtn).onClick = OpenSetting;
         UIEventListener.Get(_ui.LogoutBtn).onClick = Singleton<LoadingModule>.Instance.SendLogoutReq;
+        UIEventListener.Get(_ui.StoreBtn).onClick = OpenStore;
         RefreshPlayer();
     }
 
@@ -32,6 +33,12 @@ public class HallUIControl : UIBase
         _ui.PlayerName.text = Singleton<MainPlayer>.Instance.CharName;
         _ui.Gold.text = Singleton<MainPlayer>.Instance.GoldNumber.ToString();
         _ui.Diamond.text = Singleton<MainPlayer>.Instance.DiamondNumber.ToString();
+    }
+
+    public void OpenStore(GameObject go)
+    {
+        Singleton<UISystem>.Instance.StoreUI.OpenStoreUIOfType(STOREITEMTYPE.Diamond);
+        Singleton<UISystem>.Instance.ShowGameUI("StoreUI");
     }
 
     public void OpenSetting(GameObject go)

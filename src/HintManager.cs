@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using fogs.proto.msg;
 
 /// <summary>
 /// Short hints that show over every screen for a moment, one after another, and the loading
@@ -57,6 +58,13 @@ public class HintManager : MonoSingleton<HintManager>
 
     private static string ErrorCodeString(uint code)
     {
+        switch ((ERROR_CODE)code)
+        {
+            case ERROR_CODE.DIAMOND_NOT_ENOUGH:
+                return ConstString.DIAMONDNOTENOUGH;
+            case ERROR_CODE.BEAN_NOT_ENOUGH:
+                return ConstString.BEANNOTENOUGH;
+        }
         return "Lỗi " + code;
     }
 

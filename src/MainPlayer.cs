@@ -34,6 +34,7 @@ public class MainPlayer
     public void Initialize()
     {
         MainPlayernetwork = new MainPlayerNetWork();
+        MainPlayernetwork.RegisterMsg();
     }
 
     public void InitMainPlayMessage(EnterPlatResp data)

@@ -100,9 +100,9 @@ public class StoreModule : Singleton<StoreModule>
 
     public void SavePlayerOrdersNum(string num)
     {
-        // The joined string is kept only in a local and never written to PlayerPrefs.
         string orderNum = GetPlayerOrdersNum();
         orderNum += num + "/";
+        UnityEngine.PlayerPrefs.SetString(key, orderNum);
     }
 
     public string GetPlayerOrdersNum()

@@ -21,6 +21,7 @@ public class UISystem
     public SystemSettingsUIControl SystemSettingsUI;
     public ChooseGameTypeUIControl ChooseGameTypeUI;
     public FashionUIControl FashionUI;
+    public WaitUIControl WaitUI;
 
     public void Initialize()
     {
@@ -29,6 +30,8 @@ public class UISystem
         Transform camera = AddChild(root.transform, "Camera");
         parentTran = AddChild(AddChild(camera, "Anchor"), "Panel");
         UISystemBG = AddChild(parentTran, "UISystemBG").gameObject;
+        // Made before its first showing: callers choose the store's tab (OpenStoreUIOfType), then show it.
+        StoreUI = new StoreUIControl();
     }
 
     public void Uninitialize()
@@ -60,6 +63,7 @@ public class UISystem
             case "SystemSettingsUI": return SystemSettingsUI ?? (SystemSettingsUI = new SystemSettingsUIControl());
             case "ChooseGameTypeUI": return ChooseGameTypeUI ?? (ChooseGameTypeUI = new ChooseGameTypeUIControl());
             case "FashionUI": return FashionUI ?? (FashionUI = new FashionUIControl());
+            case "WaitUI": return WaitUI ?? (WaitUI = new WaitUIControl());
             default: return null;
         }
     }

@@ -20,7 +20,8 @@ namespace UnityEngine.StandIn
 
         public static int SwitchAccountCount;
 
-        // Billing answers only when a test sets Paid; the answer is PaidAnswer.
+        // Billing answers only when a test sets Paid; the answer is PaidAnswer, else the paid
+        // product and order of startPay(count, order, product, name, count): "product/order".
         public static bool Paid;
         public static string PaidAnswer;
 
@@ -85,7 +86,7 @@ namespace UnityEngine.StandIn
                 case "payment":
                     if (Paid)
                     {
-                        Answer(objectName, "payCallback", PaidAnswer);
+                        Answer(objectName, "payCallback", PaidAnswer ?? (call.Count > 3 ? call[3] + "/" + call[2] : string.Empty));
                     }
                     break;
             }

@@ -17,6 +17,11 @@ namespace fogs.proto.msg
         // A privilege code the server does not know.
         CDKEY_NOT_EXIST = 122,
         // The game server holds no match for the account; the client goes back to the plat.
-        NOT_IN_GAME = 123
+        NOT_IN_GAME = 123,
+        // Store replies, numbered in the store's range: HintManager shows the first two.
+        DIAMOND_NOT_ENOUGH = 3251,
+        BEAN_NOT_ENOUGH = 3252,
+        STORE_ITEM_NOT_EXIST = 3253,
+        ORDER_NOT_EXIST = 3254
     }
 }

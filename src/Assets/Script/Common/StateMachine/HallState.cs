@@ -11,6 +11,8 @@ namespace Assets.Script.Common.StateMachine
         {
             Singleton<UISystem>.Instance.ShowGameUI("HallUI");
             MonoSingleton<Boot>.Instance.OpenOrCloseHeartbeat(true);
+            // Diamond orders paid but not yet confirmed by the server, e.g. when the game ended between.
+            Singleton<StoreModule>.Instance.CheckTheUn();
         }
 
         public override void Exit()

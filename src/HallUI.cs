@@ -11,6 +11,8 @@ public class HallUI
     public GameObject SettingBtn;
     public GameObject LogoutBtn;
     public GameObject StoreBtn;
+    public UILabel Signature;
+    public GameObject EditInfoBtn;
 
     public void Initialize()
     {
@@ -24,6 +26,8 @@ public class HallUI
         SettingBtn = _uiRoot.transform.FindChild("SettingBtn").gameObject;
         LogoutBtn = _uiRoot.transform.FindChild("InfoDetails/LogoutBtn").gameObject;
         StoreBtn = _uiRoot.transform.FindChild("StoreBtn").gameObject;
+        Signature = _uiRoot.transform.FindChild("InfoDetails/Signature").GetComponent<UILabel>();
+        EditInfoBtn = _uiRoot.transform.FindChild("InfoDetails/EditInfoBtn").gameObject;
     }
 
     public void Uninitialize()

@@ -22,7 +22,21 @@ public class HallUIControl : UIBase
         UIEventListener.Get(_ui.SettingBtn).onClick = OpenSetting;
         UIEventListener.Get(_ui.LogoutBtn).onClick = Singleton<LoadingModule>.Instance.SendLogoutReq;
         UIEventListener.Get(_ui.StoreBtn).onClick = OpenStore;
+        UIEventListener.Get(_ui.EditInfoBtn).onClick = OpenPersonalInfoSetting;
+        Singleton<SettingMoudle>.Instance.setPlayerName += RefreshPlayer;
+        Singleton<SettingMoudle>.Instance.setPlayerState += RefreshSignature;
         RefreshPlayer();
+        RefreshSignature();
+    }
+
+    public void RefreshSignature()
+    {
+        _ui.Signature.text = Singleton<MainPlayer>.Instance.signature;
+    }
+
+    public void OpenPersonalInfoSetting(GameObject go)
+    {
+        Singleton<UISystem>.Instance.ShowGameUI("PersonalInfoSettingUI");
     }
 
     /// <summary>
@@ -66,6 +80,8 @@ public class HallUIControl : UIBase
 
     public override void Uninitialize()
     {
+        Singleton<SettingMoudle>.Instance.setPlayerName -= RefreshPlayer;
+        Singleton<SettingMoudle>.Instance.setPlayerState -= RefreshSignature;
         _ui.Uninitialize();
     }
 }

@@ -34,10 +34,9 @@ public class SettingMoudle : Singleton<SettingMoudle>
     public void SettingInfo(ChargeCharInfoDataResp data)
     {
         dataInfo = data;
-        // A success hint is shown and the settings panel is closed here, but MainPlayer is not
-        // updated yet. That happens in SetInfo.
+        // SetInfo applies the change to MainPlayer and closes the settings panel.
         MonoSingleton<HintManager>.Instance.AddHintStr("Thành công");
-        Singleton<UISystem>.Instance.CloseGameUI("PersonalInfoSettingUI");           
+        SetInfo(null);
     }
    
 

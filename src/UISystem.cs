@@ -22,6 +22,7 @@ public class UISystem
     public ChooseGameTypeUIControl ChooseGameTypeUI;
     public FashionUIControl FashionUI;
     public WaitUIControl WaitUI;
+    public PersonalInfoSettingUIControl PersonalInfoSettingUI;
 
     public void Initialize()
     {
@@ -64,6 +65,7 @@ public class UISystem
             case "ChooseGameTypeUI": return ChooseGameTypeUI ?? (ChooseGameTypeUI = new ChooseGameTypeUIControl());
             case "FashionUI": return FashionUI ?? (FashionUI = new FashionUIControl());
             case "WaitUI": return WaitUI ?? (WaitUI = new WaitUIControl());
+            case "PersonalInfoSettingUI": return PersonalInfoSettingUI ?? (PersonalInfoSettingUI = new PersonalInfoSettingUIControl());
             default: return null;
         }
     }

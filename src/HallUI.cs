@@ -10,6 +10,9 @@ public class HallUI
     public UILabel Diamond;
     public GameObject SettingBtn;
     public GameObject LogoutBtn;
+    public GameObject StoreBtn;
+    public UILabel Signature;
+    public GameObject EditInfoBtn;
 
     public void Initialize()
     {
@@ -22,6 +25,9 @@ public class HallUI
         Diamond = _uiRoot.transform.FindChild("Diamond").GetComponent<UILabel>();
         SettingBtn = _uiRoot.transform.FindChild("SettingBtn").gameObject;
         LogoutBtn = _uiRoot.transform.FindChild("InfoDetails/LogoutBtn").gameObject;
+        StoreBtn = _uiRoot.transform.FindChild("StoreBtn").gameObject;
+        Signature = _uiRoot.transform.FindChild("InfoDetails/Signature").GetComponent<UILabel>();
+        EditInfoBtn = _uiRoot.transform.FindChild("InfoDetails/EditInfoBtn").gameObject;
     }
 
     public void Uninitialize()

@@ -21,7 +21,22 @@ public class HallUIControl : UIBase
         UIEventListener.Get(_ui.HeadBtn).onClick = OpenInfoDetails;
         UIEventListener.Get(_ui.SettingBtn).onClick = OpenSetting;
         UIEventListener.Get(_ui.LogoutBtn).onClick = Singleton<LoadingModule>.Instance.SendLogoutReq;
+        UIEventListener.Get(_ui.StoreBtn).onClick = OpenStore;
+        UIEventListener.Get(_ui.EditInfoBtn).onClick = OpenPersonalInfoSetting;
+        Singleton<SettingMoudle>.Instance.setPlayerName += RefreshPlayer;
+        Singleton<SettingMoudle>.Instance.setPlayerState += RefreshSignature;
         RefreshPlayer();
+        RefreshSignature();
+    }
+
+    public void RefreshSignature()
+    {
+        _ui.Signature.text = Singleton<MainPlayer>.Instance.signature;
+    }
+
+    public void OpenPersonalInfoSetting(GameObject go)
+    {
+        Singleton<UISystem>.Instance.ShowGameUI("PersonalInfoSettingUI");
     }
 
     /// <summary>
@@ -32,6 +47,12 @@ public class HallUIControl : UIBase
         _ui.PlayerName.text = Singleton<MainPlayer>.Instance.CharName;
         _ui.Gold.text = Singleton<MainPlayer>.Instance.GoldNumber.ToString();
         _ui.Diamond.text = Singleton<MainPlayer>.Instance.DiamondNumber.ToString();
+    }
+
+    public void OpenStore(GameObject go)
+    {
+        Singleton<UISystem>.Instance.StoreUI.OpenStoreUIOfType(STOREITEMTYPE.Diamond);
+        Singleton<UISystem>.Instance.ShowGameUI("StoreUI");
     }
 
     public void OpenSetting(GameObject go)
@@ -59,6 +80,8 @@ public class HallUIControl : UIBase
 
     public override void Uninitialize()
     {
+        Singleton<SettingMoudle>.Instance.setPlayerName -= RefreshPlayer;
+        Singleton<SettingMoudle>.Instance.setPlayerState -= RefreshSignature;
         _ui.Uninitialize();
     }
 }

@@ -25,6 +25,8 @@ public class UISystem
     public SystemSettingsUIControl SystemSettingsUI;
     public ChooseGameTypeUIControl ChooseGameTypeUI;
     public FashionUIControl FashionUI;
+    public WaitUIControl WaitUI;
+    public PersonalInfoSettingUIControl PersonalInfoSettingUI;
 
     public void Initialize()
     {
@@ -72,6 +74,8 @@ public class UISystem
             case "SystemSettingsUI": return SystemSettingsUI ?? (SystemSettingsUI = new SystemSettingsUIControl());
             case "ChooseGameTypeUI": return ChooseGameTypeUI ?? (ChooseGameTypeUI = new ChooseGameTypeUIControl());
             case "FashionUI": return FashionUI ?? (FashionUI = new FashionUIControl());
+            case "WaitUI": return WaitUI ?? (WaitUI = new WaitUIControl());
+            case "PersonalInfoSettingUI": return PersonalInfoSettingUI ?? (PersonalInfoSettingUI = new PersonalInfoSettingUIControl());
             default: return null;
         }
     }

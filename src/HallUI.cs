@@ -10,6 +10,11 @@ public class HallUI
     public UILabel Diamond;
     public GameObject SettingBtn;
     public GameObject LogoutBtn;
+    public UITexture HeadTex;
+    public GameObject PhotoBtn;
+    public GameObject Notice;
+    public GameObject NoticeGrid;
+    public GameObject NoticeCloseBtn;
 
     public void Initialize()
     {
@@ -22,6 +27,12 @@ public class HallUI
         Diamond = _uiRoot.transform.FindChild("Diamond").GetComponent<UILabel>();
         SettingBtn = _uiRoot.transform.FindChild("SettingBtn").gameObject;
         LogoutBtn = _uiRoot.transform.FindChild("InfoDetails/LogoutBtn").gameObject;
+        HeadTex = _uiRoot.transform.FindChild("HeadBtn/HeadTex").GetComponent<UITexture>();
+        PhotoBtn = _uiRoot.transform.FindChild("InfoDetails/PhotoBtn").gameObject;
+        Notice = _uiRoot.transform.FindChild("Notice").gameObject;
+        NoticeGrid = _uiRoot.transform.FindChild("Notice/Grid").gameObject;
+        NoticeCloseBtn = _uiRoot.transform.FindChild("Notice/CloseBtn").gameObject;
+        Notice.SetActive(false);
     }
 
     public void Uninitialize()

@@ -10,6 +10,10 @@ public class HallUIControl : UIBase
     /// The details of a friend opened from the hall, while one is shown.
     /// </summary>
     public GameObject FriendDetail;
+    /// <summary>
+    /// The notices pop up on the first entry to the hall; the guide may turn them off before.
+    /// </summary>
+    public bool IsShowNotice = true;
 
     public override void Initialize()
     {
@@ -22,6 +26,68 @@ public class HallUIControl : UIBase
         UIEventListener.Get(_ui.SettingBtn).onClick = OpenSetting;
         UIEventListener.Get(_ui.LogoutBtn).onClick = Singleton<LoadingModule>.Instance.SendLogoutReq;
         RefreshPlayer();
+        UIEventListener.Get(_ui.PhotoBtn).onClick = ChangePhoto;
+        UIEventListener.Get(_ui.NoticeCloseBtn).onClick = CloseNotice;
+        MonoSingleton<UpLoadFileManager>.Instance.LoadPhoto(Singleton<MainPlayer>.Instance.AccountID.ToString(), SetHeadPhoto,
+            Singleton<MainPlayer>.Instance.Icon);
+        ShowNotice();
+    }
+
+    /// <summary>
+    /// The player picks a photo; once cropped it shows on the head and is uploaded as the icon.
+    /// </summary>
+    public void ChangePhoto(GameObject go)
+    {
+        MonoSingleton<UpLoadFileManager>.Instance.mCallBack = PhotoPicked;
+        MonoSingleton<UpLoadFileManager>.Instance.OpenPhoto(Singleton<MainPlayer>.Instance.AccountID.ToString());
+    }
+
+    public void PhotoPicked(Texture2D tex)
+    {
+        SetHeadPhoto(tex);
+        MonoSingleton<HintManager>.Instance.AddHintStr(ConstString.CHANGEPHOTOED);
+    }
+
+    /// <summary>
+    /// A player without a photo shows the default picture of the gender (0 is female).
+    /// </summary>
+    public void SetHeadPhoto(Texture2D tex)
+    {
+        if (tex == null)
+        {
+            tex = Singleton<MainPlayer>.Instance.Gender == 0 ? MonoSingleton<UpLoadFileManager>.Instance.mWomanPic : MonoSingleton<UpLoadFileManager>.Instance.mManPic;
+        }
+        _ui.HeadTex.mainTexture = tex;
+    }
+
+    /// <summary>
+    /// Lists the notices and events of the update's Notice_Events, each with its picture.
+    /// </summary>
+    public void ShowNotice()
+    {
+        UpLoadNoticeFileManager notices = MonoSingleton<UpLoadNoticeFileManager>.Instance;
+        if (!IsShowNotice || !notices.IsXMLLoadFinish || notices.ClintFileIDList.Count == 0)
+        {
+            return;
+        }
+        IsShowNotice = false;
+        _ui.Notice.SetActive(true);
+        GameObject itemObj = ResourceLoadManager.Instance.LoadPrefab("Prefabs_UI/ItemPrefabs/NoticeItem");
+        foreach (int id in notices.ClintFileIDList)
+        {
+            UpdateNoticeFileData data = notices.GetFileData(id);
+            GameObject item = CommonFunction.InstantiateObject(itemObj, _ui.NoticeGrid.transform);
+            item.name = id.ToString();
+            item.transform.FindChild("Tittle").GetComponent<UILabel>().text = data.Tittle;
+            item.transform.FindChild("Desc").GetComponent<UILabel>().text = data.Description;
+            UITexture texture = item.transform.FindChild("Texture").GetComponent<UITexture>();
+            notices.LoadNoticeOrEventsTex(data.TextureName, tex => texture.mainTexture = tex);
+        }
+    }
+
+    public void CloseNotice(GameObject go)
+    {
+        _ui.Notice.SetActive(false);
     }
 
     /// <summary>

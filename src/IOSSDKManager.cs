@@ -2,9 +2,6 @@ using UnityEngine;
 using System.Security.Cryptography;
 using Assets.Script;
 using Assets.Script.Common;
-using BelteZo;
-using Temp.Center;
-using ELSATRA;
 
 /// <summary>
 /// Holds the constant keys, the callback delegates and the order, account and receipt fields for

@@ -1,6 +1,4 @@
 using UnityEngine;
-using ELSATRA;
-using BelteZo;
 
 public class IOSVMESDKManager : SDKBase
 {

@@ -39,6 +39,8 @@ public class MainPlayer
     public void InitMainPlayMessage(EnterPlatResp data)
     {
         AccountID = data.acc_id;
+        // Crash reports from here on name the signed-in account.
+        MonoSingleton<BuglyManager>.Instance.SetUserID(AccountID.ToString());
         CharInfo info = data.char_info;
         if (info == null)
         {

@@ -48,4 +48,15 @@ public class ResourceLoadManager : MonoSingleton<ResourceLoadManager>
             callBack(tex);
         }
     }
+
+    public IEnumerator GetLocalTex(string path, UpLoadNoticeFileManager.GetTex callBack)
+    {
+        Texture2D tex = new Texture2D(4, 4);
+        tex.LoadImage(File.ReadAllBytes(path));
+        yield return null;
+        if (callBack != null)
+        {
+            callBack(tex);
+        }
+    }
 }

@@ -13,11 +13,12 @@ public class ScheduleSDKManager : MonoSingleton<ScheduleSDKManager>
     }
 
     /// <summary>
-    /// Always selects VMESDKManager. Until this runs, mSDKManager is null and DoQuit does nothing.
+    /// Selects the iOS bridge on an iPhone and VMESDKManager elsewhere. Until this runs,
+    /// mSDKManager is null and DoQuit does nothing.
     /// </summary>
     public void Initialize()
     {
-        _currentSDKManager = VMESDKManager.Instance;
+        _currentSDKManager = Application.platform == RuntimePlatform.IPhonePlayer ? (SDKBase)IOSVMESDKManager.Instance : VMESDKManager.Instance;
         _currentSDKManager.Initialize();
     }
 

@@ -1,6 +1,7 @@
-// Stand-in of the game's servers: the console program. Arguments: login, plat and game ports and
-// the heartbeat interval in seconds (defaults 9100 9101 9102 5; the client's login server list is
-// src/Resources/Settings/LoginServers.txt). Each console line asks for something only a server
+// Stand-in of the game's servers: the console program. Arguments: login, plat and game ports, the
+// heartbeat interval in seconds and the folder the HTTP hosts serve (defaults 9100 9101 9102 5
+// files; the client's login server list is src/Resources/Settings/LoginServers.txt, its HTTP
+// hosts src/Resources/Settings/Hosts.txt). Each console line asks for something only a server
 // starts, or tells the servers a fact.
 using System;
 using System.Threading;
@@ -17,6 +18,7 @@ public static class Program
         servers.Start(Arg(args, 0, 9100), Arg(args, 1, 9101), Arg(args, 2, 9102));
         Console.WriteLine("login " + servers.LoginPort + ", plat " + servers.PlatPort + ", game "
             + servers.GamePort + " on 127.0.0.1");
+        Console.WriteLine("files " + new HttpStandIn(args.Length > 4 ? args[4] : "files").Start(new Uri(GameSettings.FileHost).Port));
         string line;
         while ((line = Console.ReadLine()) != null)
         {

@@ -18,10 +18,8 @@ namespace UnityEngine
 
         public static int targetFrameRate { get; set; } = -1;
 
-        public static RuntimePlatform platform
-        {
-            get { return RuntimePlatform.Android; }
-        }
+        // Android unless the host names another phone (Player.SetPlatform).
+        public static RuntimePlatform platform { get; internal set; } = RuntimePlatform.Android;
 
         public static string persistentDataPath
         {
@@ -35,6 +33,12 @@ namespace UnityEngine
         public static void Quit()
         {
             quitRequested = true;
+        }
+
+        // A phone opens the address in its browser; here it is only written to the log.
+        public static void OpenURL(string url)
+        {
+            Debug.Log("OpenURL " + url);
         }
     }
 

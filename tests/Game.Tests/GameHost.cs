@@ -23,6 +23,17 @@ public static class GameHost
     public static ServerStandIn Servers;
 
     /// <summary>
+    /// The HTTP side of the servers' stand-in, on a free port; each game started points at it.
+    /// </summary>
+    public static HttpStandIn Http;
+
+    /// <summary>
+    /// The folder the next game's HTTP hosts serve: a test may put files there before it starts
+    /// the game, and each start takes a new empty one for the game after.
+    /// </summary>
+    public static string HttpFolder = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+
+    /// <summary>
     /// A fresh game whose login server list points at a fresh servers' stand-in.
     /// </summary>
     public static Boot StartWithServers()
@@ -65,8 +76,19 @@ public static class GameHost
         ResetSingletons();
         string data = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
         Player.SetPersistentDataPath(data);
+        if (Http == null)
+        {
+            Http = new HttpStandIn(HttpFolder);
+            Http.Start(0);
+        }
+        Http.Serve(HttpFolder);
+        HttpFolder = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+        GameSettings.FileHost = Http.Url;
+        GameSettings.GeocodeUrl = Http.Url + HttpStandIn.GeocodePath;
         Boot boot = new GameObject("Boot").AddComponent<Boot>();
         Run(FrameTime);
+        // The asset update runs before the logo.
+        Assert.True(RunUntil(() => boot.StateMachine.CurrentState().Name == "LogoState"));
         return boot;
     }
 

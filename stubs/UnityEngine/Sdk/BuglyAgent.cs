@@ -7,6 +7,12 @@ public static class BuglyAgent
     public static string User { get; private set; }
     public static long Delay { get; private set; }
 
+    internal static void Reset()
+    {
+        UserId = Channel = Version = User = null;
+        Delay = 0;
+    }
+
     public static void SetUserId(string userId)
     {
         UserId = userId;

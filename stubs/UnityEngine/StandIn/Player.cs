@@ -150,6 +150,12 @@ namespace UnityEngine.StandIn
             Input.location.Stop();
         }
 
+        // The phone the game runs on; like the location it stays across Reset.
+        public static void SetPlatform(RuntimePlatform platform)
+        {
+            Application.platform = platform;
+        }
+
         // Starts the game afresh in this process. Paths, PlayerPrefs and the location setting stay.
         public static void Reset()
         {
@@ -158,6 +164,7 @@ namespace UnityEngine.StandIn
             Input.Reset();
             Resources.Reset();
             Sdk.Reset();
+            BuglyAgent.Reset();
             Gizmos.Calls.Clear();
             Application.targetFrameRate = -1;
             Application.quitRequested = false;

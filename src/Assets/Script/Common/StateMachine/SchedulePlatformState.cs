@@ -7,10 +7,11 @@ namespace Assets.Script.Common.StateMachine
             get { return typeof(SchedulePlatformState).Name; }
         }
 
-        // The SDK was chosen by ScheduleSDKManager.Initialize, so the game goes on to the logo.
+        // The SDK was chosen by ScheduleSDKManager.Initialize, so the game goes on to the asset
+        // update, which leads to the logo.
         public override void Enter()
         {
-            MonoSingleton<Boot>.Instance.StateMachine.ChangeState(LogoState.StateName);
+            MonoSingleton<Boot>.Instance.StateMachine.ChangeState(CheckUpdateState.StateName);
         }
     }
 }

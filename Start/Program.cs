@@ -117,6 +117,16 @@ public static class Program
                 }
                 Console.WriteLine("--- end ---");
                 return true;
+            case "location" when arg == "off":
+                Player.DisableLocation();
+                return true;
+            case "location" when parts.Length > 2 && float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out float latitude)
+                && float.TryParse(parts[2], NumberStyles.Float, CultureInfo.InvariantCulture, out float longitude):
+                Player.SetLocation(latitude, longitude);
+                return true;
+            case "photo" when arg != null:
+                Sdk.PickedPhoto = File.ReadAllBytes(line.Trim().Substring("photo".Length).Trim());
+                return true;
             case "quit":
                 return false;
             case "":

@@ -39,7 +39,7 @@ namespace Assets.Script.Common.StateMachine
             MonoSingleton<HintManager>.Instance.CloseLoad();
             Singleton<UISystem>.Instance.ShowGameUI("MessageBoxUI");
             Singleton<UISystem>.Instance.MessageBoxUI.SetInfo(ConstString.CHECKVERSIONLOSECONTENT, ConstString.CHECKVERSIONLOSE,
-                string.Empty, Retry);
+                ConstString.OFFNETTIPSBUTTON, Retry);
         }
 
         private void Retry(GameObject go)

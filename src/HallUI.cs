@@ -13,6 +13,11 @@ public class HallUI
     public GameObject StoreBtn;
     public UILabel Signature;
     public GameObject EditInfoBtn;
+    public UITexture HeadTex;
+    public GameObject PhotoBtn;
+    public GameObject Notice;
+    public GameObject NoticeGrid;
+    public GameObject NoticeCloseBtn;
 
     public void Initialize()
     {
@@ -28,6 +33,12 @@ public class HallUI
         StoreBtn = _uiRoot.transform.FindChild("StoreBtn").gameObject;
         Signature = _uiRoot.transform.FindChild("InfoDetails/Signature").GetComponent<UILabel>();
         EditInfoBtn = _uiRoot.transform.FindChild("InfoDetails/EditInfoBtn").gameObject;
+        HeadTex = _uiRoot.transform.FindChild("HeadBtn/HeadTex").GetComponent<UITexture>();
+        PhotoBtn = _uiRoot.transform.FindChild("InfoDetails/PhotoBtn").gameObject;
+        Notice = _uiRoot.transform.FindChild("Notice").gameObject;
+        NoticeGrid = _uiRoot.transform.FindChild("Notice/Grid").gameObject;
+        NoticeCloseBtn = _uiRoot.transform.FindChild("Notice/CloseBtn").gameObject;
+        Notice.SetActive(false);
     }
 
     public void Uninitialize()

@@ -103,6 +103,7 @@ public class SettingsTests
     public void ChangeResultsOtherThanTheFourKnownAreIgnored()
     {
         GameHost.SignInToHall();
+        Assert.True(GameHost.RunUntil(() => Hint() == null));
         string name = Singleton<MainPlayer>.Instance.CharName;
         Singleton<UISystem>.Instance.ShowGameUI("PersonalInfoSettingUI");
 

@@ -63,9 +63,7 @@ public class SignInTests
         GameHost.Run(1.1f);
         Sdk.NextLoginAnswer = "loginError";
         Player.Click(Panel + "LogoUI/EnterBox");
-        GameHost.Run(0.1f);
-
-        Assert.True(Shows("Lỗi Login"));
+        Assert.True(GameHost.RunUntil(() => Shows("Lỗi Login")));
         Assert.False(Singleton<UISystem>.Instance.LogoUI.m_SDKLogining);
         Assert.Equal("click to enter game", GameObject.Find(Panel + "LogoUI/Label").GetComponent<UILabel>().text);
     }

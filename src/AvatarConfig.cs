@@ -15,6 +15,12 @@ public class AvatarConfig
             data.ID = int.Parse(row["ID"]);
             data.Icon = row["Icon"];
             data.Part = int.Parse(row["Part"]);
+            data.Charm = int.Parse(row["Charm"]);
+            data.PayStyle = int.Parse(row["PayStyle"]);
+            data.Price = int.Parse(row["Price"]);
+            data.Discount = int.Parse(row["Discount"]);
+            data.Time = int.Parse(row["Time"]);
+            data.New = row["New"] == "1";
             _data[data.ID] = data;
         }
     }
@@ -24,5 +30,21 @@ public class AvatarConfig
         AvatarData data;
         _data.TryGetValue(id, out data);
         return data;
+    }
+
+    /// <summary>
+    /// The avatars the shop sells, in the table's order.
+    /// </summary>
+    public List<AvatarData> GetShopAvatars()
+    {
+        List<AvatarData> list = new List<AvatarData>();
+        foreach (AvatarData data in _data.Values)
+        {
+            if (data.Price > 0)
+            {
+                list.Add(data);
+            }
+        }
+        return list;
     }
 }

@@ -1,4 +1,3 @@
-using UIProcess;
 using UnityEngine;
 
 /// <summary>

@@ -10,6 +10,9 @@ public class HallUI
     public UILabel Diamond;
     public GameObject SettingBtn;
     public GameObject LogoutBtn;
+    public GameObject FashionBtn;
+    public GameObject FriendBtn;
+    public GameObject ActivityBtn;
 
     public void Initialize()
     {
@@ -22,6 +25,9 @@ public class HallUI
         Diamond = _uiRoot.transform.FindChild("Diamond").GetComponent<UILabel>();
         SettingBtn = _uiRoot.transform.FindChild("SettingBtn").gameObject;
         LogoutBtn = _uiRoot.transform.FindChild("InfoDetails/LogoutBtn").gameObject;
+        FashionBtn = _uiRoot.transform.FindChild("FashionBtn").gameObject;
+        FriendBtn = _uiRoot.transform.FindChild("FriendBtn").gameObject;
+        ActivityBtn = _uiRoot.transform.FindChild("ActivityBtn").gameObject;
     }
 
     public void Uninitialize()

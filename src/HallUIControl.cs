@@ -21,6 +21,9 @@ public class HallUIControl : UIBase
         UIEventListener.Get(_ui.HeadBtn).onClick = OpenInfoDetails;
         UIEventListener.Get(_ui.SettingBtn).onClick = OpenSetting;
         UIEventListener.Get(_ui.LogoutBtn).onClick = Singleton<LoadingModule>.Instance.SendLogoutReq;
+        UIEventListener.Get(_ui.FashionBtn).onClick = OpenFashion;
+        UIEventListener.Get(_ui.FriendBtn).onClick = OpenFriend;
+        UIEventListener.Get(_ui.ActivityBtn).onClick = OpenActivity;
         RefreshPlayer();
     }
 
@@ -37,6 +40,21 @@ public class HallUIControl : UIBase
     public void OpenSetting(GameObject go)
     {
         Singleton<UISystem>.Instance.ShowGameUI("SystemSettingsUI");
+    }
+
+    public void OpenFashion(GameObject go)
+    {
+        Singleton<UISystem>.Instance.ShowGameUI("FashionUI");
+    }
+
+    public void OpenFriend(GameObject go)
+    {
+        Singleton<UISystem>.Instance.ShowGameUI("FriendUI");
+    }
+
+    public void OpenActivity(GameObject go)
+    {
+        Singleton<UISystem>.Instance.ShowGameUI("ActivityUI");
     }
 
     /// <summary>

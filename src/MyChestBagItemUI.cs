@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using fogs.proto.msg;
-using UIProcess;
 
 /// <summary>
 /// One slot of the owned-outfit grid, four slots per line; it redraws from

@@ -21,6 +21,8 @@ public class UISystem
     public SystemSettingsUIControl SystemSettingsUI;
     public ChooseGameTypeUIControl ChooseGameTypeUI;
     public FashionUIControl FashionUI;
+    public FriendUIControl FriendUI;
+    public ActivityUIControl ActivityUI;
 
     public void Initialize()
     {
@@ -60,6 +62,8 @@ public class UISystem
             case "SystemSettingsUI": return SystemSettingsUI ?? (SystemSettingsUI = new SystemSettingsUIControl());
             case "ChooseGameTypeUI": return ChooseGameTypeUI ?? (ChooseGameTypeUI = new ChooseGameTypeUIControl());
             case "FashionUI": return FashionUI ?? (FashionUI = new FashionUIControl());
+            case "FriendUI": return FriendUI ?? (FriendUI = new FriendUIControl());
+            case "ActivityUI": return ActivityUI ?? (ActivityUI = new ActivityUIControl());
             default: return null;
         }
     }

@@ -35,7 +35,7 @@ public class FriendUIControl : UIBase
 
     public void OnReturn(GameObject go)
     {
-        Singleton<UISystem>.Instance.CloseGameUI("FriendUI");
+        Singleton<UISystem>.Instance.CloseGameUI(FriendUI.UIName);
     }
 
     public override void Uninitialize()

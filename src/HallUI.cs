@@ -18,6 +18,9 @@ public class HallUI
     public GameObject Notice;
     public GameObject NoticeGrid;
     public GameObject NoticeCloseBtn;
+    public GameObject FashionBtn;
+    public GameObject FriendBtn;
+    public GameObject ActivityBtn;
 
     public void Initialize()
     {
@@ -39,6 +42,9 @@ public class HallUI
         NoticeGrid = _uiRoot.transform.FindChild("Notice/Grid").gameObject;
         NoticeCloseBtn = _uiRoot.transform.FindChild("Notice/CloseBtn").gameObject;
         Notice.SetActive(false);
+        FashionBtn = _uiRoot.transform.FindChild("FashionBtn").gameObject;
+        FriendBtn = _uiRoot.transform.FindChild("FriendBtn").gameObject;
+        ActivityBtn = _uiRoot.transform.FindChild("ActivityBtn").gameObject;
     }
 
     public void Uninitialize()

@@ -29,6 +29,9 @@ public class HallUIControl : UIBase
         UIEventListener.Get(_ui.EditInfoBtn).onClick = OpenPersonalInfoSetting;
         Singleton<SettingMoudle>.Instance.setPlayerName += RefreshPlayer;
         Singleton<SettingMoudle>.Instance.setPlayerState += RefreshSignature;
+        UIEventListener.Get(_ui.FashionBtn).onClick = OpenFashion;
+        UIEventListener.Get(_ui.FriendBtn).onClick = OpenFriend;
+        UIEventListener.Get(_ui.ActivityBtn).onClick = OpenActivity;
         RefreshPlayer();
         RefreshSignature();
         UIEventListener.Get(_ui.PhotoBtn).onClick = ChangePhoto;
@@ -124,6 +127,21 @@ public class HallUIControl : UIBase
     public void OpenSetting(GameObject go)
     {
         Singleton<UISystem>.Instance.ShowGameUI("SystemSettingsUI");
+    }
+
+    public void OpenFashion(GameObject go)
+    {
+        Singleton<UISystem>.Instance.ShowGameUI("FashionUI");
+    }
+
+    public void OpenFriend(GameObject go)
+    {
+        Singleton<UISystem>.Instance.ShowGameUI("FriendUI");
+    }
+
+    public void OpenActivity(GameObject go)
+    {
+        Singleton<UISystem>.Instance.ShowGameUI("ActivityUI");
     }
 
     /// <summary>

@@ -27,6 +27,8 @@ public class UISystem
     public FashionUIControl FashionUI;
     public WaitUIControl WaitUI;
     public PersonalInfoSettingUIControl PersonalInfoSettingUI;
+    public FriendUIControl FriendUI;
+    public ActivityUIControl ActivityUI;
 
     public void Initialize()
     {
@@ -76,6 +78,8 @@ public class UISystem
             case "FashionUI": return FashionUI ?? (FashionUI = new FashionUIControl());
             case "WaitUI": return WaitUI ?? (WaitUI = new WaitUIControl());
             case "PersonalInfoSettingUI": return PersonalInfoSettingUI ?? (PersonalInfoSettingUI = new PersonalInfoSettingUIControl());
+            case "FriendUI": return FriendUI ?? (FriendUI = new FriendUIControl());
+            case "ActivityUI": return ActivityUI ?? (ActivityUI = new ActivityUIControl());
             default: return null;
         }
     }

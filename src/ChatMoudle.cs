@@ -6,4 +6,12 @@ public class ChatMoudle
     public void Initialize()
     {
     }
+
+    /// <summary>
+    /// One chat line.
+    /// </summary>
+    public class ChatMessage
+    {
+        public string info = string.Empty;
+    }
 }

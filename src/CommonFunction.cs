@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Security.Cryptography;
 using UnityEngine;
@@ -8,7 +9,7 @@ using UnityEngine;
 /// </summary>
 public static class CommonFunction
 {
-    public static void DebugLog(string message, LogType type)
+    public static void DebugLog(object message, LogType type)
     {
         switch (type)
         {
@@ -69,5 +70,21 @@ public static class CommonFunction
     {
         Directory.CreateDirectory(Path.GetDirectoryName(path));
         File.WriteAllBytes(path, bytes);
+    }
+
+    /// <summary>
+    /// Money as the panels show it, thousands grouped with dots: 1250000 is "1.250.000".
+    /// </summary>
+    public static string GetMoneyString(int money)
+    {
+        return money.ToString("#,0", CultureInfo.InvariantCulture).Replace(',', '.');
+    }
+
+    /// <summary>
+    /// The scene's part of a park icon's path: "Map_VietNam" gives "vietnam".
+    /// </summary>
+    public static string GetParkPathByScene(string sceneName)
+    {
+        return sceneName.Replace("Map_", string.Empty).ToLowerInvariant();
     }
 }

@@ -16,9 +16,28 @@ public class GameModule
     public List<GamePlayerInfo> GamePlayersData = new List<GamePlayerInfo>();
     public bool IsReconnect;
     public EnterGameResp ReconnectData;
+    public GameMap GMap;
+    public GameRule GGameRule;
+    public GameNetWork GNetWork;
+    public bool isInGame;
+    /// <summary>
+    /// The tutorial's match, which the guide scripts instead of the server's prompts.
+    /// </summary>
+    public bool IsGuide;
+    public bool IsToStrenth;
+    /// <summary>
+    /// The share of a price paid, in 1/10000, from the last prompt: 8000 pays 80%.
+    /// </summary>
+    public int DiscountNum = 10000;
+    /// <summary>
+    /// How many times its toll a city holding the Olympics takes, from the Olympic prompt.
+    /// </summary>
+    public int OlympicFactor;
 
     public void Initialize()
     {
+        GNetWork = new GameNetWork();
+        GNetWork.RegisterMsg();
     }
 
     /// <summary>
@@ -40,5 +59,149 @@ public class GameModule
     public void LogoutAndLoginAnother(GameObject go)
     {
         DoWhenOffNet(go);
+    }
+
+    /// <summary>
+    /// GameState's entry: the board of the current map and the players EnterGameResp gave.
+    /// </summary>
+    public void StartGame()
+    {
+        GMap = new GameMap();
+        GMap.Initialize(Singleton<PVEDataManager>.Instance.LandConfigData.GetMapInfoByID(CurrentMapID));
+        GGameRule = new GameRule();
+        GGameRule.Initialize(GamePlayersData);
+        DiscountNum = 10000;
+        isInGame = true;
+    }
+
+    /// <summary>
+    /// GameState's exit.
+    /// </summary>
+    public void EndGame()
+    {
+        isInGame = false;
+        GMap.Uninitialize();
+    }
+
+    /// <summary>
+    /// Leaves the match for the hall; the game server's connection is not needed any more.
+    /// </summary>
+    public void QuitGame()
+    {
+        Singleton<NetWorkModule>.Instance.GameNetWork.Closed();
+        MonoSingleton<Boot>.Instance.StateMachine.ChangeState(HallState.StateName);
+    }
+
+    /// <summary>
+    /// The server asks a player to decide on a cell: the cell becomes the active one and its panel
+    /// opens.
+    /// </summary>
+    public void PromptPlayerOpt(PromptPlayerOpt data)
+    {
+        if (!isInGame)
+        {
+            return;
+        }
+        GGameRule.ActivePlayer = GGameRule.GetPlayerByID(data.player_id);
+        GGameRule.ActivePlayer.GamePlayerData.SetCurrentTurnNum(data.turn_num);
+        GMap.ActiveCeil = GMap.GetCeil(data.land_id);
+        DiscountNum = data.discount;
+        GameUIControl gameUI = Singleton<UISystem>.Instance.GameUI;
+        switch (data.opt_type)
+        {
+            case PlayerOptType.OPT_BUY_LAND:
+                gameUI.ShowCityTips(data.build_list, data, data.land_id);
+                break;
+            case PlayerOptType.OPT_BUILD_LANDMARK:
+                gameUI.ShowLandMarkTips(data);
+                break;
+            case PlayerOptType.OPT_FORCE_OCCUPY:
+                gameUI.ForceOccupy(data);
+                break;
+            case PlayerOptType.OPT_BUY_PARK:
+                gameUI.ShowParkTips(data);
+                break;
+            case PlayerOptType.OPT_ESCAPE_PRISON:
+                gameUI.ShowPrisonTips(data);
+                break;
+            case PlayerOptType.OPT_IN_PRISON:
+                (GMap.PrisonCeil.Action as PrisonAction).ShowPrisonEffect();
+                gameUI.ShowWentinPrisontips();
+                break;
+            case PlayerOptType.OPT_FLY:
+                gameUI.ShowAirporttips();
+                break;
+            case PlayerOptType.OPT_IN_AIRPORT:
+                gameUI.ShowWentinAirporttips();
+                break;
+            case PlayerOptType.OPT_PAY_TAX:
+                gameUI.ShowRevenueTips(data);
+                break;
+            case PlayerOptType.OPT_HOLD_OLYMPIC:
+                OlympicFactor = data.olympic_factor;
+                gameUI.ShowOlympicTips();
+                break;
+            case PlayerOptType.OPT_START:
+                gameUI.ShowStartTips();
+                break;
+        }
+    }
+
+    public void PlayerAutoNotify(PlayerSetAuto data)
+    {
+        if (!isInGame)
+        {
+            return;
+        }
+        if (data.type == PlayerSetAutoType.ENABLE_AUTO)
+        {
+            Singleton<UISystem>.Instance.GameUI.SetAutoUI(data.player_id);
+        }
+        else
+        {
+            Singleton<UISystem>.Instance.GameUI.CancelAutoUI(data.player_id);
+        }
+    }
+
+    /// <summary>
+    /// A player is out of prison; the local player's money escape is answered.
+    /// </summary>
+    public void EscapePrisonNotify(EscapePrison data)
+    {
+        if (!isInGame)
+        {
+            return;
+        }
+        if (data.player_id == Singleton<MainPlayer>.Instance.AccountID)
+        {
+            Singleton<UISystem>.Instance.GameUI.PrisonBreak = false;
+        }
+        (GMap.PrisonCeil.Action as PrisonAction).ClosePrisonEffect();
+    }
+
+    public void LandChangeNotify(LandChangeNotify data)
+    {
+        if (!isInGame)
+        {
+            return;
+        }
+        CeilAction action = GMap.GetCeil(data.land_id).Action;
+        if (action is CityAction)
+        {
+            (action as CityAction).BuildNet(data.owner_id, data.build_list);
+        }
+        else if (action is ParkAction)
+        {
+            (action as ParkAction).BuildNet(data.owner_id, data.build_list.Count);
+        }
+    }
+
+    public void PlayerCashNotify(PlayerCashNotify data)
+    {
+        if (!isInGame)
+        {
+            return;
+        }
+        GGameRule.GetPlayerByID(data.player_id).GamePlayerData.SetCash(data.cash);
     }
 }

@@ -1,7 +1,6 @@
 #region
 
 using Assets.Script.Common;
-using Fog.Text;
 using fogs.proto.config;
 using fogs.proto.msg;
 using UnityEngine;

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
+using fogs.proto.config;
 
 /// <summary>
-/// The maps the matches are played on, Resources/Config/MapConfig.txt.
+/// The maps the matches are played on, Resources/Config/MapConfig.txt, and their boards,
+/// Resources/Config/MapInfo.txt.
 /// </summary>
 public class LandConfig
 {
@@ -18,6 +20,25 @@ public class LandConfig
             info.mMapdata.MapResourceName = row["MapResourceName"];
             info.mMapdata.RollSpeed = int.Parse(row["RollSpeed"]);
             _maps[info.mMapdata.MapID] = info;
+        }
+        foreach (Dictionary<string, string> row in ConfigReader.Read("MapInfo"))
+        {
+            MapInfo cell = new MapInfo();
+            cell.id = uint.Parse(row["id"]);
+            cell.name = row["name"];
+            cell.land_type = int.Parse(row["land_type"]);
+            cell.land_price = uint.Parse(row["land_price"]);
+            cell.land_toll = uint.Parse(row["land_toll"]);
+            cell.landlv1_price = uint.Parse(row["landlv1_price"]);
+            cell.landlv1_toll = uint.Parse(row["landlv1_toll"]);
+            cell.landlv2_price = uint.Parse(row["landlv2_price"]);
+            cell.landlv2_toll = uint.Parse(row["landlv2_toll"]);
+            cell.landlv3_price = uint.Parse(row["landlv3_price"]);
+            cell.landlv3_toll = uint.Parse(row["landlv3_toll"]);
+            cell.landmark_price = uint.Parse(row["landmark_price"]);
+            cell.landmark_toll = uint.Parse(row["landmark_toll"]);
+            cell.buildinglandmark = row["buildinglandmark"];
+            _maps[int.Parse(row["MapID"])].mCeilInfos.Add(cell);
         }
     }
 

@@ -30,6 +30,11 @@ public class MainPlayer
     public List<uint> mClearanceList = new List<uint>();
     public Dictionary<uint, RechargeInfo> RechargeInfos = new Dictionary<uint, RechargeInfo>();
     public MonthCardInfomation myMonthCard = new MonthCardInfomation();
+    public List<BaseInfo> MyFriends = new List<BaseInfo>();
+    /// <summary>
+    /// The level reached, set when the server reports a level-up and shown after a match.
+    /// </summary>
+    public LevelUpData LevelUpData;
 
     public void Initialize()
     {

@@ -13,4 +13,12 @@ public class NewGuideNetWork
     public void Initialize()
     {
     }
+
+    /// <summary>
+    /// Asks the server for the guided match's next step. The guide's messages are not written
+    /// yet, so nothing is sent.
+    /// </summary>
+    public void SendLevelGuideRequest(uint step)
+    {
+    }
 }

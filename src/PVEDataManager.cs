@@ -9,4 +9,20 @@ public class PVEDataManager
     {
         LandConfigData = new LandConfig();
     }
+
+    // The solo levels' tables do not ship yet: no level, drop or dialog is found.
+    public LevelData GetLevelByID(uint levelId)
+    {
+        return null;
+    }
+
+    public DropData GetDropByLevelID(int levelId)
+    {
+        return null;
+    }
+
+    public DialogData GetRandomDialogByNPC(int npcId)
+    {
+        return null;
+    }
 }

@@ -21,6 +21,9 @@ public class UISystem
     public SystemSettingsUIControl SystemSettingsUI;
     public ChooseGameTypeUIControl ChooseGameTypeUI;
     public FashionUIControl FashionUI;
+    public GameUIControl GameUI;
+    public ChatUIControl ChatUI;
+    public LevelUpUIControl LevelUpUI;
 
     public void Initialize()
     {
@@ -60,6 +63,9 @@ public class UISystem
             case "SystemSettingsUI": return SystemSettingsUI ?? (SystemSettingsUI = new SystemSettingsUIControl());
             case "ChooseGameTypeUI": return ChooseGameTypeUI ?? (ChooseGameTypeUI = new ChooseGameTypeUIControl());
             case "FashionUI": return FashionUI ?? (FashionUI = new FashionUIControl());
+            case "GameUI": return GameUI ?? (GameUI = new GameUIControl());
+            case "ChatUI": return ChatUI ?? (ChatUI = new ChatUIControl());
+            case "LevelUpUI": return LevelUpUI ?? (LevelUpUI = new LevelUpUIControl());
             default: return null;
         }
     }

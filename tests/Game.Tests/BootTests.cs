@@ -47,6 +47,8 @@ public class BootTests
     public void EscapeDuringAMatchAsksNothing()
     {
         Boot boot = GameHost.Start();
+        // A match is entered on a map, as EnterGameResp sets it.
+        Singleton<GameModule>.Instance.CurrentMapID = 1;
         boot.StateMachine.ChangeState(GameState.StateName);
         Player.KeyDown(KeyCode.Escape);
         GameHost.Run(GameHost.FrameTime);

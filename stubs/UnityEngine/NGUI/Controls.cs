@@ -30,9 +30,13 @@ public class UIToggle : MonoBehaviour
 {
     public bool value;
 
+    // As in NGUI, a disabled toggle ignores the tap.
     private void OnClick()
     {
-        value = !value;
+        if (enabled)
+        {
+            value = !value;
+        }
     }
 }
 

@@ -62,10 +62,9 @@ namespace fogs.proto.msg
             set { _is_reconnect = value; }
         }
 
-        private uint _model;
+        private GameModel _model;
         [ProtoMember(7, IsRequired = false, Name = "model", DataFormat = DataFormat.TwosComplement)]
-        [System.ComponentModel.DefaultValue(default(uint))]
-        public uint model
+        public GameModel model
         {
             get { return _model; }
             set { _model = value; }

@@ -6,5 +6,17 @@ namespace Assets.Script.Common.StateMachine
         {
             get { return typeof(GameState).Name; }
         }
+
+        public override void Enter()
+        {
+            Singleton<GameModule>.Instance.StartGame();
+            Singleton<UISystem>.Instance.ShowGameUI("GameUI");
+        }
+
+        public override void Exit()
+        {
+            Singleton<UISystem>.Instance.CloseGameUI("GameUI");
+            Singleton<GameModule>.Instance.EndGame();
+        }
     }
 }

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// The chat screen's control; the match's bubbles use its text layout.
+/// </summary>
+public class ChatUIControl : UIBase
+{
+    /// <summary>
+    /// Lays a chat line out on the label under parent: the sender's name, then the text.
+    /// </summary>
+    public void ParseStr(string sender, string info, Transform parent, int depth, int maxWidth)
+    {
+        UILabel label = parent.GetComponent<UILabel>();
+        label.text = sender + info;
+        label.width = maxWidth;
+    }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// A line a solo level's computer player says.
+/// </summary>
+public class DialogData
+{
+    public string context = string.Empty;
+}

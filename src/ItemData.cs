@@ -1,0 +1,8 @@
+/// <summary>
+/// An item given as an award.
+/// </summary>
+public class ItemData
+{
+    public int id;
+    public int type;
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// A level-up the server reported.
+/// </summary>
+public class LevelUpData
+{
+    public int level;
+}

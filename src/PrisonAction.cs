@@ -1,0 +1,45 @@
+using fogs.proto.config;
+using fogs.proto.msg;
+using UnityEngine;
+
+/// <summary>
+/// The prison: a player sent in waits to leave by card, money or a roll.
+/// </summary>
+public class PrisonAction : CeilAction
+{
+    /// <summary>
+    /// What leaving by money costs.
+    /// </summary>
+    public int Price;
+
+    public PrisonAction(MapInfo info) : base(info)
+    {
+        Price = (int)info.land_price;
+    }
+
+    /// <summary>
+    /// The server waits for the went-in tip to end before it moves on to the next player.
+    /// </summary>
+    public void NextPlayerAfterTips()
+    {
+        Singleton<GameModule>.Instance.GNetWork.SendPlayerDisplayEnd(PlayerDisplayEnd.DisplayType.PRISON, CeilID);
+    }
+
+    /// <summary>
+    /// The bars shown on the prison cell while a player is inside.
+    /// </summary>
+    public void ShowPrisonEffect()
+    {
+        PrisonEffect().SetActive(true);
+    }
+
+    public void ClosePrisonEffect()
+    {
+        PrisonEffect().SetActive(false);
+    }
+
+    private GameObject PrisonEffect()
+    {
+        return Singleton<GameModule>.Instance.GMap.GetCeil(CeilID).CeilCenter.FindChild("PrisonEffect").gameObject;
+    }
+}

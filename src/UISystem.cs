@@ -29,6 +29,9 @@ public class UISystem
     public PersonalInfoSettingUIControl PersonalInfoSettingUI;
     public FriendUIControl FriendUI;
     public ActivityUIControl ActivityUI;
+    public GameUIControl GameUI;
+    public ChatUIControl ChatUI;
+    public LevelUpUIControl LevelUpUI;
 
     public void Initialize()
     {
@@ -80,6 +83,9 @@ public class UISystem
             case "PersonalInfoSettingUI": return PersonalInfoSettingUI ?? (PersonalInfoSettingUI = new PersonalInfoSettingUIControl());
             case "FriendUI": return FriendUI ?? (FriendUI = new FriendUIControl());
             case "ActivityUI": return ActivityUI ?? (ActivityUI = new ActivityUIControl());
+            case "GameUI": return GameUI ?? (GameUI = new GameUIControl());
+            case "ChatUI": return ChatUI ?? (ChatUI = new ChatUIControl());
+            case "LevelUpUI": return LevelUpUI ?? (LevelUpUI = new LevelUpUIControl());
             default: return null;
         }
     }

@@ -1,3 +1,6 @@
+using Assets.Script.Common.StateMachine;
+using UnityEngine;
+
 /// <summary>
 /// Choosing the game type in the hall.
 /// </summary>
@@ -16,6 +19,42 @@ public class ChooseGameTypeUIControl : UIBase
             _ui = new ChooseGameTypeUI();
         }
         _ui.Initialize();
+        UIEventListener.Get(_ui.PVPBtn).onClick = ShowGameDiffculty;
+        UIEventListener.Get(_ui.SingleBtn).onClick = ShowSingleGameType;
+        UIEventListener.Get(_ui.BackBtn).onClick = BackToHall;
+        for (int i = 0; i < ChooseGameTypeUI.DiffcultyCount; i++)
+        {
+            uint difficulty = (uint)(i + 1);
+            UIEventListener.Get(_ui.DiffcultyBtns[i]).onClick = go => Singleton<ChooseGameTypeModule>.Instance.EnterRoom(difficulty);
+            UIEventListener.Get(_ui.SingleBtns[i]).onClick = go => Singleton<ChooseGameTypeModule>.Instance.EnterStandAloneGame(difficulty);
+        }
+        RestUI();
+    }
+
+    /// <summary>
+    /// Back to the two kinds of match, with neither list of difficulties open.
+    /// </summary>
+    public void RestUI()
+    {
+        _ui.GameDiffculty.SetActive(false);
+        _ui.SingleGameType.SetActive(false);
+    }
+
+    public void ShowGameDiffculty(GameObject go)
+    {
+        _ui.SingleGameType.SetActive(false);
+        _ui.GameDiffculty.SetActive(true);
+    }
+
+    public void ShowSingleGameType(GameObject go)
+    {
+        _ui.GameDiffculty.SetActive(false);
+        _ui.SingleGameType.SetActive(true);
+    }
+
+    public void BackToHall(GameObject go)
+    {
+        MonoSingleton<Boot>.Instance.StateMachine.ChangeState(HallState.StateName);
     }
 
     public override void Uninitialize()

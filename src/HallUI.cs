@@ -10,6 +10,7 @@ public class HallUI
     public UILabel Diamond;
     public GameObject SettingBtn;
     public GameObject LogoutBtn;
+    public GameObject ChooseGameTypeBtn;
 
     public void Initialize()
     {
@@ -22,6 +23,7 @@ public class HallUI
         Diamond = _uiRoot.transform.FindChild("Diamond").GetComponent<UILabel>();
         SettingBtn = _uiRoot.transform.FindChild("SettingBtn").gameObject;
         LogoutBtn = _uiRoot.transform.FindChild("InfoDetails/LogoutBtn").gameObject;
+        ChooseGameTypeBtn = _uiRoot.transform.FindChild("ChooseGameTypeBtn").gameObject;
     }
 
     public void Uninitialize()

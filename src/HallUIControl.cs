@@ -21,6 +21,7 @@ public class HallUIControl : UIBase
         UIEventListener.Get(_ui.HeadBtn).onClick = OpenInfoDetails;
         UIEventListener.Get(_ui.SettingBtn).onClick = OpenSetting;
         UIEventListener.Get(_ui.LogoutBtn).onClick = Singleton<LoadingModule>.Instance.SendLogoutReq;
+        UIEventListener.Get(_ui.ChooseGameTypeBtn).onClick = GotoChooseGameType;
         RefreshPlayer();
     }
 
@@ -32,6 +33,11 @@ public class HallUIControl : UIBase
         _ui.PlayerName.text = Singleton<MainPlayer>.Instance.CharName;
         _ui.Gold.text = Singleton<MainPlayer>.Instance.GoldNumber.ToString();
         _ui.Diamond.text = Singleton<MainPlayer>.Instance.DiamondNumber.ToString();
+    }
+
+    public void GotoChooseGameType(GameObject go)
+    {
+        MonoSingleton<Boot>.Instance.StateMachine.ChangeState(Assets.Script.Common.StateMachine.ChooseGameTypeState.StateName);
     }
 
     public void OpenSetting(GameObject go)

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Assets.Script.Common;
+using Assets.Script.Common.StateMachine;
 using fogs.proto.msg;
 
 /// <summary>
@@ -26,36 +27,135 @@ public class RoomModule
         Roomnetwork.Initialize();
     }
 
-    public void RoommateInfoNotify(RoommateInfoNotify data)
+    public RoomPlayer FindRoomPlayer(uint accid)
     {
+        return RoomPlayers.Find(p => p.AccountID == (int)accid);
     }
 
+    /// <summary>
+    /// The seats as the server has them now; the first one takes the player into the room.
+    /// </summary>
+    public void RoommateInfoNotify(RoommateInfoNotify data)
+    {
+        RoomPlayers.Clear();
+        foreach (RoommateInfo mate in data.roommates)
+        {
+            RoomPlayer player = new RoomPlayer();
+            player.AccountID = (int)mate.acc_id;
+            player.CharName = mate.charname;
+            player.RoomPosition = (int)mate.pos;
+            player.IsRoomMaster = mate.is_master == 1;
+            player.PropInRoom = mate.item;
+            RoomPlayers.Add(player);
+        }
+        if (MonoSingleton<Boot>.Instance.StateMachine.CurrentState() != MonoSingleton<Boot>.Instance.GetFSM().FindState(RoomState.StateName))
+        {
+            MonoSingleton<Boot>.Instance.StateMachine.ChangeState(RoomState.StateName);
+        }
+        else
+        {
+            Singleton<UISystem>.Instance.RoomUI.RefreshSeats();
+        }
+    }
+
+    /// <summary>
+    /// A kick names the player kicked, who leaves for the choice of game type; the seats that
+    /// follow show the others. A greeting names the player greeting.
+    /// </summary>
     public void ActionNotify(ActionNotify data)
     {
+        if (data.type == ActionType.AT_KICK)
+        {
+            if (data.acc_id == Singleton<MainPlayer>.Instance.AccountID)
+            {
+                RoomPlayers.Clear();
+                MonoSingleton<HintManager>.Instance.AddHintStr("Bạn bị mời ra khỏi phòng");
+                MonoSingleton<Boot>.Instance.StateMachine.ChangeState(ChooseGameTypeState.StateName);
+            }
+            return;
+        }
+        RoomPlayer player = FindRoomPlayer(data.acc_id);
+        if (player != null)
+        {
+            MonoSingleton<HintManager>.Instance.AddHintStr(player.CharName + ": Xin chào!");
+        }
     }
 
     public void ExtractItemInRoomResponse(ExtractItemInRoomResponse data)
     {
+        if (data.result != 0)
+        {
+            MonoSingleton<HintManager>.Instance.ErrorCodeHint(data.result);
+            return;
+        }
+        ItemInRoom item = new ItemInRoom();
+        item.uuid = data.uuid;
+        item.item_id = data.item_id;
+        SetPropInRoom(Singleton<MainPlayer>.Instance.AccountID, item);
     }
 
+    /// <summary>
+    /// A roommate's card, the player's own included, drawn anew.
+    /// </summary>
     public void ChangeItemInRoom(ChangeItemInRoom data)
     {
+        SetPropInRoom(data.acc_id, data.item);
     }
 
+    private void SetPropInRoom(uint accid, ItemInRoom item)
+    {
+        RoomPlayer player = FindRoomPlayer(accid);
+        if (player == null)
+        {
+            return;
+        }
+        player.PropInRoom = item;
+        if (Singleton<UISystem>.Instance.UIIsOpen("RoomUI"))
+        {
+            Singleton<UISystem>.Instance.RoomUI.RefreshSeats();
+        }
+    }
+
+    /// <summary>
+    /// The match is ready on the game server, at the login server's address and the port given.
+    /// </summary>
     public void StartGameNotify(StartGameNotify data)
     {
+        LogInServerData info = NetWorkModule.mLoginServerData[NetWorkModule.CurrentLoginIPIndex];
+        Singleton<LoadingModule>.Instance.Loadingnetwork.EnterAgain(info.Ip, (int)data.game_port);
+        Roomnetwork.SendEnterGameServer();
     }
 
     public void BeenInvited(BeenInvited data)
     {
+        Singleton<UISystem>.Instance.ShowGameUI("MessageTwochooseUI");
+        Singleton<UISystem>.Instance.MessageTwoChooseBoxUI.SetInfo(data.charname + " mời bạn vào phòng?",
+            go => Roomnetwork.AnswerInvitationQuset(1, data.acc_id, data.game_difficulty, data.room_id),
+            go => Roomnetwork.AnswerInvitationQuset(0, data.acc_id, data.game_difficulty, data.room_id));
     }
 
+    /// <summary>
+    /// An accepted invitation is followed by the room's seats; only a refusal shows here.
+    /// </summary>
     public void AnswerInvitationResp(AnswerInvitationResp data)
     {
+        if (data.result != 0)
+        {
+            MonoSingleton<HintManager>.Instance.ErrorCodeHint(data.result);
+        }
     }
 
     public void EnterGame(string mapResourceName)
     {
+        MonoSingleton<SceneManager>.Instance.ChangeScene(mapResourceName, null);
+        // LoadingModule fills the players and the reconnect data after this call: the match state
+        // opens once that reply is handled, as it would after the scene's load.
+        Scheduler.Instance.AddTimer(0f, false, OpenGameState);
+    }
+
+    public void OpenGameState()
+    {
+        MonoSingleton<Boot>.Instance.StateMachine.ChangeState(GameState.StateName);
     }
 
     public void AddGetActionNotifytime()

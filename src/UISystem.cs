@@ -21,6 +21,7 @@ public class UISystem
     public SystemSettingsUIControl SystemSettingsUI;
     public ChooseGameTypeUIControl ChooseGameTypeUI;
     public FashionUIControl FashionUI;
+    public RoomUIControl RoomUI;
 
     public void Initialize()
     {
@@ -29,6 +30,8 @@ public class UISystem
         Transform camera = AddChild(root.transform, "Camera");
         parentTran = AddChild(AddChild(camera, "Anchor"), "Panel");
         UISystemBG = AddChild(parentTran, "UISystemBG").gameObject;
+        // Its new-guide flag is read and reset at logout, whether or not the screen was opened.
+        ChooseGameTypeUI = new ChooseGameTypeUIControl();
     }
 
     public void Uninitialize()
@@ -60,6 +63,7 @@ public class UISystem
             case "SystemSettingsUI": return SystemSettingsUI ?? (SystemSettingsUI = new SystemSettingsUIControl());
             case "ChooseGameTypeUI": return ChooseGameTypeUI ?? (ChooseGameTypeUI = new ChooseGameTypeUIControl());
             case "FashionUI": return FashionUI ?? (FashionUI = new FashionUIControl());
+            case "RoomUI": return RoomUI ?? (RoomUI = new RoomUIControl());
             default: return null;
         }
     }

@@ -324,13 +324,6 @@ public partial class ServerStandIn
                     got.Msg = handler(c, accid, body);
                 }
                 break;
-            case (uint) Protocol.GAME_ENTER_SERVER:
-                got.Msg = Read<EnterServer>(body);
-                // No account is ever in a match here yet, so the client goes back to the plat.
-                EnterGameResp game = new EnterGameResp();
-                game.result = (uint) ERROR_CODE.NOT_IN_GAME;
-                c.Send((uint) SCCMD.SCCMD_S_ENTER_GAME_RESP, accid, game);
-                break;
         }
     }
 
@@ -423,6 +416,8 @@ public partial class ServerStandIn
             c.AccId = account.AccId;
             resp.char_info = account.Character;
             resp.freshman = account.Character == null ? 1u : 0u;
+            // A player whose match has started rejoins it, unless sent straight to the plat.
+            resp.in_game = request.direct_in == 0 && MatchOf(account.AccId) != null ? 1u : 0u;
             if (account.Character == null)
             {
                 resp.original_name = MakeName();

@@ -7,6 +7,8 @@ namespace fogs.proto.msg
     public enum ActionType
     {
         [global::ProtoBuf.ProtoEnum(Name = @"AT_KICK", Value = 1)]
-        AT_KICK = 1
+        AT_KICK = 1,
+        [global::ProtoBuf.ProtoEnum(Name = @"AT_GREET", Value = 2)]
+        AT_GREET = 2
     }
 }

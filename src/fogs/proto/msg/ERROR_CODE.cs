@@ -17,6 +17,8 @@ namespace fogs.proto.msg
         // A privilege code the server does not know.
         CDKEY_NOT_EXIST = 122,
         // The game server holds no match for the account; the client goes back to the plat.
-        NOT_IN_GAME = 123
+        NOT_IN_GAME = 123,
+        // The room of an invitation has started, filled up or gone.
+        ROOM_NOT_EXIST = 124
     }
 }

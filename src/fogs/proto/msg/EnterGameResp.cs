@@ -62,10 +62,10 @@ namespace fogs.proto.msg
             set { _is_reconnect = value; }
         }
 
-        private uint _model;
+        private GameModel _model = GameModel.GM_PVP;
         [ProtoMember(7, IsRequired = false, Name = "model", DataFormat = DataFormat.TwosComplement)]
-        [System.ComponentModel.DefaultValue(default(uint))]
-        public uint model
+        [System.ComponentModel.DefaultValue(GameModel.GM_PVP)]
+        public GameModel model
         {
             get { return _model; }
             set { _model = value; }

@@ -6,5 +6,15 @@ namespace Assets.Script.Common.StateMachine
         {
             get { return typeof(ChooseGameTypeState).Name; }
         }
+
+        public override void Enter()
+        {
+            Singleton<UISystem>.Instance.ShowGameUI("ChooseGameTypeUI");
+        }
+
+        public override void Exit()
+        {
+            Singleton<UISystem>.Instance.CloseGameUI("ChooseGameTypeUI");
+        }
     }
 }

@@ -6,5 +6,15 @@ namespace Assets.Script.Common.StateMachine
         {
             get { return typeof(RoomState).Name; }
         }
+
+        public override void Enter()
+        {
+            Singleton<UISystem>.Instance.ShowGameUI("RoomUI");
+        }
+
+        public override void Exit()
+        {
+            Singleton<UISystem>.Instance.CloseGameUI("RoomUI");
+        }
     }
 }

@@ -11,7 +11,7 @@ public class RoomModule
     public RoomNetwork Roomnetwork;
     public List<RoomPlayer> RoomPlayers = new List<RoomPlayer>();
     /// <summary>
-    /// Seconds left before a warned kick, counted by OnTimerMaster1 once a warning arrives.
+    /// Seconds since a kick warning arrived in the match, counted by OnTimerMaster1.
     /// </summary>
     public int _countdowntime;
     public bool isgetcountdowntime;

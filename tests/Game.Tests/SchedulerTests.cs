@@ -43,18 +43,22 @@ public class SchedulerTests
         }
     }
 
+    private class Next : State
+    {
+    }
+
     [Fact]
     public void ChangeStateLeavesTheCurrentStateBeforeEnteringTheNext()
     {
         StateMachine machine = new StateMachine();
         machine.AddState<Counting>();
-        machine.AddState<RoomState>();
+        machine.AddState<Next>();
         machine.ChangeState("Counting");
-        machine.ChangeState(RoomState.StateName);
+        machine.ChangeState("Next");
 
         Assert.Equal("enter;exit;", Counting.Log);
-        Assert.Same(machine.FindState(RoomState.StateName), machine.CurrentState());
+        Assert.Same(machine.FindState("Next"), machine.CurrentState());
         machine.ChangeState("Missing");
-        Assert.Same(machine.FindState(RoomState.StateName), machine.CurrentState());
+        Assert.Same(machine.FindState("Next"), machine.CurrentState());
     }
 }

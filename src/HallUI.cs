@@ -21,6 +21,7 @@ public class HallUI
     public GameObject FashionBtn;
     public GameObject FriendBtn;
     public GameObject ActivityBtn;
+    public GameObject ChooseGameTypeBtn;
 
     public void Initialize()
     {
@@ -45,6 +46,7 @@ public class HallUI
         FashionBtn = _uiRoot.transform.FindChild("FashionBtn").gameObject;
         FriendBtn = _uiRoot.transform.FindChild("FriendBtn").gameObject;
         ActivityBtn = _uiRoot.transform.FindChild("ActivityBtn").gameObject;
+        ChooseGameTypeBtn = _uiRoot.transform.FindChild("ChooseGameTypeBtn").gameObject;
     }
 
     public void Uninitialize()

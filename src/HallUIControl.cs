@@ -32,6 +32,7 @@ public class HallUIControl : UIBase
         UIEventListener.Get(_ui.FashionBtn).onClick = OpenFashion;
         UIEventListener.Get(_ui.FriendBtn).onClick = OpenFriend;
         UIEventListener.Get(_ui.ActivityBtn).onClick = OpenActivity;
+        UIEventListener.Get(_ui.ChooseGameTypeBtn).onClick = GotoChooseGameType;
         RefreshPlayer();
         RefreshSignature();
         UIEventListener.Get(_ui.PhotoBtn).onClick = ChangePhoto;
@@ -122,6 +123,11 @@ public class HallUIControl : UIBase
     {
         Singleton<UISystem>.Instance.StoreUI.OpenStoreUIOfType(STOREITEMTYPE.Diamond);
         Singleton<UISystem>.Instance.ShowGameUI("StoreUI");
+    }
+
+    public void GotoChooseGameType(GameObject go)
+    {
+        MonoSingleton<Boot>.Instance.StateMachine.ChangeState(Assets.Script.Common.StateMachine.ChooseGameTypeState.StateName);
     }
 
     public void OpenSetting(GameObject go)

@@ -32,6 +32,7 @@ public class UISystem
     public GameUIControl GameUI;
     public ChatUIControl ChatUI;
     public LevelUpUIControl LevelUpUI;
+    public RoomUIControl RoomUI;
 
     public void Initialize()
     {
@@ -86,6 +87,7 @@ public class UISystem
             case "GameUI": return GameUI ?? (GameUI = new GameUIControl());
             case "ChatUI": return ChatUI ?? (ChatUI = new ChatUIControl());
             case "LevelUpUI": return LevelUpUI ?? (LevelUpUI = new LevelUpUIControl());
+            case "RoomUI": return RoomUI ?? (RoomUI = new RoomUIControl());
             default: return null;
         }
     }

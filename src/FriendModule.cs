@@ -3,6 +3,17 @@
 /// </summary>
 public class FriendModule
 {
+    /// <summary>
+    /// The mode the friends screen is in; Null is its ordinary one, which the friend guide's end
+    /// sets.
+    /// </summary>
+    public enum FriendType
+    {
+        Null
+    }
+
+    public FriendType Friendtype;
+
     public void Initialize()
     {
     }

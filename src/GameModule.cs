@@ -80,6 +80,7 @@ public class GameModule
     public void EndGame()
     {
         isInGame = false;
+        IsGuide = false;
         GMap.Uninitialize();
     }
 
@@ -90,6 +91,22 @@ public class GameModule
     {
         Singleton<NetWorkModule>.Instance.GameNetWork.Closed();
         MonoSingleton<Boot>.Instance.StateMachine.ChangeState(HallState.StateName);
+    }
+
+    /// <summary>
+    /// The strengthen tip's way out of a lost match to the item screen's strengthen page. While
+    /// IsToStrenth holds, a tap on the item guide's tip comes back here instead of moving the guide
+    /// on.
+    /// </summary>
+    public void GotoStrength()
+    {
+        IsToStrenth = true;
+        if (isInGame)
+        {
+            QuitGame();
+        }
+        Singleton<UISystem>.Instance.ShowGameUI("PropUI");
+        Singleton<UISystem>.Instance.PropUI.GoToStrengthen1(null);
     }
 
     /// <summary>
@@ -113,9 +130,20 @@ public class GameModule
                 gameUI.ShowCityTips(data.build_list, data, data.land_id);
                 break;
             case PlayerOptType.OPT_BUILD_LANDMARK:
+                // The guided match shows its own prices for the landmark and the takeover.
+                if (IsGuide)
+                {
+                    gameUI.ShowLandMarkTipsGuide(data.land_id);
+                    break;
+                }
                 gameUI.ShowLandMarkTips(data);
                 break;
             case PlayerOptType.OPT_FORCE_OCCUPY:
+                if (IsGuide)
+                {
+                    gameUI.ShowForceOccupyGuide(data.land_id);
+                    break;
+                }
                 gameUI.ForceOccupy(data);
                 break;
             case PlayerOptType.OPT_BUY_PARK:

@@ -200,6 +200,7 @@ public class GameUI
     public UIButton PVEAwardsRandomButton;
     public UIButton PVEAwardsCloseButton;
     public GameObject _propStrengthenTips;
+    public GameObject _propStrengthenGo;
     public AwardItem[] PVEAwardItems;
     public PassConditionItem[] PVEPassConditionItems;
 
@@ -399,6 +400,7 @@ public class GameUI
         PVEAwardsRandomButton = _uiRoot.transform.FindChild("PVEAwards/RandomBtn").GetComponent<UIButton>();
         PVEAwardsCloseButton = _uiRoot.transform.FindChild("PVEAwards/CloseBtn").GetComponent<UIButton>();
         _propStrengthenTips = _uiRoot.transform.FindChild("PropStrengthenTips").gameObject;
+        _propStrengthenGo = _uiRoot.transform.FindChild("PropStrengthenTips/GoBtn").gameObject;
         PVEAwardItems = new AwardItem[3];
         for (int i = 0; i < PVEAwardItems.Length; i++)
         {

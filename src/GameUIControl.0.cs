@@ -112,6 +112,7 @@ public partial class GameUIControl : UIBase
         {
             UIEventListener.Get(item.gameObject).onClick = InClickAward;
         }
+        UIEventListener.Get(_ui._propStrengthenGo).onClick = go => Singleton<GameModule>.Instance.GotoStrength();
     }
 
     public override void Uninitialize()
@@ -256,6 +257,10 @@ public partial class GameUIControl : UIBase
 
     public void OnTimerShowGameGuideTips8()
     {
+        // The takeover ends step 8: like the airport's, the guided match asks for its next step.
+        if (_ui == null || !Singleton<GameModule>.Instance.isInGame)
+            return;
+        Singleton<LoadingModule>.Instance.NewGuidenetWork.SendLevelGuideRequest(Singleton<LoadingModule>.Instance.NewGuidenetWork.ClientGuideStep);
     }
 
     public void ShowRollPressTipAnimation()

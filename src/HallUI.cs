@@ -22,6 +22,11 @@ public class HallUI
     public GameObject FriendBtn;
     public GameObject ActivityBtn;
     public GameObject ChooseGameTypeBtn;
+    // The ranking's tab of the players nearby, and its list.
+    public GameObject buttonNearBy;
+    public GameObject rankNearByPN;
+    public GameObject PVEBtn;
+    public GameObject PropBtn;
 
     public void Initialize()
     {
@@ -47,6 +52,11 @@ public class HallUI
         FriendBtn = _uiRoot.transform.FindChild("FriendBtn").gameObject;
         ActivityBtn = _uiRoot.transform.FindChild("ActivityBtn").gameObject;
         ChooseGameTypeBtn = _uiRoot.transform.FindChild("ChooseGameTypeBtn").gameObject;
+        buttonNearBy = _uiRoot.transform.FindChild("Rank/NearBy").gameObject;
+        rankNearByPN = _uiRoot.transform.FindChild("Rank/NearByPanel").gameObject;
+        rankNearByPN.SetActive(false);
+        PVEBtn = _uiRoot.transform.FindChild("PVEBtn").gameObject;
+        PropBtn = _uiRoot.transform.FindChild("PropBtn").gameObject;
     }
 
     public void Uninitialize()

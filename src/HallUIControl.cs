@@ -33,6 +33,9 @@ public class HallUIControl : UIBase
         UIEventListener.Get(_ui.FriendBtn).onClick = OpenFriend;
         UIEventListener.Get(_ui.ActivityBtn).onClick = OpenActivity;
         UIEventListener.Get(_ui.ChooseGameTypeBtn).onClick = GotoChooseGameType;
+        UIEventListener.Get(_ui.buttonNearBy).onClick = RefreshNearBy;
+        UIEventListener.Get(_ui.PVEBtn).onClick = GotoPVE;
+        UIEventListener.Get(_ui.PropBtn).onClick = OpenProp;
         RefreshPlayer();
         RefreshSignature();
         UIEventListener.Get(_ui.PhotoBtn).onClick = ChangePhoto;
@@ -148,6 +151,25 @@ public class HallUIControl : UIBase
     public void OpenActivity(GameObject go)
     {
         Singleton<UISystem>.Instance.ShowGameUI("ActivityUI");
+    }
+
+    /// <summary>
+    /// The ranking's list of the players nearby, from its top.
+    /// </summary>
+    public void RefreshNearBy(GameObject go)
+    {
+        _ui.rankNearByPN.SetActive(true);
+        _ui.rankNearByPN.GetComponent<UIScrollView>().ResetPosition();
+    }
+
+    public void GotoPVE(GameObject go)
+    {
+        MonoSingleton<Boot>.Instance.StateMachine.ChangeState(Assets.Script.Common.StateMachine.PVEChooseLevelState.StateName);
+    }
+
+    public void OpenProp(GameObject go)
+    {
+        Singleton<UISystem>.Instance.ShowGameUI("PropUI");
     }
 
     /// <summary>

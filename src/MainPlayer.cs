@@ -32,6 +32,14 @@ public class MainPlayer
     public MonthCardInfomation myMonthCard = new MonthCardInfomation();
     public List<BaseInfo> MyFriends = new List<BaseInfo>();
     /// <summary>
+    /// The items in the bag, as the draws gave them.
+    /// </summary>
+    public List<Prop> propsInBag = new List<Prop>();
+    /// <summary>
+    /// The practice levels that teach the game passed (LevelGuideType), from the sign-in.
+    /// </summary>
+    public List<int> LevelGuide = new List<int>();
+    /// <summary>
     /// The level reached, set when the server reports a level-up and shown after a match.
     /// </summary>
     public LevelUpData LevelUpData;
@@ -74,6 +82,8 @@ public class MainPlayer
         Location = extra.location;
         Guide_schedule.Clear();
         Guide_schedule.AddRange(extra.guide_schedule);
+        LevelGuide.Clear();
+        LevelGuide.AddRange(extra.level_guide);
         mClearanceList.Clear();
         mClearanceList.AddRange(extra.clearance_list);
         if (extra.suggestion_feedback_info != null)
@@ -108,5 +118,10 @@ public class MainPlayer
     public void UpdateMonthCardInfo(MonthCardInfomation info)
     {
         myMonthCard = info;
+    }
+
+    public bool IsLevelGuidePass(LevelGuideType type)
+    {
+        return LevelGuide.Contains((int)type);
     }
 }

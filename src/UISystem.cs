@@ -33,6 +33,9 @@ public class UISystem
     public ChatUIControl ChatUI;
     public LevelUpUIControl LevelUpUI;
     public RoomUIControl RoomUI;
+    public ShadeUIControl ShadeUI;
+    public PropUIControl PropUI;
+    public PVEUIControl PVEUI;
 
     public void Initialize()
     {
@@ -88,6 +91,9 @@ public class UISystem
             case "ChatUI": return ChatUI ?? (ChatUI = new ChatUIControl());
             case "LevelUpUI": return LevelUpUI ?? (LevelUpUI = new LevelUpUIControl());
             case "RoomUI": return RoomUI ?? (RoomUI = new RoomUIControl());
+            case "ShadeUI": return ShadeUI ?? (ShadeUI = new ShadeUIControl());
+            case "PropUI": return PropUI ?? (PropUI = new PropUIControl());
+            case "PVEUI": return PVEUI ?? (PVEUI = new PVEUIControl());
             default: return null;
         }
     }

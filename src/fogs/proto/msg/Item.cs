@@ -17,6 +17,24 @@ namespace fogs.proto.msg
             set { _id = value; }
         }
 
+        private int _level;
+        [ProtoMember(2, IsRequired = false, Name = "level", DataFormat = DataFormat.TwosComplement)]
+        [System.ComponentModel.DefaultValue(default(int))]
+        public int level
+        {
+            get { return _level; }
+            set { _level = value; }
+        }
+
+        private int _exp;
+        [ProtoMember(3, IsRequired = false, Name = "exp", DataFormat = DataFormat.TwosComplement)]
+        [System.ComponentModel.DefaultValue(default(int))]
+        public int exp
+        {
+            get { return _exp; }
+            set { _exp = value; }
+        }
+
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
         { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -6,5 +6,15 @@ namespace Assets.Script.Common.StateMachine
         {
             get { return typeof(PVEChooseLevelState).Name; }
         }
+
+        public override void Enter()
+        {
+            Singleton<UISystem>.Instance.ShowGameUI("PVEUI");
+        }
+
+        public override void Exit()
+        {
+            Singleton<UISystem>.Instance.CloseGameUI("PVEUI");
+        }
     }
 }

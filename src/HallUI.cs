@@ -10,6 +10,17 @@ public class HallUI
     public UILabel Diamond;
     public GameObject SettingBtn;
     public GameObject LogoutBtn;
+    public GameObject StoreBtn;
+    public UILabel Signature;
+    public GameObject EditInfoBtn;
+    public UITexture HeadTex;
+    public GameObject PhotoBtn;
+    public GameObject Notice;
+    public GameObject NoticeGrid;
+    public GameObject NoticeCloseBtn;
+    public GameObject FashionBtn;
+    public GameObject FriendBtn;
+    public GameObject ActivityBtn;
 
     public void Initialize()
     {
@@ -22,6 +33,18 @@ public class HallUI
         Diamond = _uiRoot.transform.FindChild("Diamond").GetComponent<UILabel>();
         SettingBtn = _uiRoot.transform.FindChild("SettingBtn").gameObject;
         LogoutBtn = _uiRoot.transform.FindChild("InfoDetails/LogoutBtn").gameObject;
+        StoreBtn = _uiRoot.transform.FindChild("StoreBtn").gameObject;
+        Signature = _uiRoot.transform.FindChild("InfoDetails/Signature").GetComponent<UILabel>();
+        EditInfoBtn = _uiRoot.transform.FindChild("InfoDetails/EditInfoBtn").gameObject;
+        HeadTex = _uiRoot.transform.FindChild("HeadBtn/HeadTex").GetComponent<UITexture>();
+        PhotoBtn = _uiRoot.transform.FindChild("InfoDetails/PhotoBtn").gameObject;
+        Notice = _uiRoot.transform.FindChild("Notice").gameObject;
+        NoticeGrid = _uiRoot.transform.FindChild("Notice/Grid").gameObject;
+        NoticeCloseBtn = _uiRoot.transform.FindChild("Notice/CloseBtn").gameObject;
+        Notice.SetActive(false);
+        FashionBtn = _uiRoot.transform.FindChild("FashionBtn").gameObject;
+        FriendBtn = _uiRoot.transform.FindChild("FriendBtn").gameObject;
+        ActivityBtn = _uiRoot.transform.FindChild("ActivityBtn").gameObject;
     }
 
     public void Uninitialize()

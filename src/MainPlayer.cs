@@ -39,11 +39,14 @@ public class MainPlayer
     public void Initialize()
     {
         MainPlayernetwork = new MainPlayerNetWork();
+        MainPlayernetwork.RegisterMsg();
     }
 
     public void InitMainPlayMessage(EnterPlatResp data)
     {
         AccountID = data.acc_id;
+        // Crash reports from here on name the signed-in account.
+        MonoSingleton<BuglyManager>.Instance.SetUserID(AccountID.ToString());
         CharInfo info = data.char_info;
         if (info == null)
         {

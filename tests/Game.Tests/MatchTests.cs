@@ -164,4 +164,183 @@ public class MatchTests
         Assert.Equal("12.499", Text("BuyCityTips/DiscountPrice"));
         Assert.Equal("6.250", Text("BuyCityTips/RoadToll"));
     }
+
+    [Fact]
+    public void TakingOverACityAndItsLandmarkShowTheirFiguresAndSendTheChoice()
+    {
+        uint me = EnterMatch();
+        CityAction city = Action<CityAction>(6);
+        Prompt("city 6 " + me + " builds=0,1", "BuyCityTips");
+        Click("BuyCityTips/SureBtn");
+        Assert.True(GameHost.RunUntil(() => city.Builds.Count == 2));
+
+        // Điện Biên with land and first building: tolls 7.000 and 14.000, landmark 280.000.
+        Prompt("occupy 6 " + me + " list=140000 strike=105000", "ForceOccupyTips");
+        Assert.Equal("Điện Biên", Text("ForceOccupyTips/CityName"));
+        Assert.Equal("140.000", Text("ForceOccupyTips/TotlePrice"));
+        Assert.Equal("35.000", Text("ForceOccupyTips/DiscountPrice"));
+        Assert.Equal("105.000", Text("ForceOccupyTips/BuyPrice"));
+        Assert.Equal("21.000", Text("ForceOccupyTips/RoadToll"));
+        int cash = Data(me).GetCash();
+        Click("ForceOccupyTips/SureBtn");
+        Assert.Equal(new[] { 6 }, Sent<ForceOccupyCity>().Select(f => f.land_id));
+        Assert.True(GameHost.RunUntil(() => Data(me).GetCash() == cash - 105000));
+        Prompt("occupy 6 " + me + " list=140000 strike=105000", "ForceOccupyTips");
+        Click("ForceOccupyTips/CancelBtn");
+        Sent<PlayerFinishTurn>();
+        Assert.False(Shown("ForceOccupyTips"));
+
+        Prompt("landmark 6 " + me + " discount=5000", "LandMarkTips");
+        Assert.Equal("Điện Biên", Text("LandMarkTips/CityName"));
+        Assert.Equal("280.000", Text("LandMarkTips/TotlePrice"));
+        Assert.Equal("140.000", Text("LandMarkTips/DiscountPrice"));
+        Assert.Equal("140.000", Text("LandMarkTips/TruePrice"));
+        Assert.Equal("21.000", Text("LandMarkTips/OldToll"));
+        Assert.Equal("91.000", Text("LandMarkTips/NewToll"));
+        Click("LandMarkTips/SureBtn");
+        Assert.Equal(new[] { 4 }, Sent<BuyLand>().Single().build_list);
+        Assert.True(GameHost.RunUntil(() => city.Builds.Contains(4)));
+        Prompt("landmark 6 " + me, "LandMarkTips");
+        Click("LandMarkTips/CancelBtn");
+        Sent<PlayerFinishTurn>();
+        Assert.False(Shown("LandMarkTips"));
+    }
+
+    [Fact]
+    public void ParkTaxAndOlympicPanelsShowTheirFiguresAndSendTheChoice()
+    {
+        uint me = EnterMatch();
+        int cash = Data(me).GetCash();
+        // Phong Nha: tolls 50.000, 100.000 and 200.000 by level; 75% is paid.
+        Prompt("park 5 " + me + " discount=7500 strike=37500", "OccupyParkTips");
+        Assert.Equal("Phong Nha", Text("OccupyParkTips/ParkName"));
+        Assert.Equal("50.000", Text("OccupyParkTips/TotlePrice"));
+        Assert.Equal("12.500", Text("OccupyParkTips/DiscountPrice"));
+        Assert.Equal("37.500", Text("OccupyParkTips/TruePrice"));
+        Assert.Equal(CommonFunction.GetMoneyString(cash - 50000), Text("OccupyParkTips/RemainSum"));
+        Assert.Equal("200.000", Text("OccupyParkTips/PriceLv3"));
+        Click("OccupyParkTips/SureBtn");
+        Assert.Equal(new[] { 5 }, Sent<BuyPark>().Select(b => b.land_id));
+        ParkAction park = Action<ParkAction>(5);
+        Assert.True(GameHost.RunUntil(() => park.OwnerId == me && park.Level == 1 && Data(me).GetCash() == cash - 37500));
+        Prompt("park 5 " + me, "OccupyParkTips");
+        Click("OccupyParkTips/CancelBtn");
+        Sent<PlayerFinishTurn>();
+        Assert.False(Shown("OccupyParkTips"));
+
+        cash = Data(me).GetCash();
+        Prompt("tax 8 " + me + " list=100000 strike=80000", "RevenueTips");
+        Assert.Equal("100.000", Text("RevenueTips/TotlePrice"));
+        Assert.Equal("20.000", Text("RevenueTips/DiscountPrice"));
+        Assert.Equal("80.000", Text("RevenueTips/TruePrice"));
+        Assert.Equal(CommonFunction.GetMoneyString(cash - 80000), Text("RevenueTips/RemainSum"));
+        Click("RevenueTips/SureBtn");
+        Assert.Equal(PlayerDisplayEnd.DisplayType.TAX, Sent<PlayerDisplayEnd>().Single().type);
+        Assert.True(GameHost.RunUntil(() => Data(me).GetCash() == cash - 80000));
+        Assert.False(Shown("RevenueTips"));
+
+        Prompt("olympic 17 " + me + " factor=2", "OlympicTips");
+        Assert.Equal("TP có Olympic nhận gấp 2 lần Phí!", Text("OlympicTips/Factor"));
+        Click("OlympicTips/CancelBtn");
+        Assert.Equal(CancelOpt.CL_HOLD_OLMPIC, Sent<PlayerCancelOpt>().Single().opt);
+        Assert.False(Shown("OlympicTips"));
+        // The Olympic city is picked on the board.
+        Prompt("olympic 17 " + me + " factor=2", "OlympicTips");
+        Click("Map_VietNam/Ceil6");
+        Assert.Equal(new[] { 6 }, Sent<HoldOlympic>().Select(h => h.land_id));
+        Assert.False(Shown("OlympicTips"));
+    }
+
+    [Fact]
+    public void PrisonShadesWhatThePlayerCannotUseAndEscapesByCardMoneyOrRoll()
+    {
+        uint me = SignIn();
+        lock (GameHost.Servers.Sync)
+        {
+            // The local player comes short of the 100.000 escape, with the escape card; the
+            // other player the other way round.
+            GameHost.Servers.GameCards[me] = 30038;
+            GameHost.Servers.GameStartCash = 60000;
+            GameHost.Servers.GamePlayer(me);
+            GameHost.Servers.GameStartCash = 2000000;
+        }
+        EnterMatch(me, Bot);
+
+        Prompt("inprison 9 " + me, "WentInPrisonTips");
+        Assert.NotNull(GameObject.Find("Map_VietNam/Ceil9/Center/PrisonEffect"));
+        GameHost.Run(0.5f);
+        Assert.True(Shown("WentInPrisonTips"));
+        PlayerDisplayEnd end = Sent<PlayerDisplayEnd>().Single();
+        Assert.Equal(new[] { (int)PlayerDisplayEnd.DisplayType.PRISON, 9 }, new[] { (int)end.type, end.param });
+        Assert.False(Shown("WentInPrisonTips"));
+
+        Prompt("prison 9 " + Bot, "PrisonTips");
+        Assert.False(Shown("PrisonTips/MoneyBtn/Shade"));
+        Assert.True(Shown("PrisonTips/CardBtn/Shade"));
+        Assert.Equal("taopao02", GameObject.Find(Game + "PrisonTips/CardBtn/Icon").GetComponent<UISprite>().spriteName);
+        Assert.Equal("100.000", Text("PrisonTips/TotlePrice"));
+        Click("PrisonTips/RollBtn");
+        Assert.Equal(3, Sent<EscapePrison>().Single().type);
+        Assert.False(Shown("PrisonTips"));
+
+        Prompt("prison 9 " + me, "PrisonTips");
+        Assert.True(Shown("PrisonTips/MoneyBtn/Shade"));
+        Assert.False(Shown("PrisonTips/CardBtn/Shade"));
+        Assert.Equal("taopao01", GameObject.Find(Game + "PrisonTips/CardBtn/Icon").GetComponent<UISprite>().spriteName);
+        Click("PrisonTips/CardBtn");
+        Assert.Equal(2, Sent<EscapePrison>().Single().type);
+        // The server's answer takes the bars off the prison.
+        Assert.True(GameHost.RunUntil(() => GameObject.Find("Map_VietNam/Ceil9/Center/PrisonEffect") == null));
+
+        Prompt("prison 9 " + me + " strike=50000", "PrisonTips");
+        Click("PrisonTips/MoneyBtn");
+        Assert.Equal(1, Sent<EscapePrison>().Single().type);
+        Assert.True(Singleton<UISystem>.Instance.GameUI.PrisonBreak);
+        Assert.True(GameHost.RunUntil(() => !Singleton<UISystem>.Instance.GameUI.PrisonBreak && Data(me).GetCash() == 10000));
+    }
+
+    [Fact]
+    public void TheAirportFliesToATappedCellOrCancelsAndTheStartCellCancels()
+    {
+        uint me = EnterMatch();
+        Prompt("inairport 25 " + me, "WentInAirportTips");
+        PlayerDisplayEnd end = Sent<PlayerDisplayEnd>().Single();
+        Assert.Equal(new[] { (int)PlayerDisplayEnd.DisplayType.AIRPORT, 25 }, new[] { (int)end.type, end.param });
+        Assert.False(Shown("WentInAirportTips"));
+
+        Prompt("airport 25 " + me, "AirportTips");
+        Click("Map_VietNam/Ceil10");
+        Assert.Equal(new[] { 10 }, Sent<PlayerFlyTo>().Select(f => f.land_id));
+        Assert.False(Shown("AirportTips"));
+        Prompt("airport 25 " + me, "AirportTips");
+        Click("AirportTips/CancelBtn");
+        Assert.Equal(CancelOpt.CL_FLY_TO, Sent<PlayerCancelOpt>().Single().opt);
+        Assert.False(Shown("AirportTips"));
+
+        Prompt("start 1 " + me, "StartTips");
+        Click("StartTips/CancelBtn");
+        Assert.Equal(CancelOpt.CL_START, Sent<PlayerCancelOpt>().Single().opt);
+        Assert.False(Shown("StartTips"));
+    }
+
+    [Fact]
+    public void AManualChoiceTurnsAutoPlayOffBeforeItIsSent()
+    {
+        uint me = EnterMatch();
+        Click("Player1/Head");
+        Click("PlayerInfo/SetAutoBtn");
+        Assert.Equal(PlayerSetAutoType.ENABLE_AUTO, Sent<PlayerSetAuto>().Single().type);
+        Assert.True(GameHost.RunUntil(() => Data(me).IsAuto && Shown("MainPlayerAuto")));
+
+        Prompt("tax 8 " + me + " list=1000 strike=1000", "RevenueTips");
+        Click("RevenueTips/SureBtn");
+        Sent<PlayerDisplayEnd>();
+        lock (GameHost.Servers.Sync)
+        {
+            object[] sent = GameHost.Servers.Requests.Select(r => r.Msg).ToArray();
+            Assert.Equal(PlayerSetAutoType.DISABLE_AUTO, Assert.IsType<PlayerSetAuto>(sent[0]).type);
+            Assert.IsType<PlayerDisplayEnd>(sent[1]);
+        }
+        Assert.True(GameHost.RunUntil(() => !Data(me).IsAuto && !Shown("MainPlayerAuto")));
+    }
 }

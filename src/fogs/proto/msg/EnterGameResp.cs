@@ -62,8 +62,9 @@ namespace fogs.proto.msg
             set { _is_reconnect = value; }
         }
 
-        private GameModel _model;
+        private GameModel _model = GameModel.GM_PVP;
         [ProtoMember(7, IsRequired = false, Name = "model", DataFormat = DataFormat.TwosComplement)]
+        [System.ComponentModel.DefaultValue(GameModel.GM_PVP)]
         public GameModel model
         {
             get { return _model; }

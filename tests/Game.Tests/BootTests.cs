@@ -12,7 +12,7 @@ public class BootTests
     [Fact]
     public void StartOpensTheLogoWhoseBarFillsInASecondThenTakesAClick()
     {
-        Boot boot = GameHost.Start();
+        Boot boot = GameHost.Start(false);
 
         Assert.Equal(LogoState.StateName, boot.StateMachine.CurrentState().Name);
         Assert.Equal(45, Application.targetFrameRate);

@@ -64,7 +64,10 @@ public static class GameHost
         return boot;
     }
 
-    public static Boot Start()
+    /// <summary>
+    /// With settle, frames run on until the start's hints are gone, so a test sees its own.
+    /// </summary>
+    public static Boot Start(bool settle = true)
     {
         if (Singleton<NetWorkModule>.Instance != null)
         {
@@ -89,6 +92,10 @@ public static class GameHost
         Run(FrameTime);
         // The asset update runs before the logo.
         Assert.True(RunUntil(() => boot.StateMachine.CurrentState().Name == "LogoState"));
+        if (settle)
+        {
+            Assert.True(RunUntil(() => GameObject.Find(Panel + "HintUI") == null));
+        }
         return boot;
     }
 

@@ -23,6 +23,8 @@ namespace fogs.proto.msg
         DIAMOND_NOT_ENOUGH = 3251,
         BEAN_NOT_ENOUGH = 3252,
         STORE_ITEM_NOT_EXIST = 3253,
-        ORDER_NOT_EXIST = 3254
+        ORDER_NOT_EXIST = 3254,
+        // The room of an invitation has started, filled up or gone.
+        ROOM_NOT_EXIST = 124
     }
 }

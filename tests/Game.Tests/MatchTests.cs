@@ -1,6 +1,7 @@
+using System.IO;
 using System.Linq;
-using Assets.Script.Common.StateMachine;
 using fogs.proto.msg;
+using ProtoBuf;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
@@ -8,45 +9,43 @@ using Xunit;
 public class MatchTests
 {
     private const string Game = GameHost.Panel + "GameUI/";
-    // A computer player of the match, with no account.
-    private const uint Bot = 1;
-    private static Boot _boot;
+    // A second player of the match, seated in the room by the stand-in.
+    private const uint Mate = 20000;
 
-    private static uint SignIn()
+    /// <summary>
+    /// Signs in, takes a seat in a room from the hall and starts its match on the stand-in's
+    /// console; before the start the stand-in can be told more of the match.
+    /// </summary>
+    private static uint EnterMatch(System.Action<ServerStandIn, uint> beforeStart = null)
     {
-        _boot = GameHost.SignInToHall();
-        return Singleton<MainPlayer>.Instance.AccountID;
+        Boot boot = GameHost.SignInToHall();
+        uint me = Singleton<MainPlayer>.Instance.AccountID;
+        Player.Click(GameHost.Panel + "HallUI/ChooseGameTypeBtn");
+        Player.Click(GameHost.Panel + "ChooseGameTypeUI/PVPBtn");
+        Player.Click(GameHost.Panel + "ChooseGameTypeUI/GameDiffculty/Diffculty1");
+        Assert.True(GameHost.RunUntil(() => boot.StateMachine.CurrentState().Name == "RoomState"));
+        lock (GameHost.Servers.Sync)
+        {
+            if (beforeStart != null)
+            {
+                beforeStart(GameHost.Servers, me);
+            }
+            GameHost.Servers.Commands["start"](new[] { "start", Singleton<MainPlayer>.Instance.CharName });
+        }
+        Assert.True(GameHost.RunUntil(() => boot.StateMachine.CurrentState().Name == "GameState"));
+        return me;
     }
 
     /// <summary>
-    /// Joins the game server and enters a match on map 1 with these players, as EnterGameResp sets
-    /// GameModule from what the game server tells of each.
+    /// An account of the stand-in, not signed in, takes the room's next seat.
     /// </summary>
-    private static void EnterMatch(params uint[] players)
+    private static void SeatMate(ServerStandIn servers)
     {
-        Singleton<NetWorkModule>.Instance.GameNetWork.ConnectToServer("127.0.0.1", GameHost.Servers.GamePort);
-        Assert.True(GameHost.RunUntil(() =>
-        {
-            lock (GameHost.Servers.Sync)
-            {
-                return GameHost.Servers.Connections.Exists(c => c.Server == ServerStandIn.Game);
-            }
-        }));
-        GameModule game = Singleton<GameModule>.Instance;
-        game.CurrentMapID = 1;
-        game.GamePlayersData.Clear();
-        lock (GameHost.Servers.Sync)
-        {
-            game.GamePlayersData.AddRange(players.Select(GameHost.Servers.GamePlayer));
-        }
-        _boot.StateMachine.ChangeState(GameState.StateName);
-    }
-
-    private static uint EnterMatch()
-    {
-        uint me = SignIn();
-        EnterMatch(me);
-        return me;
+        CharInfo character = new CharInfo { charname = "Mate", accid = Mate, b_info = new CharExtraInfo() };
+        servers.Accounts["mate"] = new ServerStandIn.Account { AccId = Mate, Name = "mate", Character = character };
+        MemoryStream body = new MemoryStream();
+        Serializer.Serialize(body, new EnterRoomRequest { difficulty = 1 });
+        servers.Handlers[(uint)Protocol.LOBBY_ENTER_ROOM_REQUEST](null, Mate, body.ToArray());
     }
 
     private static void Prompt(string words, string panel)
@@ -254,17 +253,16 @@ public class MatchTests
     [Fact]
     public void PrisonShadesWhatThePlayerCannotUseAndEscapesByCardMoneyOrRoll()
     {
-        uint me = SignIn();
-        lock (GameHost.Servers.Sync)
+        uint me = EnterMatch((servers, accid) =>
         {
             // The local player comes short of the 100.000 escape, with the escape card; the
-            // other player the other way round.
-            GameHost.Servers.GameCards[me] = 30038;
-            GameHost.Servers.GameStartCash = 60000;
-            GameHost.Servers.GamePlayer(me);
-            GameHost.Servers.GameStartCash = 2000000;
-        }
-        EnterMatch(me, Bot);
+            // mate the other way round.
+            servers.GameCards[accid] = 30038;
+            servers.GameStartCash = 60000;
+            servers.GamePlayer(accid);
+            servers.GameStartCash = 2000000;
+            SeatMate(servers);
+        });
 
         Prompt("inprison 9 " + me, "WentInPrisonTips");
         Assert.NotNull(GameObject.Find("Map_VietNam/Ceil9/Center/PrisonEffect"));
@@ -274,7 +272,7 @@ public class MatchTests
         Assert.Equal(new[] { (int)PlayerDisplayEnd.DisplayType.PRISON, 9 }, new[] { (int)end.type, end.param });
         Assert.False(Shown("WentInPrisonTips"));
 
-        Prompt("prison 9 " + Bot, "PrisonTips");
+        Prompt("prison 9 " + Mate, "PrisonTips");
         Assert.False(Shown("PrisonTips/MoneyBtn/Shade"));
         Assert.True(Shown("PrisonTips/CardBtn/Shade"));
         Assert.Equal("taopao02", GameObject.Find(Game + "PrisonTips/CardBtn/Icon").GetComponent<UISprite>().spriteName);

@@ -431,6 +431,7 @@ public class GameUI
         _minigameIntroduce.SetActive(false);
         _airportIntroduce.SetActive(false);
         _guide5Tips2.SetActive(false);
+        _guide5CityIntroFrame.SetActive(false);
         PlayerInfo.SetActive(false);
         HeadPortraits.SetActive(false);
         MainPlayerAuto.SetActive(false);

@@ -1,12 +1,10 @@
 /// <summary>
-/// The game's sounds. This runtime has no audio, so a sound asked for is only remembered.
+/// The game's sounds.
 /// </summary>
 public static class PlaySoundManager
 {
-    public static string LastSound;
-
+    // This runtime has no audio to play a sound on.
     public static void PlaySoundOneShot(string name)
     {
-        LastSound = name;
     }
 }

@@ -132,7 +132,7 @@ public partial class ServerStandIn
         {
             PlayerOptType kind;
             int cell;
-            if (words.Length < 4 || !PromptKinds.TryGetValue(words[1], out kind) || !int.TryParse(words[2], out cell) || GameAccId(words[3]) == 0)
+            if (words.Length < 4 || !PromptKinds.TryGetValue(words[1], out kind) || !int.TryParse(words[2], out cell) || GameAccId(words, 3) == 0)
             {
                 Console.WriteLine("prompt KIND CELL ACCOUNT [discount=N] [list=N] [strike=N] [turn=N] [factor=N] [builds=0,1,...]"
                     + " (KIND: " + string.Join(" ", PromptKinds.Keys) + "; discount is the share paid in 1/10000)");
@@ -141,7 +141,7 @@ public partial class ServerStandIn
             PromptPlayerOpt prompt = new PromptPlayerOpt();
             prompt.opt_type = kind;
             prompt.land_id = cell;
-            prompt.player_id = GameAccId(words[3]);
+            prompt.player_id = GameAccId(words, 3);
             prompt.discount = 10000;
             prompt.turn_num = 1;
             foreach (string word in words.Skip(4))
@@ -165,12 +165,12 @@ public partial class ServerStandIn
         Commands["gamecard"] = words =>
         {
             uint card;
-            if (words.Length < 3 || GameAccId(words[1]) == 0 || !uint.TryParse(words[2], out card))
+            if (words.Length < 3 || GameAccId(words, 1) == 0 || !uint.TryParse(words[2], out card))
             {
                 Console.WriteLine("gamecard ACCOUNT CARD (the card the account takes into its next match)");
                 return;
             }
-            GameCards[GameAccId(words[1])] = card;
+            GameCards[GameAccId(words, 1)] = card;
         };
     }
 
@@ -269,16 +269,16 @@ public partial class ServerStandIn
     }
 
     /// <summary>
-    /// An account id, or the id of the account with that name; 0 for none.
+    /// The account a console word names, by id or as the room's lines name it; 0 for none.
     /// </summary>
-    private uint GameAccId(string word)
+    private uint GameAccId(string[] words, int index)
     {
         uint accid;
-        if (uint.TryParse(word, out accid))
+        if (words.Length > index && uint.TryParse(words[index], out accid))
         {
             return accid;
         }
-        Account account;
-        return Accounts.TryGetValue(word, out account) ? account.AccId : 0;
+        Account account = FindAccount(words, index);
+        return account == null ? 0 : account.AccId;
     }
 }

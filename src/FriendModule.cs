@@ -1,17 +1,45 @@
+using System.IO;
+using fogs.proto.msg;
+using ProtoBuf;
+
 /// <summary>
-/// A module that Boot.InitModule initializes.
+/// Friend requests to the plat server; a friend it accepts joins MainPlayer.MyFriends.
 /// </summary>
 public class FriendModule
 {
     public void Initialize()
     {
+        Singleton<NetWorkModule>.Instance.Register((uint)Protocol.ADD_FRIEND_RESP, OnAddFriendResp);
     }
 
     /// <summary>
-    /// Asks the plat server to make accid a friend. The friends' messages are not written yet, so
-    /// nothing is sent.
+    /// Asks the plat server to make accid a friend.
     /// </summary>
     public void AddPlattFriendQuest(uint accid, ulong charid)
     {
+        AddFriendReq data = new AddFriendReq();
+        data.friend_id = accid;
+        data.friend_charid = charid;
+        Singleton<NetWorkModule>.Instance.PlatNetWork.SendMsg(0, data, (uint)Protocol.ADD_FRIEND_REQ, Singleton<MainPlayer>.Instance.AccountID);
+    }
+
+    public void OnAddFriendResp(uint type, MemoryStream msg, uint accountid, uint length)
+    {
+        AddFriendResp data = Serializer.Deserialize<AddFriendResp>(msg);
+        if (data.result == 0)
+        {
+            BaseInfo friend = new BaseInfo();
+            friend.accid = data.friend_id;
+            Singleton<MainPlayer>.Instance.MyFriends.Add(friend);
+            MonoSingleton<HintManager>.Instance.AddHintStr(ConstString.ADDFRIENDWIN);
+        }
+        else if (data.result == (uint)ERROR_CODE.FRIEND_EXIST)
+        {
+            MonoSingleton<HintManager>.Instance.AddHintStr(ConstString.FRIENDALREADYEXISTS);
+        }
+        else
+        {
+            MonoSingleton<HintManager>.Instance.AddHintStr(ConstString.ADDFRIENDLOSE);
+        }
     }
 }

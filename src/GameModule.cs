@@ -204,4 +204,137 @@ public class GameModule
         }
         GGameRule.GetPlayerByID(data.player_id).GamePlayerData.SetCash(data.cash);
     }
+
+    /// <summary>
+    /// A player's turn: the arrow over the player, the cell the dice send the player to and the
+    /// cell the server advises; the arrows of a cell not given go.
+    /// </summary>
+    public void PlayerTurnNotify(PlayerTurnNotify data)
+    {
+        if (!isInGame)
+        {
+            return;
+        }
+        GameUIControl gameUI = Singleton<UISystem>.Instance.GameUI;
+        GGameRule.ActivePlayer = GGameRule.GetPlayerByID(data.player_id);
+        GGameRule.ActivePlayer.GamePlayerData.TargetPos = data.target_land;
+        gameUI.ShowActivePlayerCurrentPos(data.player_id);
+        if (data.target_land != 0)
+        {
+            gameUI.ShowActivePlayerTargetPos(data.target_land, data.player_id);
+        }
+        else
+        {
+            gameUI.CloseActivePlayerTargetPos();
+        }
+        if (data.recommend_land != 0)
+        {
+            gameUI.ShowActivePlayerRecommondPos(data.recommend_land, data.player_id);
+        }
+        else
+        {
+            gameUI.CloseActivePlayerRecommondPos();
+        }
+    }
+
+    /// <summary>
+    /// A player signed a cell; cell 0 takes every player's sign off.
+    /// </summary>
+    public void PlayerSignLandNotify(PlayerSignLand data)
+    {
+        if (!isInGame)
+        {
+            return;
+        }
+        if (data.land_id != 0)
+        {
+            Singleton<UISystem>.Instance.GameUI.ShowRecommendPos(data.player_id, data.land_id);
+        }
+        else
+        {
+            Singleton<UISystem>.Instance.GameUI.CloseRecommendPos();
+        }
+    }
+
+    /// <summary>
+    /// The tips over a player or a cell; a player tip of no text closes the player's tip.
+    /// </summary>
+    public void PlayerTipsNotify(PlayerTipsNotify data)
+    {
+        if (!isInGame)
+        {
+            return;
+        }
+        GameUIControl gameUI = Singleton<UISystem>.Instance.GameUI;
+        GameTipsData tips = MonoSingleton<Boot>.Instance.GameTipsConfigData.GetGamePlayerTips(data.tips_id);
+        string content = tips != null ? tips.Content.Replace("\\n", "\n") : string.Empty;
+        switch (data.type)
+        {
+            case fogs.proto.msg.PlayerTipsNotify.TipsType.PLAYER_TIPS:
+                if (tips != null)
+                {
+                    gameUI.ShowPlayerTips(data.player_id, content);
+                }
+                else
+                {
+                    gameUI.ClosePlayerTips();
+                }
+                break;
+            case fogs.proto.msg.PlayerTipsNotify.TipsType.CEIL_TIPS:
+                gameUI.ShowCeilTips(data.land_id, content, data.time > 0, data.time);
+                break;
+            case fogs.proto.msg.PlayerTipsNotify.TipsType.DOUBLE_TOLL:
+                if (data.num != 0)
+                {
+                    gameUI.ShowPlayerDoubleTollEff(data.player_id);
+                }
+                else
+                {
+                    gameUI.ClosePlayerDoubleTollEff(data.player_id);
+                }
+                break;
+            case fogs.proto.msg.PlayerTipsNotify.TipsType.GET_MONEY:
+                gameUI.ShowPlayerGetMoneyTips(data.player_id, content, data.num);
+                break;
+            case fogs.proto.msg.PlayerTipsNotify.TipsType.PAY_MONEY:
+                gameUI.ShowPlayerPayMoneyTips(data.player_id, content, data.num);
+                // The local player's own payment is also counted out on the screen.
+                if (data.player_id == Singleton<MainPlayer>.Instance.AccountID)
+                {
+                    gameUI.ShowPlayerPayMoneyNum(data.num);
+                }
+                break;
+        }
+    }
+
+    /// <summary>
+    /// How far the solo level's pass conditions are met; the conditions panel reads it.
+    /// </summary>
+    public void LevelPassConditionNotify(UpdateLevelPassCondition data)
+    {
+        if (!isInGame)
+        {
+            return;
+        }
+        GGameRule.levelPassCondition = data;
+    }
+
+    /// <summary>
+    /// The solo level is over: the result and the item won are kept for the settlement and the
+    /// award boxes, which follow the conditions panel.
+    /// </summary>
+    public void LevelGameResultNotify(NotifyLevelGameResult data)
+    {
+        if (!isInGame)
+        {
+            return;
+        }
+        GGameRule.notifyLevelGameResult = data;
+        ItemData item = new ItemData();
+        item.type = data.item_type;
+        item.id = data.item_id;
+        item.num = data.item_num;
+        GGameRule.pveAwardItemData = item;
+        Singleton<UISystem>.Instance.GameUI.OnShowPVEPassConditions(data);
+    }
 }

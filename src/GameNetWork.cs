@@ -139,5 +139,40 @@ public class GameNetWork
         Singleton<NetWorkModule>.Instance.Register((uint)Protocol.GAME_ESCAPE_PRISON_NOTIFY, OnEscapePrisonNotify);
         Singleton<NetWorkModule>.Instance.Register((uint)Protocol.GAME_LAND_CHANGE_NOTIFY, OnLandChangeNotify);
         Singleton<NetWorkModule>.Instance.Register((uint)Protocol.GAME_PLAYER_CASH_NOTIFY, OnPlayerCashNotify);
+        Singleton<NetWorkModule>.Instance.Register((uint)Protocol.GAME_PLAYER_TURN_NOTIFY, OnPlayerTurnNotify);
+        Singleton<NetWorkModule>.Instance.Register((uint)Protocol.GAME_PLAYER_SIGN_LAND_NOTIFY, OnPlayerSignLandNotify);
+        Singleton<NetWorkModule>.Instance.Register((uint)Protocol.GAME_PLAYER_TIPS_NOTIFY, OnPlayerTipsNotify);
+        Singleton<NetWorkModule>.Instance.Register((uint)Protocol.GAME_LEVEL_PASS_CONDITION_NOTIFY, OnLevelPassCondition);
+        Singleton<NetWorkModule>.Instance.Register((uint)Protocol.GAME_LEVEL_GAME_RESULT_NOTIFY, OnLevelGameResult);
+    }
+
+    public void OnPlayerTurnNotify(uint type, MemoryStream msg, uint accountid, uint length)
+    {
+        PlayerTurnNotify data = Serializer.Deserialize<PlayerTurnNotify>(msg);
+        Singleton<GameModule>.Instance.PlayerTurnNotify(data);
+    }
+
+    public void OnPlayerSignLandNotify(uint type, MemoryStream msg, uint accountid, uint length)
+    {
+        PlayerSignLand data = Serializer.Deserialize<PlayerSignLand>(msg);
+        Singleton<GameModule>.Instance.PlayerSignLandNotify(data);
+    }
+
+    public void OnPlayerTipsNotify(uint type, MemoryStream msg, uint accountid, uint length)
+    {
+        PlayerTipsNotify data = Serializer.Deserialize<PlayerTipsNotify>(msg);
+        Singleton<GameModule>.Instance.PlayerTipsNotify(data);
+    }
+
+    public void OnLevelPassCondition(uint type, MemoryStream msg, uint accountid, uint length)
+    {
+        UpdateLevelPassCondition data = Serializer.Deserialize<UpdateLevelPassCondition>(msg);
+        Singleton<GameModule>.Instance.LevelPassConditionNotify(data);
+    }
+
+    public void OnLevelGameResult(uint type, MemoryStream msg, uint accountid, uint length)
+    {
+        NotifyLevelGameResult data = Serializer.Deserialize<NotifyLevelGameResult>(msg);
+        Singleton<GameModule>.Instance.LevelGameResultNotify(data);
     }
 }

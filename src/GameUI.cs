@@ -202,6 +202,7 @@ public class GameUI
     public GameObject _propStrengthenTips;
     public AwardItem[] PVEAwardItems;
     public PassConditionItem[] PVEPassConditionItems;
+    public GameObject _closePropStrengthenTips;
 
     public void Initialize()
     {
@@ -447,6 +448,7 @@ public class GameUI
         PVESettlementObj.SetActive(false);
         PVEAwardsObj.SetActive(false);
         _propStrengthenTips.SetActive(false);
+        _closePropStrengthenTips = _uiRoot.transform.FindChild("PropStrengthenTips/CloseBtn").gameObject;
     }
 
     public void Uninitialize()

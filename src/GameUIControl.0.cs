@@ -112,6 +112,18 @@ public partial class GameUIControl : UIBase
         {
             UIEventListener.Get(item.gameObject).onClick = InClickAward;
         }
+        UIEventListener.Get(_ui._closePropStrengthenTips).onClick = InCloseAward;
+        // Only a solo match is quit on its own; a solo level also has its pass conditions and its
+        // computer players, who talk.
+        bool standAlone = Singleton<ChooseGameTypeModule>.Instance.MainGameModel == GameModel.GM_STAND_ALONE;
+        _ui._singleButtonQuit.gameObject.SetActive(standAlone || Singleton<GameModule>.Instance.IsGuide);
+        _ui.PVEPassConditionsButton.gameObject.SetActive(standAlone);
+        if (standAlone)
+        {
+            InitPassConditionBtn();
+            InitPassConditionInfo();
+            NPCStartTalkTimer();
+        }
     }
 
     public override void Uninitialize()

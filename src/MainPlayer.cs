@@ -64,6 +64,11 @@ public class MainPlayer
         Charm = info.charm;
         Hp = info.hp;
         Icon = info.icon;
+        MyFriends.Clear();
+        if (info.b_friends != null)
+        {
+            MyFriends.AddRange(info.b_friends.friends);
+        }
         CharExtraInfo extra = info.b_info;
         if (extra == null)
         {

@@ -189,6 +189,7 @@ public partial class ServerStandIn
                     player.member_info = info;
                     resp.players.Add(player);
                 }
+                FillSoloEntry(resp, room);
             }
             c.Send((uint) SCCMD.SCCMD_S_ENTER_GAME_RESP, request.acc_id, resp);
             return request;

@@ -95,6 +95,7 @@ public partial class ServerStandIn
     partial void AddGuideHandlers();
     partial void AddFashionHandlers();
     partial void AddFileHandlers();
+    partial void AddScreenHandlers();
     // The match's area fills in what the game server tells of each player entering a match.
     partial void FillGamePlayer(GamePlayerInfo player, Account account);
 
@@ -107,6 +108,7 @@ public partial class ServerStandIn
         AddGuideHandlers();
         AddFashionHandlers();
         AddFileHandlers();
+        AddScreenHandlers();
     }
 
     private readonly List<TcpListener> _listeners = new List<TcpListener>();

@@ -25,6 +25,8 @@ namespace fogs.proto.msg
         STORE_ITEM_NOT_EXIST = 3253,
         ORDER_NOT_EXIST = 3254,
         // The room of an invitation has started, filled up or gone.
-        ROOM_NOT_EXIST = 124
+        ROOM_NOT_EXIST = 124,
+        // A friend request for a player already among the friends.
+        FRIEND_EXIST = 3701
     }
 }

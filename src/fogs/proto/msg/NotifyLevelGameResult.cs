@@ -74,6 +74,36 @@ namespace fogs.proto.msg
             set { _wintype = value; }
         }
 
+        /// <summary>
+        /// The item awarded, which the award boxes hand out whichever box is opened.
+        /// </summary>
+        private int _item_type;
+        [ProtoMember(8, IsRequired = false, Name = "item_type", DataFormat = DataFormat.TwosComplement)]
+        [System.ComponentModel.DefaultValue(default(int))]
+        public int item_type
+        {
+            get { return _item_type; }
+            set { _item_type = value; }
+        }
+
+        private int _item_id;
+        [ProtoMember(9, IsRequired = false, Name = "item_id", DataFormat = DataFormat.TwosComplement)]
+        [System.ComponentModel.DefaultValue(default(int))]
+        public int item_id
+        {
+            get { return _item_id; }
+            set { _item_id = value; }
+        }
+
+        private int _item_num;
+        [ProtoMember(10, IsRequired = false, Name = "item_num", DataFormat = DataFormat.TwosComplement)]
+        [System.ComponentModel.DefaultValue(default(int))]
+        public int item_num
+        {
+            get { return _item_num; }
+            set { _item_num = value; }
+        }
+
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
         { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -1,0 +1,233 @@
+// Servers' stand-in: what the match screen shows beyond the decisions. Console lines send what
+// only a server starts: a player's chat, auto-play, turn, sign and tips, the level the solo matches
+// are played at with its computer players, and a solo level's conditions and result. The plat
+// answers a friend request from the friends the account holds; a sign is told to the whole match.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using fogs.proto.msg;
+
+public partial class ServerStandIn
+{
+    /// <summary>
+    /// The level the solo matches started next are played at (0 none), and its computer players
+    /// by account id with their names.
+    /// </summary>
+    public uint SoloLevel;
+    public readonly Dictionary<uint, string> SoloNpcs = new Dictionary<uint, string>();
+
+    private static readonly Dictionary<string, PlayerTipsNotify.TipsType> TipsKinds = new Dictionary<string, PlayerTipsNotify.TipsType>
+    {
+        { "player", PlayerTipsNotify.TipsType.PLAYER_TIPS },
+        { "ceil", PlayerTipsNotify.TipsType.CEIL_TIPS },
+        { "double", PlayerTipsNotify.TipsType.DOUBLE_TOLL },
+        { "get", PlayerTipsNotify.TipsType.GET_MONEY },
+        { "pay", PlayerTipsNotify.TipsType.PAY_MONEY },
+    };
+
+    private static readonly Dictionary<string, LevelGameResult> Results = new Dictionary<string, LevelGameResult>
+    {
+        { "win", LevelGameResult.LevelGameResult_Win },
+        { "lose", LevelGameResult.LevelGameResult_Lose },
+        { "draw", LevelGameResult.LevelGameResult_Draw },
+    };
+
+    partial void AddScreenHandlers()
+    {
+        Handlers[(uint) Protocol.ADD_FRIEND_REQ] = (c, accid, body) =>
+        {
+            AddFriendReq request = Read<AddFriendReq>(body);
+            Account account = ById(accid);
+            AddFriendResp resp = new AddFriendResp();
+            resp.friend_id = request.friend_id;
+            if (account == null || account.Character == null || ById(request.friend_id) == null)
+            {
+                resp.result = (uint) ERROR_CODE.ACCOUNT_NOT_EXIST;
+            }
+            else
+            {
+                if (account.Character.b_friends == null)
+                {
+                    account.Character.b_friends = new FriendData();
+                }
+                List<BaseInfo> friends = account.Character.b_friends.friends;
+                if (friends.Exists(f => f.accid == request.friend_id))
+                {
+                    resp.result = (uint) ERROR_CODE.FRIEND_EXIST;
+                }
+                else
+                {
+                    friends.Add(new BaseInfo { accid = request.friend_id });
+                }
+            }
+            c.Send((uint) Protocol.ADD_FRIEND_RESP, accid, resp);
+            return request;
+        };
+        // The match's plain read of a sign, and the sign told to the match's players.
+        Handlers[(uint) Protocol.GAME_PLAYER_SIGN_LAND_REQUEST] = (c, accid, body) =>
+        {
+            PlayerSignLand request = Read<PlayerSignLand>(body);
+            SendSign(accid, request.land_id);
+            return request;
+        };
+
+        Commands["chat"] = words =>
+        {
+            if (words.Length < 3 || GameAccId(words[1]) == 0)
+            {
+                Console.WriteLine("chat ACCOUNT TEXT... (what a player of the match says)");
+                return;
+            }
+            ChatNotify chat = new ChatNotify();
+            chat.acc_id = GameAccId(words[1]);
+            chat.info = string.Join(" ", words.Skip(2));
+            SendToMatch((uint) Protocol.CHAT_NOTIFY, chat.acc_id, chat);
+        };
+        Commands["auto"] = words =>
+        {
+            if (words.Length < 3 || GameAccId(words[1]) == 0 || (words[2] != "on" && words[2] != "off"))
+            {
+                Console.WriteLine("auto ACCOUNT on|off (the player's auto-play as the match sees it)");
+                return;
+            }
+            PlayerSetAuto notify = new PlayerSetAuto();
+            notify.player_id = GameAccId(words[1]);
+            notify.type = words[2] == "on" ? PlayerSetAutoType.ENABLE_AUTO : PlayerSetAutoType.DISABLE_AUTO;
+            SendToMatch((uint) Protocol.GAME_PLAYER_AUTO_NOTIFY, notify.player_id, notify);
+        };
+        Commands["turn"] = words =>
+        {
+            if (words.Length < 2 || GameAccId(words[1]) == 0)
+            {
+                Console.WriteLine("turn ACCOUNT [TARGET [RECOMMEND]] (whose turn; the cell the dice send to and the one advised, 0 none)");
+                return;
+            }
+            PlayerTurnNotify turn = new PlayerTurnNotify();
+            turn.player_id = GameAccId(words[1]);
+            turn.target_land = words.Length > 2 ? int.Parse(words[2]) : 0;
+            turn.recommend_land = words.Length > 3 ? int.Parse(words[3]) : 0;
+            SendToMatch((uint) Protocol.GAME_PLAYER_TURN_NOTIFY, turn.player_id, turn);
+        };
+        Commands["sign"] = words =>
+        {
+            int cell;
+            if (words.Length < 3 || GameAccId(words[1]) == 0 || !int.TryParse(words[2], out cell))
+            {
+                Console.WriteLine("sign ACCOUNT CELL (the player signs the cell; 0 takes every sign off)");
+                return;
+            }
+            SendSign(GameAccId(words[1]), cell);
+        };
+        Commands["tips"] = words =>
+        {
+            PlayerTipsNotify.TipsType kind;
+            if (words.Length < 3 || !TipsKinds.TryGetValue(words[1], out kind) || GameAccId(words[2]) == 0)
+            {
+                Console.WriteLine("tips KIND ACCOUNT [land=N] [tips=N] [num=N] [time=N] (KIND: " + string.Join(" ", TipsKinds.Keys)
+                    + "; tips is the row of the game tips table, num the money or 1/0 for the double toll)");
+                return;
+            }
+            PlayerTipsNotify tips = new PlayerTipsNotify();
+            tips.type = kind;
+            tips.player_id = GameAccId(words[2]);
+            foreach (string[] pair in words.Skip(3).Select(w => w.Split('=')))
+            {
+                int value = int.Parse(pair[1]);
+                switch (pair[0])
+                {
+                    case "land": tips.land_id = value; break;
+                    case "tips": tips.tips_id = value; break;
+                    case "num": tips.num = value; break;
+                    case "time": tips.time = value; break;
+                }
+            }
+            SendToMatch((uint) Protocol.GAME_PLAYER_TIPS_NOTIFY, tips.player_id, tips);
+        };
+        Commands["level"] = words =>
+        {
+            uint level;
+            if (words.Length < 2 || !uint.TryParse(words[1], out level))
+            {
+                Console.WriteLine("level LEVEL [NPC[:NAME]...] (the level of the solo matches started next, 0 none, and its computer players)");
+                return;
+            }
+            SoloLevel = level;
+            SoloNpcs.Clear();
+            foreach (string[] npc in words.Skip(2).Select(w => w.Split(':')))
+            {
+                SoloNpcs[uint.Parse(npc[0])] = npc.Length > 1 ? npc[1] : string.Empty;
+            }
+        };
+        Commands["passcond"] = words =>
+        {
+            if (words.Length < 2 || GameAccId(words[1]) == 0)
+            {
+                Console.WriteLine("passcond ACCOUNT [CONDITION:PASS...] (how far the solo level's conditions are met; PASS 1 is met)");
+                return;
+            }
+            UpdateLevelPassCondition update = new UpdateLevelPassCondition();
+            foreach (string[] pair in words.Skip(2).Select(w => w.Split(':')))
+            {
+                update.conds.Add(new UpdateLevelPassCondition.LevelPassCondition { condition = int.Parse(pair[0]), pass = int.Parse(pair[1]) });
+            }
+            SendToMatch((uint) Protocol.GAME_LEVEL_PASS_CONDITION_NOTIFY, GameAccId(words[1]), update);
+        };
+        Commands["result"] = words =>
+        {
+            LevelGameResult kind;
+            if (words.Length < 3 || GameAccId(words[1]) == 0 || !Results.TryGetValue(words[2], out kind))
+            {
+                Console.WriteLine("result ACCOUNT win|lose|draw [gold=N] [honour=N] [chip=N] [winner=ACCOUNT] [wintype=N] [item=TYPE:ID:NUM]"
+                    + " (the solo level's end; item TYPE 1 gold, 2 diamonds, 3 a prop card)");
+                return;
+            }
+            NotifyLevelGameResult result = new NotifyLevelGameResult();
+            result.level_id = (int) SoloLevel;
+            result.result = (int) kind;
+            foreach (string[] pair in words.Skip(3).Select(w => w.Split('=')))
+            {
+                switch (pair[0])
+                {
+                    case "gold": result.gold_reward = int.Parse(pair[1]); break;
+                    case "honour": result.honour_reward = int.Parse(pair[1]); break;
+                    case "chip": result.chip_reward = int.Parse(pair[1]); break;
+                    case "winner": result.winner = GameAccId(pair[1]); break;
+                    case "wintype": result.wintype = uint.Parse(pair[1]); break;
+                    case "item":
+                        string[] item = pair[1].Split(':');
+                        result.item_type = int.Parse(item[0]);
+                        result.item_id = int.Parse(item[1]);
+                        result.item_num = int.Parse(item[2]);
+                        break;
+                }
+            }
+            SendToMatch((uint) Protocol.GAME_LEVEL_GAME_RESULT_NOTIFY, GameAccId(words[1]), result);
+        };
+    }
+
+    private void SendSign(uint accid, int landId)
+    {
+        PlayerSignLand notify = new PlayerSignLand();
+        notify.player_id = accid;
+        notify.land_id = landId;
+        SendToMatch((uint) Protocol.GAME_PLAYER_SIGN_LAND_NOTIFY, accid, notify);
+    }
+
+    /// <summary>
+    /// A solo match is played at the level the console set, against its computer players.
+    /// </summary>
+    private void FillSoloEntry(EnterGameResp resp, Room room)
+    {
+        if (room.Model != GameModel.GM_STAND_ALONE)
+        {
+            return;
+        }
+        resp.level_id = SoloLevel;
+        foreach (KeyValuePair<uint, string> npc in SoloNpcs)
+        {
+            GamePlayerInfo info = GamePlayer(npc.Key);
+            info.name = npc.Value;
+            resp.players.Add(new EnterGamePlayer { member_info = info });
+        }
+    }
+}

@@ -207,7 +207,7 @@ public class GameModule
 
     /// <summary>
     /// A player's turn: the arrow over the player, the cell the dice send the player to and the
-    /// cell the server advises; the arrows of a cell not given go.
+    /// cell the server advises; the arrows of a cell not given go. Player 0 is nobody's turn.
     /// </summary>
     public void PlayerTurnNotify(PlayerTurnNotify data)
     {
@@ -216,6 +216,13 @@ public class GameModule
             return;
         }
         GameUIControl gameUI = Singleton<UISystem>.Instance.GameUI;
+        if (data.player_id == 0)
+        {
+            gameUI.CloseActivePlayerCurrentPos();
+            gameUI.CloseActivePlayerTargetPos();
+            gameUI.CloseActivePlayerRecommondPos();
+            return;
+        }
         GGameRule.ActivePlayer = GGameRule.GetPlayerByID(data.player_id);
         GGameRule.ActivePlayer.GamePlayerData.TargetPos = data.target_land;
         gameUI.ShowActivePlayerCurrentPos(data.player_id);

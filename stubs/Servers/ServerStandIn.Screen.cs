@@ -63,7 +63,7 @@ public partial class ServerStandIn
             c.Send((uint) Protocol.ADD_FRIEND_RESP, accid, resp);
             return request;
         };
-        // The match's plain read of a sign, and the sign told to the match's players.
+        // A sign is told to the match's players (this takes the place of the match's plain read).
         Handlers[(uint) Protocol.GAME_PLAYER_SIGN_LAND_REQUEST] = (c, accid, body) =>
         {
             PlayerSignLand request = Read<PlayerSignLand>(body);
@@ -97,9 +97,9 @@ public partial class ServerStandIn
         };
         Commands["turn"] = words =>
         {
-            if (words.Length < 2 || GameAccId(words[1]) == 0)
+            if (words.Length < 2 || (GameAccId(words[1]) == 0 && words[1] != "0"))
             {
-                Console.WriteLine("turn ACCOUNT [TARGET [RECOMMEND]] (whose turn; the cell the dice send to and the one advised, 0 none)");
+                Console.WriteLine("turn ACCOUNT|0 [TARGET [RECOMMEND]] (whose turn, 0 nobody's; the cell the dice send to and the one advised, 0 none)");
                 return;
             }
             PlayerTurnNotify turn = new PlayerTurnNotify();

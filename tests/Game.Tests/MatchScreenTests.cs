@@ -146,6 +146,8 @@ public class MatchScreenTests
         Server("turn mate");
         Assert.True(GameHost.RunUntil(() => screen.ActivePlayerTargetPos == null && screen.ActivePlayerRecommondPos == null));
         Assert.Equal(Of(Mate), Singleton<GameModule>.Instance.GGameRule.ActivePlayer);
+        Server("turn 0");
+        Assert.True(GameHost.RunUntil(() => screen.ActivePlayerCurrentPos == null));
 
         Server("sign mate 16");
         Assert.True(GameHost.RunUntil(() => Of(Mate).RecommendPosArrow != null));
@@ -221,6 +223,7 @@ public class MatchScreenTests
         Assert.Equal("Hạ Long", Text("CityIntroduce/CityName"));
         Assert.Equal("100.000", Text("CityIntroduce/Price0"));
         Assert.Equal("0", Text("CityIntroduce/Toll"));
+        Assert.False(Shown("CityIntroduce/GuideFrame"));
         Click("IntroduceMask");
         Assert.False(Shown("CityIntroduce"));
 

@@ -449,8 +449,6 @@ public class GameUI
         PVEAwardsObj.SetActive(false);
         _propStrengthenTips.SetActive(false);
         _closePropStrengthenTips = _uiRoot.transform.FindChild("PropStrengthenTips/CloseBtn").gameObject;
-        // The tutorial's frame on the city introduction shows only when the tutorial asks for it.
-        _guide5CityIntroFrame.SetActive(false);
     }
 
     public void Uninitialize()

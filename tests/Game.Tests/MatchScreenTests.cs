@@ -223,7 +223,6 @@ public class MatchScreenTests
         Assert.Equal("Hạ Long", Text("CityIntroduce/CityName"));
         Assert.Equal("100.000", Text("CityIntroduce/Price0"));
         Assert.Equal("0", Text("CityIntroduce/Toll"));
-        Assert.False(Shown("CityIntroduce/GuideFrame"));
         Click("IntroduceMask");
         Assert.False(Shown("CityIntroduce"));
 

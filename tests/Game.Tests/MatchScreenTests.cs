@@ -331,7 +331,7 @@ public class MatchScreenTests
 
         Assert.True(GameObject.Find(Game + "PVEPassConditionsBtn").GetComponent<UIButton>().isEnabled);
         Server("passcond " + me + " 2:1 4:0");
-        GameHost.Run(0.2f);
+        Assert.True(GameHost.RunUntil(() => Singleton<GameModule>.Instance.GGameRule.levelPassCondition != null));
         Click("PVEPassConditionsBtn");
         Assert.Equal("Tài sản đạt 3.000.000", Text("PVEPassConditions/Grid/Item1/Desc"));
         Assert.Equal("Có Địa sản 6", Text("PVEPassConditions/Grid/Item2/Desc"));

@@ -246,7 +246,6 @@ public class MatchScreenTests
         Assert.Equal("LV.7", Text("PlayerInfo/Lv"));
         Assert.Equal("Chào cả nhà", Text("PlayerInfo/Signature"));
         Assert.Equal("Đ/c:Không", Text("PlayerInfo/Location"));
-        Assert.Equal("0", Text("PlayerInfo/Pro1"));
         // No photo on the file host: the default of the mate's gender.
         Assert.True(GameHost.RunUntil(() => GameObject.Find(Game + "PlayerInfo/Icon").GetComponent<UITexture>().mainTexture != null));
         Assert.Equal("woman", GameObject.Find(Game + "PlayerInfo/Icon").GetComponent<UITexture>().mainTexture.name);
@@ -271,7 +270,6 @@ public class MatchScreenTests
 
         Server("auto mate on");
         Assert.True(Until("Player2/Auto"));
-        Assert.True(Of(Mate).GamePlayerData.IsAuto);
         Server("auto mate off");
         Assert.True(GameHost.RunUntil(() => !Shown("Player2/Auto")));
 

@@ -203,6 +203,7 @@ public class GameUI
     public GameObject _propStrengthenGo;
     public AwardItem[] PVEAwardItems;
     public PassConditionItem[] PVEPassConditionItems;
+    public GameObject _closePropStrengthenTips;
 
     public void Initialize()
     {
@@ -450,6 +451,7 @@ public class GameUI
         PVESettlementObj.SetActive(false);
         PVEAwardsObj.SetActive(false);
         _propStrengthenTips.SetActive(false);
+        _closePropStrengthenTips = _uiRoot.transform.FindChild("PropStrengthenTips/CloseBtn").gameObject;
     }
 
     public void Uninitialize()

@@ -124,7 +124,6 @@ public partial class ServerStandIn
         };
         Handlers[(uint) Protocol.GAME_PLAYER_FINISH_TURN_REQUEST] = (c, accid, body) => Read<PlayerFinishTurn>(body);
         Handlers[(uint) Protocol.GAME_PLAYER_CANCEL_OPT_REQUEST] = (c, accid, body) => Read<PlayerCancelOpt>(body);
-        Handlers[(uint) Protocol.GAME_PLAYER_SIGN_LAND_REQUEST] = (c, accid, body) => Read<PlayerSignLand>(body);
         Handlers[(uint) Protocol.GAME_PLAYER_FLY_TO_REQUEST] = (c, accid, body) => Read<PlayerFlyTo>(body);
         Handlers[(uint) Protocol.GAME_HOLD_OLYMPIC_REQUEST] = (c, accid, body) => Read<HoldOlympic>(body);
 

@@ -73,37 +73,37 @@ public partial class ServerStandIn
 
         Commands["chat"] = words =>
         {
-            if (words.Length < 3 || PlayerAccId(words[1]) == 0)
+            if (words.Length < 3 || GameAccId(words, 1) == 0)
             {
                 Console.WriteLine("chat ACCOUNT TEXT... (what a player of the match says)");
                 return;
             }
             ChatNotify chat = new ChatNotify();
-            chat.acc_id = PlayerAccId(words[1]);
+            chat.acc_id = GameAccId(words, 1);
             chat.info = string.Join(" ", words.Skip(2));
             SendToMatch((uint) Protocol.CHAT_NOTIFY, chat.acc_id, chat);
         };
         Commands["auto"] = words =>
         {
-            if (words.Length < 3 || PlayerAccId(words[1]) == 0 || (words[2] != "on" && words[2] != "off"))
+            if (words.Length < 3 || GameAccId(words, 1) == 0 || (words[2] != "on" && words[2] != "off"))
             {
                 Console.WriteLine("auto ACCOUNT on|off (the player's auto-play as the match sees it)");
                 return;
             }
             PlayerSetAuto notify = new PlayerSetAuto();
-            notify.player_id = PlayerAccId(words[1]);
+            notify.player_id = GameAccId(words, 1);
             notify.type = words[2] == "on" ? PlayerSetAutoType.ENABLE_AUTO : PlayerSetAutoType.DISABLE_AUTO;
             SendToMatch((uint) Protocol.GAME_PLAYER_AUTO_NOTIFY, notify.player_id, notify);
         };
         Commands["turn"] = words =>
         {
-            if (words.Length < 2 || (PlayerAccId(words[1]) == 0 && words[1] != "0"))
+            if (words.Length < 2 || (GameAccId(words, 1) == 0 && words[1] != "0"))
             {
                 Console.WriteLine("turn ACCOUNT|0 [TARGET [RECOMMEND]] (whose turn, 0 nobody's; the cell the dice send to and the one advised, 0 none)");
                 return;
             }
             PlayerTurnNotify turn = new PlayerTurnNotify();
-            turn.player_id = PlayerAccId(words[1]);
+            turn.player_id = GameAccId(words, 1);
             turn.target_land = words.Length > 2 ? int.Parse(words[2]) : 0;
             turn.recommend_land = words.Length > 3 ? int.Parse(words[3]) : 0;
             SendToMatch((uint) Protocol.GAME_PLAYER_TURN_NOTIFY, turn.player_id, turn);
@@ -111,17 +111,17 @@ public partial class ServerStandIn
         Commands["sign"] = words =>
         {
             int cell;
-            if (words.Length < 3 || PlayerAccId(words[1]) == 0 || !int.TryParse(words[2], out cell))
+            if (words.Length < 3 || GameAccId(words, 1) == 0 || !int.TryParse(words[2], out cell))
             {
                 Console.WriteLine("sign ACCOUNT CELL (the player signs the cell; 0 takes every sign off)");
                 return;
             }
-            SendSign(PlayerAccId(words[1]), cell);
+            SendSign(GameAccId(words, 1), cell);
         };
         Commands["tips"] = words =>
         {
             PlayerTipsNotify.TipsType kind;
-            if (words.Length < 3 || !TipsKinds.TryGetValue(words[1], out kind) || PlayerAccId(words[2]) == 0)
+            if (words.Length < 3 || !TipsKinds.TryGetValue(words[1], out kind) || GameAccId(words, 2) == 0)
             {
                 Console.WriteLine("tips KIND ACCOUNT [land=N] [tips=N] [num=N] [time=N] (KIND: " + string.Join(" ", TipsKinds.Keys)
                     + "; tips is the row of the game tips table, num the money or 1/0 for the double toll)");
@@ -129,7 +129,7 @@ public partial class ServerStandIn
             }
             PlayerTipsNotify tips = new PlayerTipsNotify();
             tips.type = kind;
-            tips.player_id = PlayerAccId(words[2]);
+            tips.player_id = GameAccId(words, 2);
             foreach (string[] pair in words.Skip(3).Select(w => w.Split('=')))
             {
                 int value = int.Parse(pair[1]);
@@ -160,7 +160,7 @@ public partial class ServerStandIn
         };
         Commands["passcond"] = words =>
         {
-            if (words.Length < 2 || PlayerAccId(words[1]) == 0)
+            if (words.Length < 2 || GameAccId(words, 1) == 0)
             {
                 Console.WriteLine("passcond ACCOUNT [CONDITION:PASS...] (how far the solo level's conditions are met; PASS 1 is met)");
                 return;
@@ -170,12 +170,12 @@ public partial class ServerStandIn
             {
                 update.conds.Add(new UpdateLevelPassCondition.LevelPassCondition { condition = int.Parse(pair[0]), pass = int.Parse(pair[1]) });
             }
-            SendToMatch((uint) Protocol.GAME_LEVEL_PASS_CONDITION_NOTIFY, PlayerAccId(words[1]), update);
+            SendToMatch((uint) Protocol.GAME_LEVEL_PASS_CONDITION_NOTIFY, GameAccId(words, 1), update);
         };
         Commands["result"] = words =>
         {
             LevelGameResult kind;
-            if (words.Length < 3 || PlayerAccId(words[1]) == 0 || !Results.TryGetValue(words[2], out kind))
+            if (words.Length < 3 || GameAccId(words, 1) == 0 || !Results.TryGetValue(words[2], out kind))
             {
                 Console.WriteLine("result ACCOUNT win|lose|draw [gold=N] [honour=N] [chip=N] [winner=ACCOUNT] [wintype=N] [item=TYPE:ID:NUM]"
                     + " (the solo level's end; item TYPE 1 gold, 2 diamonds, 3 a prop card)");
@@ -191,7 +191,7 @@ public partial class ServerStandIn
                     case "gold": result.gold_reward = int.Parse(pair[1]); break;
                     case "honour": result.honour_reward = int.Parse(pair[1]); break;
                     case "chip": result.chip_reward = int.Parse(pair[1]); break;
-                    case "winner": result.winner = PlayerAccId(pair[1]); break;
+                    case "winner": result.winner = GameAccId(pair, 1); break;
                     case "wintype": result.wintype = uint.Parse(pair[1]); break;
                     case "item":
                         string[] item = pair[1].Split(':');
@@ -201,7 +201,7 @@ public partial class ServerStandIn
                         break;
                 }
             }
-            SendToMatch((uint) Protocol.GAME_LEVEL_GAME_RESULT_NOTIFY, PlayerAccId(words[1]), result);
+            SendToMatch((uint) Protocol.GAME_LEVEL_GAME_RESULT_NOTIFY, GameAccId(words, 1), result);
         };
     }
 
@@ -229,20 +229,5 @@ public partial class ServerStandIn
             info.name = npc.Value;
             resp.players.Add(new EnterGamePlayer { member_info = info });
         }
-    }
-
-    /// <summary>
-    /// A player of the match a console word names: an account id (a computer player's too), or an
-    /// account as the room's lines name it; 0 for none.
-    /// </summary>
-    private uint PlayerAccId(string word)
-    {
-        uint accid;
-        if (uint.TryParse(word, out accid))
-        {
-            return accid;
-        }
-        Account account = FindAccount(new[] { word }, 0);
-        return account == null ? 0 : account.AccId;
     }
 }

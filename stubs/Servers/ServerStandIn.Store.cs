@@ -3,7 +3,6 @@
 // console line "balance ACCOUNT DIAMONDS [BEANS]" sets them).
 using System;
 using System.Collections.Generic;
-using System.IO;
 using fogs.proto.msg;
 
 public partial class ServerStandIn
@@ -19,8 +18,8 @@ public partial class ServerStandIn
     /// </summary>
     public readonly Dictionary<string, Order> Orders = new Dictionary<string, Order>();
     private int _nextOrder = 1;
-    // Item id to its price: money, diamonds, beans.
-    private Dictionary<int, int[]> _prices;
+    // The game's own store table gives each item's price.
+    private StoreConfig _prices;
 
     partial void AddStoreHandlers()
     {
@@ -37,8 +36,8 @@ public partial class ServerStandIn
             PlayerBuyDiamondReq request = Read<PlayerBuyDiamondReq>(body);
             PlayerBuyDiamondResp resp = new PlayerBuyDiamondResp();
             resp.id = request.id;
-            int[] price = Price(request.id);
-            if (price == null || price[0] == 0)
+            StoreData price = Price(request.id);
+            if (price == null || price.NeedGold == 0)
             {
                 resp.result = (int) ERROR_CODE.STORE_ITEM_NOT_EXIST;
             }
@@ -91,23 +90,23 @@ public partial class ServerStandIn
     /// <summary>
     /// Takes the item's diamond or bean price from the player's balance and tells the new balance.
     /// </summary>
-    private int Buy(Connection c, Account account, int[] price)
+    private int Buy(Connection c, Account account, StoreData price)
     {
-        if (account == null || account.Character == null || price == null || price[1] + price[2] == 0)
+        if (account == null || account.Character == null || price == null || price.NeedDiamond + price.NeedBean == 0)
         {
             return (int) ERROR_CODE.STORE_ITEM_NOT_EXIST;
         }
         CharInfo character = account.Character;
-        if (character.diamond < price[1])
+        if (character.diamond < price.NeedDiamond)
         {
             return (int) ERROR_CODE.DIAMOND_NOT_ENOUGH;
         }
-        if (character.b_info.chips < price[2])
+        if (character.b_info.chips < price.NeedBean)
         {
             return (int) ERROR_CODE.BEAN_NOT_ENOUGH;
         }
-        character.diamond -= price[1];
-        character.b_info.chips -= (uint) price[2];
+        character.diamond -= price.NeedDiamond;
+        character.b_info.chips -= (uint) price.NeedBean;
         SendMoney(c, account);
         return 0;
     }
@@ -120,30 +119,12 @@ public partial class ServerStandIn
         c.Send((uint) Protocol.PLAYER_MONEY_NOTIFY, account.AccId, money);
     }
 
-    private int[] Price(int id)
+    private StoreData Price(int id)
     {
         if (_prices == null)
         {
-            _prices = new Dictionary<int, int[]>();
-            string[] lines = File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "Resources", "Config", "StoreConfig.txt"));
-            List<string> columns = new List<string>(lines[0].Split('\t'));
-            for (int i = 1; i < lines.Length; i++)
-            {
-                string[] cells = lines[i].Split('\t');
-                if (cells.Length < columns.Count)
-                {
-                    continue;
-                }
-                _prices[int.Parse(cells[columns.IndexOf("ItemID")])] = new int[]
-                {
-                    int.Parse(cells[columns.IndexOf("NeedGold")]),
-                    int.Parse(cells[columns.IndexOf("NeedDiamond")]),
-                    int.Parse(cells[columns.IndexOf("NeedBean")])
-                };
-            }
+            _prices = new StoreConfig();
         }
-        int[] price;
-        _prices.TryGetValue(id, out price);
-        return price;
+        return _prices.GetStoreDataByID(id);
     }
 }

@@ -51,12 +51,6 @@ public class ResourceLoadManager : MonoSingleton<ResourceLoadManager>
 
     public IEnumerator GetLocalTex(string path, UpLoadNoticeFileManager.GetTex callBack)
     {
-        Texture2D tex = new Texture2D(4, 4);
-        tex.LoadImage(File.ReadAllBytes(path));
-        yield return null;
-        if (callBack != null)
-        {
-            callBack(tex);
-        }
+        return GetLocalRes(path, callBack == null ? null : new UpLoadFileManager.GetPic(callBack));
     }
 }

@@ -73,27 +73,27 @@ public class UISystem
     {
         switch (name)
         {
-            case "LogoUI": return LogoUI ?? (LogoUI = new LogoUIControl());
-            case "MessageTwochooseUI": return MessageTwoChooseBoxUI ?? (MessageTwoChooseBoxUI = new MessageTwoChooseBoxUIControl());
-            case "HallUI": return HallUI ?? (HallUI = new HallUIControl());
-            case "TaskUI": return TaskUI ?? (TaskUI = new TaskUIControl());
-            case "MessageBoxUI": return MessageBoxUI ?? (MessageBoxUI = new MessageBoxUIControl());
-            case "LoginUI": return LoginUI ?? (LoginUI = new LoginUIControl());
-            case "StoreUI": return StoreUI ?? (StoreUI = new StoreUIControl());
-            case "SystemSettingsUI": return SystemSettingsUI ?? (SystemSettingsUI = new SystemSettingsUIControl());
-            case "ChooseGameTypeUI": return ChooseGameTypeUI ?? (ChooseGameTypeUI = new ChooseGameTypeUIControl());
-            case "FashionUI": return FashionUI ?? (FashionUI = new FashionUIControl());
-            case "WaitUI": return WaitUI ?? (WaitUI = new WaitUIControl());
-            case "PersonalInfoSettingUI": return PersonalInfoSettingUI ?? (PersonalInfoSettingUI = new PersonalInfoSettingUIControl());
-            case "FriendUI": return FriendUI ?? (FriendUI = new FriendUIControl());
-            case "ActivityUI": return ActivityUI ?? (ActivityUI = new ActivityUIControl());
-            case "GameUI": return GameUI ?? (GameUI = new GameUIControl());
-            case "ChatUI": return ChatUI ?? (ChatUI = new ChatUIControl());
-            case "LevelUpUI": return LevelUpUI ?? (LevelUpUI = new LevelUpUIControl());
-            case "RoomUI": return RoomUI ?? (RoomUI = new RoomUIControl());
-            case "ShadeUI": return ShadeUI ?? (ShadeUI = new ShadeUIControl());
-            case "PropUI": return PropUI ?? (PropUI = new PropUIControl());
-            case "PVEUI": return PVEUI ?? (PVEUI = new PVEUIControl());
+            case "LogoUI": return LogoUI;
+            case "MessageTwochooseUI": return MessageTwoChooseBoxUI;
+            case "HallUI": return HallUI;
+            case "TaskUI": return TaskUI;
+            case "MessageBoxUI": return MessageBoxUI;
+            case "LoginUI": return LoginUI;
+            case "StoreUI": return StoreUI;
+            case "SystemSettingsUI": return SystemSettingsUI;
+            case "ChooseGameTypeUI": return ChooseGameTypeUI;
+            case "FashionUI": return FashionUI;
+            case "WaitUI": return WaitUI;
+            case "PersonalInfoSettingUI": return PersonalInfoSettingUI;
+            case "FriendUI": return FriendUI;
+            case "ActivityUI": return ActivityUI;
+            case "GameUI": return GameUI;
+            case "ChatUI": return ChatUI;
+            case "LevelUpUI": return LevelUpUI;
+            case "RoomUI": return RoomUI;
+            case "ShadeUI": return ShadeUI;
+            case "PropUI": return PropUI;
+            case "PVEUI": return PVEUI;
             default: return null;
         }
     }

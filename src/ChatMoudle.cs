@@ -5,7 +5,7 @@ using ProtoBuf;
 /// <summary>
 /// The chat: what the players of a match say comes up in a bubble over the speaker's seat.
 /// </summary>
-public class ChatMoudle
+public class ChatMoudle : Singleton<ChatMoudle>
 {
     public void Initialize()
     {

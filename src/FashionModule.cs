@@ -7,7 +7,7 @@ using UnityEngine;
 /// ones picked for the buy list, the avatars and parts on the model, and renewing expired
 /// outfits.
 /// </summary>
-public class FashionModule
+public class FashionModule : Singleton<FashionModule>
 {
     public delegate void UpdateOtherBag();
 

@@ -5,7 +5,7 @@ using ProtoBuf;
 /// <summary>
 /// Friend requests to the plat server; a friend it accepts joins MainPlayer.MyFriends.
 /// </summary>
-public class FriendModule
+public class FriendModule : Singleton<FriendModule>
 {
     /// <summary>
     /// The mode the friends screen is in; Null is its ordinary one, which the friend guide's end

@@ -6,7 +6,7 @@ using UnityEngine;
 /// <summary>
 /// The match the player is in, and the ways out of it.
 /// </summary>
-public class GameModule
+public class GameModule : Singleton<GameModule>
 {
     public string CurrentMap = string.Empty;
     public uint CurrentLevel;

@@ -1,7 +1,7 @@
 /// <summary>
 /// A module that Boot.InitModule initializes.
 /// </summary>
-public class HallModule
+public class HallModule : Singleton<HallModule>
 {
     public void Initialize()
     {

@@ -6,7 +6,7 @@ using UnityEngine;
 /// Signing in (account, quick or SDK) on the login server, and creating the character: its
 /// gender, head and clothes on the model, and its name.
 /// </summary>
-public class LoginModule
+public class LoginModule : Singleton<LoginModule>
 {
     public enum ChooseGener
     {

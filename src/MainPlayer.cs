@@ -4,7 +4,7 @@ using fogs.proto.msg;
 /// <summary>
 /// The signed-in player, filled from the plat server's reply and kept up to date by the modules.
 /// </summary>
-public class MainPlayer
+public class MainPlayer : Singleton<MainPlayer>
 {
     public MainPlayerNetWork MainPlayernetwork;
 

@@ -4,7 +4,7 @@ using fogs.proto.msg;
 /// <summary>
 /// The player's owned outfits (the wardrobe) and which of them are on the model.
 /// </summary>
-public class MyChestModule
+public class MyChestModule : Singleton<MyChestModule>
 {
     public delegate void UpdateMyChestBag();
 

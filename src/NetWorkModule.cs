@@ -9,7 +9,7 @@ using Assets.Script.Common;
 /// threads and are queued; Update, registered with the Scheduler, runs their handlers on the frame
 /// loop's thread.
 /// </summary>
-public class NetWorkModule
+public class NetWorkModule : Singleton<NetWorkModule>
 {
     public delegate void MsgHandler(uint type, MemoryStream msg, uint accountid, uint length);
 

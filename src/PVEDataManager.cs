@@ -6,7 +6,7 @@ using fogs.proto.config;
 /// (Resources/Config/PVELevelConfig.txt), what it drops (PVEDropConfig.txt) and what its computer
 /// players say (PVENpcConfig.txt).
 /// </summary>
-public class PVEDataManager
+public class PVEDataManager : Singleton<PVEDataManager>
 {
     public LandConfig LandConfigData;
     private readonly Dictionary<int, LevelData> _levels = new Dictionary<int, LevelData>();

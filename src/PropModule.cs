@@ -3,7 +3,7 @@ using fogs.proto.msg;
 /// <summary>
 /// The player's items: draws put them into the bag (MainPlayer.propsInBag).
 /// </summary>
-public class PropModule
+public class PropModule : Singleton<PropModule>
 {
     public PropNetwork Propnetwork;
 

@@ -1,7 +1,7 @@
 /// <summary>
 /// The rankings module; its network also carries the heartbeat switch.
 /// </summary>
-public class RankMoudle
+public class RankMoudle : Singleton<RankMoudle>
 {
     public RankNetWork mRankNetWork;
 

@@ -6,7 +6,7 @@ using fogs.proto.msg;
 /// <summary>
 /// The room the player is in: its seats, its actions and the way into a match.
 /// </summary>
-public class RoomModule
+public class RoomModule : Singleton<RoomModule>
 {
     public RoomNetwork Roomnetwork;
     public List<RoomPlayer> RoomPlayers = new List<RoomPlayer>();

@@ -1,7 +1,7 @@
 /// <summary>
 /// A module that Boot.InitModule initializes.
 /// </summary>
-public class TaskAndMailMoudle
+public class TaskAndMailMoudle : Singleton<TaskAndMailMoudle>
 {
     public void Initialize()
     {

@@ -8,7 +8,7 @@ using Object = UnityEngine.Object;
 /// Opens and closes the game's screens by name. A screen's view is its prefab placed under
 /// UIsystem/Camera/Anchor/Panel with the screen's name; its control is made once and kept.
 /// </summary>
-public class UISystem
+public class UISystem : Singleton<UISystem>
 {
     public List<string> OpeningUI = new List<string>();
     public Transform parentTran;

@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using Assets.Script.Common;
+using UnityEngine;
 
 /// <summary>
 /// The game's three server connections and the command table. Frames arrive on the connections'
@@ -65,7 +66,7 @@ public class NetWorkModule : Singleton<NetWorkModule>
             }
             else
             {
-                Console.Error.WriteLine("NetWorkModule: no handler for command " + frame.Cmd);
+                Debug.LogWarning("NetWorkModule: no handler for command " + frame.Cmd);
             }
         }
     }

@@ -4,6 +4,7 @@ using System.IO;
 using System.Net.Sockets;
 using System.Threading;
 using ProtoBuf;
+using UnityEngine;
 
 /// <summary>
 /// One TCP connection to a server of the game. A frame is a 12-byte header (command, account id,
@@ -48,7 +49,7 @@ public class TNetWork
         }
         catch (SocketException e)
         {
-            Console.Error.WriteLine("TNetWork: connect to " + ip + ":" + port + " failed: " + e.Message);
+            Debug.LogError("TNetWork: connect to " + ip + ":" + port + " failed: " + e.Message);
             client.Dispose();
             return;
         }
@@ -75,7 +76,7 @@ public class TNetWork
         }
         if (client == null)
         {
-            Console.Error.WriteLine("TNetWork: not connected, command " + cmd + " dropped");
+            Debug.LogError("TNetWork: not connected, command " + cmd + " dropped");
             return;
         }
         byte[] frame = PackMsg(cmd, accid, msg);
@@ -147,7 +148,7 @@ public class TNetWork
             _client = null;
         }
         client.Close();
-        Console.Error.WriteLine("TNetWork: connection lost: " + reason);
+        Debug.LogError("TNetWork: connection lost: " + reason);
     }
 
     public static byte[] Pack(uint cmd, uint accid, byte[] body)

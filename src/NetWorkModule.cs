@@ -16,7 +16,6 @@ public class NetWorkModule : Singleton<NetWorkModule>
 
     private class Frame
     {
-        public TNetWork Source;
         public uint Cmd;
         public uint AccId;
         public byte[] Body;
@@ -49,9 +48,9 @@ public class NetWorkModule : Singleton<NetWorkModule>
         _handlers[cmd] = handler;
     }
 
-    public void Enqueue(TNetWork source, uint cmd, uint accid, byte[] body)
+    public void Enqueue(uint cmd, uint accid, byte[] body)
     {
-        _received.Enqueue(new Frame { Source = source, Cmd = cmd, AccId = accid, Body = body });
+        _received.Enqueue(new Frame { Cmd = cmd, AccId = accid, Body = body });
     }
 
     public void Update()

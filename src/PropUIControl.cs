@@ -31,7 +31,6 @@ public class PropUIControl : UIBase
     /// The entry of an item in the bag's list.
     /// </summary>
     public GameObject itemPrefabs;
-    public PropStates PanelState;
 
     public override void Initialize()
     {
@@ -101,7 +100,6 @@ public class PropUIControl : UIBase
     /// </summary>
     public void SetPanelState(PropStates state)
     {
-        PanelState = state;
         ShowPage(_ui.StrengthenPanel);
         _ui.StrengthenMain.SetActive(state == PropStates.ShowStrengthen);
         _ui.StrengthenVice.SetActive(state == PropStates.StrengthenVice);

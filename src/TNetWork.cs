@@ -31,11 +31,6 @@ public class TNetWork
         _owner = owner;
     }
 
-    public bool IsConnected
-    {
-        get { lock (_lock) { return _client != null; } }
-    }
-
     /// <summary>
     /// Replaces any connection this one holds. A failed connect is reported like a lost one.
     /// </summary>
@@ -126,7 +121,7 @@ public class TNetWork
                 byte[] body;
                 while (reader.TryUnpack(out cmd, out accid, out body))
                 {
-                    _owner.Enqueue(this, cmd, accid, body);
+                    _owner.Enqueue(cmd, accid, body);
                 }
             }
         }

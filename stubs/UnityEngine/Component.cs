@@ -80,10 +80,5 @@ namespace UnityEngine
                 StandIn.Engine.EnabledChanged(this);
             }
         }
-
-        public bool isActiveAndEnabled
-        {
-            get { return live; }
-        }
     }
 }

@@ -12,12 +12,9 @@ namespace UnityEngine
 
     public class Animation : Behaviour
     {
-        // The clip last asked for; clips finish at once.
-        public string lastPlayed;
-
+        // Clips finish at once.
         public bool Play(string animation)
         {
-            lastPlayed = animation;
             return true;
         }
     }

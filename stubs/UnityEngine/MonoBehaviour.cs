@@ -10,21 +10,6 @@ namespace UnityEngine
         {
             return Engine.StartCoroutine(this, routine);
         }
-
-        public void StopCoroutine(IEnumerator routine)
-        {
-            Engine.StopCoroutines(this, routine);
-        }
-
-        public void StopCoroutine(Coroutine routine)
-        {
-            Engine.Finish(routine);
-        }
-
-        public void StopAllCoroutines()
-        {
-            Engine.StopCoroutines(this, null);
-        }
     }
 
     public class YieldInstruction

@@ -65,11 +65,6 @@ namespace UnityEngine
             Engine.Destroy(obj, t);
         }
 
-        public static void DestroyImmediate(Object obj)
-        {
-            Engine.DestroyNow(obj);
-        }
-
         public static void DontDestroyOnLoad(Object target)
         {
         }
@@ -79,31 +74,9 @@ namespace UnityEngine
             return Engine.Instantiate(original, null);
         }
 
-        public static Object Instantiate(Object original, Transform parent)
-        {
-            return Engine.Instantiate(original, parent);
-        }
-
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            Object clone = Engine.Instantiate(original, null);
-            Transform t = clone is GameObject go ? go.transform : (clone as Component)?.transform;
-            if (t != null)
-            {
-                t.position = position;
-                t.rotation = rotation;
-            }
-            return clone;
-        }
-
         public static Object FindObjectOfType(Type type)
         {
             return Engine.FindObjectOfType(type);
-        }
-
-        public static T FindObjectOfType<T>() where T : Object
-        {
-            return (T)Engine.FindObjectOfType(typeof(T));
         }
     }
 }

@@ -8,7 +8,7 @@ namespace UnityEngine
 {
     public static class PlayerPrefs
     {
-        // Each value is stored with its kind in front: "s:", "i:" or "f:".
+        // Each value is stored with its kind in front: "s:" or "i:".
         private static Dictionary<string, string> values;
 
         private static string FilePath
@@ -40,19 +40,7 @@ namespace UnityEngine
             return Values.ContainsKey(key);
         }
 
-        public static void DeleteKey(string key)
-        {
-            Values.Remove(key);
-            Save();
-        }
-
-        public static void DeleteAll()
-        {
-            Values.Clear();
-            Save();
-        }
-
-        public static void Save()
+        private static void Save()
         {
             Directory.CreateDirectory(Application.persistentDataPath);
             File.WriteAllText(FilePath, JsonSerializer.Serialize(Values));
@@ -73,11 +61,6 @@ namespace UnityEngine
             Set(key, "s:" + value);
         }
 
-        public static int GetInt(string key)
-        {
-            return GetInt(key, 0);
-        }
-
         public static int GetInt(string key, int defaultValue)
         {
             string v = Get(key, "i:");
@@ -87,22 +70,6 @@ namespace UnityEngine
         public static void SetInt(string key, int value)
         {
             Set(key, "i:" + value.ToString(CultureInfo.InvariantCulture));
-        }
-
-        public static float GetFloat(string key)
-        {
-            return GetFloat(key, 0f);
-        }
-
-        public static float GetFloat(string key, float defaultValue)
-        {
-            string v = Get(key, "f:");
-            return v == null ? defaultValue : float.Parse(v, CultureInfo.InvariantCulture);
-        }
-
-        public static void SetFloat(string key, float value)
-        {
-            Set(key, "f:" + value.ToString("R", CultureInfo.InvariantCulture));
         }
 
         private static string Get(string key, string kind)

@@ -1,4 +1,4 @@
-// Stand-in for Unity's Transform: the hierarchy (parent, children, path lookup) and plainly stored position, rotation and scale.
+// Stand-in for Unity's Transform: the hierarchy (parent, children, path lookup) and plainly stored position and scale.
 using System.Collections.Generic;
 using UnityEngine.StandIn;
 
@@ -10,7 +10,6 @@ namespace UnityEngine
         internal readonly List<Transform> children = new List<Transform>();
 
         public Vector3 localPosition;
-        public Quaternion localRotation = Quaternion.identity;
         public Vector3 localScale = Vector3.one;
 
         internal Transform()
@@ -20,7 +19,12 @@ namespace UnityEngine
         public Transform parent
         {
             get { return parentT; }
-            set { SetParent(value, true); }
+            set
+            {
+                Vector3 world = position;
+                Engine.Reparent(this, value);
+                position = world;
+            }
         }
 
         public int childCount
@@ -28,44 +32,11 @@ namespace UnityEngine
             get { return children.Count; }
         }
 
-        // World values add up the parents' positions only; rotation and scale are not composed.
+        // World values add up the parents' positions only; scale is not composed.
         public Vector3 position
         {
             get { return parentT == null ? localPosition : parentT.position + localPosition; }
             set { localPosition = parentT == null ? value : value - parentT.position; }
-        }
-
-        public Quaternion rotation
-        {
-            get { return localRotation; }
-            set { localRotation = value; }
-        }
-
-        public Vector3 eulerAngles
-        {
-            get { return localRotation.eulerAngles; }
-            set { localRotation = Quaternion.Euler(value); }
-        }
-
-        public Vector3 localEulerAngles
-        {
-            get { return localRotation.eulerAngles; }
-            set { localRotation = Quaternion.Euler(value); }
-        }
-
-        public void SetParent(Transform p)
-        {
-            SetParent(p, true);
-        }
-
-        public void SetParent(Transform p, bool worldPositionStays)
-        {
-            Vector3 world = position;
-            Engine.Reparent(this, p);
-            if (worldPositionStays)
-            {
-                position = world;
-            }
         }
 
         public Transform GetChild(int index)

@@ -1,4 +1,4 @@
-// Stand-in for Unity's value types Vector2, Vector3, Quaternion and Color: plain fields and the operators the game uses.
+// Stand-in for Unity's value types Vector2, Vector3 and Color: plain fields and the operators the game uses.
 namespace UnityEngine
 {
     public struct Vector2
@@ -49,22 +49,6 @@ namespace UnityEngine
         public override string ToString()
         {
             return "(" + x.ToString("F1") + ", " + y.ToString("F1") + ", " + z.ToString("F1") + ")";
-        }
-    }
-
-    // Kept as the Euler angles it was made from: nothing in the game composes rotations.
-    public struct Quaternion
-    {
-        public Vector3 eulerAngles;
-
-        public static Quaternion identity
-        {
-            get { return new Quaternion(); }
-        }
-
-        public static Quaternion Euler(Vector3 euler)
-        {
-            return new Quaternion { eulerAngles = euler };
         }
     }
 

@@ -20,10 +20,9 @@ namespace UnityEngine.StandIn
 
         public static int SwitchAccountCount;
 
-        // Billing answers only when a test sets Paid; the answer is PaidAnswer, else the paid
-        // product and order of startPay(count, order, product, name, count): "product/order".
+        // Billing answers only when a test sets Paid; the answer is the paid product and order of
+        // startPay(count, order, product, name, count): "product/order".
         public static bool Paid;
-        public static string PaidAnswer;
 
         // The image the photo picker hands back after startPicCut; null means the user cancels.
         public static byte[] PickedPhoto;
@@ -40,7 +39,6 @@ namespace UnityEngine.StandIn
             NextLoginAnswer = null;
             SwitchAccountCount = 0;
             Paid = false;
-            PaidAnswer = null;
             PickedPhoto = null;
         }
 
@@ -86,7 +84,7 @@ namespace UnityEngine.StandIn
                 case "payment":
                     if (Paid)
                     {
-                        Answer(objectName, "payCallback", PaidAnswer ?? (call.Count > 3 ? call[3] + "/" + call[2] : string.Empty));
+                        Answer(objectName, "payCallback", call.Count > 3 ? call[3] + "/" + call[2] : string.Empty);
                     }
                     break;
             }

@@ -97,7 +97,7 @@ namespace UnityEngine.StandIn
                         }
                         if (c is MonoBehaviour mb)
                         {
-                            StopCoroutines(mb, null);
+                            StopCoroutines(mb);
                         }
                     }
                 }
@@ -127,7 +127,7 @@ namespace UnityEngine.StandIn
         {
             if (parent != null && parent.IsChildOf(t))
             {
-                Debug.LogError("SetParent: " + parent.name + " is inside " + t.name);
+                Debug.LogError("parent: " + parent.name + " is inside " + t.name);
                 return;
             }
             bool was = t.go.activeInHierarchy;
@@ -256,7 +256,7 @@ namespace UnityEngine.StandIn
             if (c is MonoBehaviour mb)
             {
                 behaviours.Remove(mb);
-                StopCoroutines(mb, null);
+                StopCoroutines(mb);
             }
         }
 
@@ -495,11 +495,11 @@ namespace UnityEngine.StandIn
             }
         }
 
-        internal static void StopCoroutines(MonoBehaviour owner, IEnumerator routine)
+        internal static void StopCoroutines(MonoBehaviour owner)
         {
             foreach (Coroutine c in coroutines.ToArray())
             {
-                if (c.owner == (object)owner && (routine == null || c.routine == routine))
+                if (c.owner == (object)owner)
                 {
                     Finish(c);
                 }
@@ -703,7 +703,6 @@ namespace UnityEngine.StandIn
             Transform from = source.transform;
             Transform to = clone.transform;
             to.localPosition = from.localPosition;
-            to.localRotation = from.localRotation;
             to.localScale = from.localScale;
             map[source] = clone;
             map[from] = to;

@@ -1,4 +1,4 @@
-// The servers' stand-in for files, photos and location: the head photo's MD5 a player sets after
+// The servers' stand-in for files and photos: the head photo's MD5 a player sets after
 // an upload becomes the icon of the player's character.
 using fogs.proto.msg;
 

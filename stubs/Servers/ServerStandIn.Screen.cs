@@ -63,7 +63,7 @@ public partial class ServerStandIn
             c.Send((uint) Protocol.ADD_FRIEND_RESP, accid, resp);
             return request;
         };
-        // A sign is told to the match's players (this takes the place of the match's plain read).
+        // A sign is told to the match's players.
         Handlers[(uint) Protocol.GAME_PLAYER_SIGN_LAND_REQUEST] = (c, accid, body) =>
         {
             PlayerSignLand request = Read<PlayerSignLand>(body);

@@ -1,6 +1,7 @@
 // Stand-in of the game's servers: the login, plat and game servers over TCP on 127.0.0.1, speaking
-// the game's own framing (TNetWork) and messages. Each reply is built from the request and from
-// what the stand-in was told before; it keeps no game rules of its own.
+// the game's own framing (TNetWork) and messages. It keeps what it was told before: the accounts
+// with their characters (balances, outfits, location), the rooms' seats and a match's players,
+// cash, lands and parks; each reply is built from the request and from what it keeps.
 using System;
 using System.Collections.Generic;
 using System.IO;

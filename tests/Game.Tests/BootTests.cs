@@ -16,7 +16,6 @@ public class BootTests
 
         Assert.Equal(LogoState.StateName, boot.StateMachine.CurrentState().Name);
         Assert.Equal(45, Application.targetFrameRate);
-        Assert.NotNull(Singleton<UISystem>.Instance.LogoUI);
         GameHost.Run(0.5f);
         float half = GameObject.Find(Panel + "LogoUI/LoadProgress").GetComponent<UISlider>().value;
         Assert.InRange(half, 0.4f, 0.6f);

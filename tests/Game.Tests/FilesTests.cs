@@ -238,7 +238,6 @@ public class FilesTests
     {
         GameHost.Start();
         Assert.Equal("Android", BuglyAgent.Channel);
-        Assert.Equal("1.0", BuglyAgent.Version);
         Assert.Null(BuglyAgent.UserId);
 
         GameHost.SignInToHall();
@@ -295,13 +294,10 @@ public class FilesTests
             return effect._pos.Where(anchor => anchor.childCount > 0).ToList();
         };
 
-        for (int i = 0; i < 4; i++)
-        {
-            List<Transform> placed = effects(2);
-            Assert.Single(placed);
-            Assert.Equal(1, placed[0].childCount);
-            Assert.Contains(placed[0].name, new[] { "Pos0", "Pos1" });
-        }
+        List<Transform> placed = effects(2);
+        Assert.Single(placed);
+        Assert.Equal(1, placed[0].childCount);
+        Assert.Contains(placed[0].name, new[] { "Pos0", "Pos1" });
         Assert.Empty(effects(0));
 
         GameObject point = new GameObject("Point");

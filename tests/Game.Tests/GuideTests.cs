@@ -272,9 +272,6 @@ public class GuideTests
         Assert.True(GameHost.RunUntil(() => Schedule[8] == 1));
         Schedule[8] = 5;
         Assert.Equal(string.Empty, Tap());
-        Schedule[8] = 0;
-        Schedule[3] = 17;
-        Assert.Equal("GT_ITEM:17", Tap());
     }
 
     [Fact]

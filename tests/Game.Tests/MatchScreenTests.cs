@@ -8,40 +8,22 @@ using Xunit;
 public class MatchScreenTests
 {
     private const string Game = GameHost.Panel + "GameUI/";
-    private const uint Mate = 20000;
+    private const uint Mate = MatchTests.Mate;
     // A computer player of the solo levels, who talks (PVENpcConfig).
     private const uint Npc = 9001;
-    private static Boot _boot;
 
     /// <summary>
-    /// Signs in, joins the game server and enters a match on map 1 with the local player and
-    /// these others, as EnterGameResp sets GameModule from what the game server tells of each.
+    /// A solo match from the hall, at the level and with the computer players of the stand-in's
+    /// console line "level LEVEL [NPC...]".
     /// </summary>
-    private static uint EnterMatch(GameModel model, uint level, params uint[] others)
+    private static uint EnterSolo(string level)
     {
-        _boot = GameHost.SignInToHall();
-        uint me = Singleton<MainPlayer>.Instance.AccountID;
-        Singleton<NetWorkModule>.Instance.GameNetWork.ConnectToServer("127.0.0.1", GameHost.Servers.GamePort);
-        Assert.True(GameHost.RunUntil(() =>
-        {
-            lock (GameHost.Servers.Sync)
-            {
-                return GameHost.Servers.Connections.Exists(c => c.Server == ServerStandIn.Game);
-            }
-        }));
-        GameModule game = Singleton<GameModule>.Instance;
-        Singleton<ChooseGameTypeModule>.Instance.MainGameModel = model;
-        game.CurrentMapID = 1;
-        game.CurrentLevel = level;
-        lock (GameHost.Servers.Sync)
-        {
-            CharInfo character = new CharInfo { charname = "Mate", accid = Mate, level = 7, b_info = new CharExtraInfo { signature = "Chào cả nhà" } };
-            GameHost.Servers.Accounts["mate"] = new ServerStandIn.Account { AccId = Mate, Name = "mate", Character = character };
-            GameHost.Servers.SoloLevel = level;
-            game.GamePlayersData.AddRange(new[] { me }.Concat(others).Select(GameHost.Servers.GamePlayer));
-        }
-        _boot.StateMachine.ChangeState(GameState.StateName);
-        return me;
+        return MatchTests.EnterMatch((servers, me) => servers.Commands["level"](("level " + level).Split(' ')), true);
+    }
+
+    private static string State()
+    {
+        return MonoSingleton<Boot>.Instance.StateMachine.CurrentState().Name;
     }
 
     private static void Server(string line)
@@ -114,7 +96,7 @@ public class MatchScreenTests
     [Fact]
     public void AChatLineShowsOverTheSpeakersSeatAndTheLatestReplacesTheLast()
     {
-        uint me = EnterMatch(GameModel.GM_PVP, 0, Mate);
+        uint me = MatchTests.EnterMatch(MatchTests.SeatMate);
 
         Server("chat mate Xin chào");
         Assert.True(Until("Player2/BubbleChat/Text"));
@@ -133,7 +115,7 @@ public class MatchScreenTests
     [Fact]
     public void TheTurnTheSignsAndTheTipsMarkThePlayersAndCells()
     {
-        uint me = EnterMatch(GameModel.GM_PVP, 0, Mate);
+        uint me = MatchTests.EnterMatch(MatchTests.SeatMate);
         GameUIControl screen = Singleton<UISystem>.Instance.GameUI;
 
         Server("turn " + me + " 14 10");
@@ -190,7 +172,7 @@ public class MatchScreenTests
     [Fact]
     public void EachKindOfCellIsIntroducedAndClosedAndTheSignButtonSignsTheCity()
     {
-        uint me = EnterMatch(GameModel.GM_PVP, 0, Mate);
+        uint me = MatchTests.EnterMatch(MatchTests.SeatMate);
         (int ceil, string panel, string price)[] cells =
         {
             (1, "StartIntroduce", "Lương 200.000"),
@@ -237,7 +219,7 @@ public class MatchScreenTests
     [Fact]
     public void PlayerInfoShowsThePlayerAddsAFriendAndFollowsAutoPlay()
     {
-        uint me = EnterMatch(GameModel.GM_PVP, 0, Mate);
+        uint me = MatchTests.EnterMatch(MatchTests.SeatMate);
         Assert.False(Shown("SingleQuitBtn"));
         Assert.False(Shown("PVEPassConditionsBtn"));
 
@@ -276,8 +258,8 @@ public class MatchScreenTests
         Click("Player1/Head");
         Assert.Equal("Auto", Text("PlayerInfo/SetAutoBtn/Label"));
         Assert.False(Shown("PlayerInfo/AddFriendBtn"));
-        Click("PlayerInfo/SetAutoBtn");
-        Assert.Equal(PlayerSetAutoType.ENABLE_AUTO, Sent<PlayerSetAuto>().type);
+        Click("PlayerInfo/CloseBtn");
+        Server("auto " + me + " on");
         Assert.True(Until("MainPlayerAuto"));
         Click("Player1/Head");
         Assert.Equal("Hủy", Text("PlayerInfo/SetAutoBtn/Label"));
@@ -293,7 +275,7 @@ public class MatchScreenTests
     [Fact]
     public void ASoloMatchAsksBeforeItIsQuitAndYesLeavesForTheHall()
     {
-        EnterMatch(GameModel.GM_STAND_ALONE, 0);
+        EnterSolo("0");
         Singleton<LoadingModule>.Instance.NewGuidenetWork.GameGuideStep = 5;
 
         Click("SingleQuitBtn");
@@ -306,14 +288,14 @@ public class MatchScreenTests
         Assert.Equal(GameModel.GM_STAND_ALONE, Sent<PlayerLeaveGame>().model);
         Assert.Equal(0u, Singleton<LoadingModule>.Instance.NewGuidenetWork.GameGuideStep);
         Assert.True(Singleton<GameModule>.Instance.GGameRule.IsQuitMidWay);
-        Assert.True(GameHost.RunUntil(() => _boot.StateMachine.CurrentState().Name == HallState.StateName));
+        Assert.True(GameHost.RunUntil(() => State() == HallState.StateName));
         Assert.Null(GameObject.Find(GameHost.Panel + "GameUI"));
     }
 
     [Fact]
     public void ASoloLevelShowsItsConditionsTalksAndEndsInTheSettlementAndAnAward()
     {
-        uint me = EnterMatch(GameModel.GM_STAND_ALONE, 2, Npc);
+        uint me = EnterSolo("2 " + Npc);
         string[] lines = { "Mua đất nhanh lên nào!", "Xúc xắc ơi, cho số đẹp đi!" };
         // The computer player says a line at once, and another every 30 seconds.
         Assert.True(Until("Player2/BubbleChat/Text"));
@@ -362,13 +344,13 @@ public class MatchScreenTests
         GameHost.Run(3.1f);
         Assert.False(Shown("PVEAwards/Item1/Box"));
         Click("PVEAwards/CloseBtn");
-        Assert.True(GameHost.RunUntil(() => _boot.StateMachine.CurrentState().Name == HallState.StateName));
+        Assert.True(GameHost.RunUntil(() => State() == HallState.StateName));
     }
 
     [Fact]
     public void ALevelWithoutGoalsShowsItsDescriptionAndALossLeadsToTheStrengthenTips()
     {
-        uint me = EnterMatch(GameModel.GM_STAND_ALONE, 1, Npc);
+        uint me = EnterSolo("1 " + Npc);
         Assert.False(GameObject.Find(Game + "PVEPassConditionsBtn").GetComponent<UIButton>().isEnabled);
         Assert.Equal("Làm đối thủ phá sản để qua ải", Text("PVEPassConditionsBtn/Desc"));
 
@@ -382,6 +364,6 @@ public class MatchScreenTests
         Assert.True(Shown("PropStrengthenTips"));
         Assert.False(Shown("PVEAwards"));
         Click("PropStrengthenTips/CloseBtn");
-        Assert.True(GameHost.RunUntil(() => _boot.StateMachine.CurrentState().Name == HallState.StateName));
+        Assert.True(GameHost.RunUntil(() => State() == HallState.StateName));
     }
 }

@@ -10,27 +10,39 @@ public class MatchTests
 {
     private const string Game = GameHost.Panel + "GameUI/";
     // A second player of the match, seated in the room by the stand-in.
-    private const uint Mate = 20000;
+    internal const uint Mate = 20000;
 
     /// <summary>
-    /// Signs in, takes a seat in a room from the hall and starts its match on the stand-in's
-    /// console; before the start the stand-in can be told more of the match.
+    /// Signs in and enters a match as a player does, joined on the game server's EnterGameResp:
+    /// a seat in a room from the hall whose match the stand-in's console starts, or solo the hall's
+    /// first solo match. Before the start the stand-in can be told more of the match.
     /// </summary>
-    private static uint EnterMatch(System.Action<ServerStandIn, uint> beforeStart = null)
+    internal static uint EnterMatch(System.Action<ServerStandIn, uint> beforeStart = null, bool solo = false)
     {
         Boot boot = GameHost.SignInToHall();
         uint me = Singleton<MainPlayer>.Instance.AccountID;
         Player.Click(GameHost.Panel + "HallUI/ChooseGameTypeBtn");
-        Player.Click(GameHost.Panel + "ChooseGameTypeUI/PVPBtn");
-        Player.Click(GameHost.Panel + "ChooseGameTypeUI/GameDiffculty/Diffculty1");
-        Assert.True(GameHost.RunUntil(() => boot.StateMachine.CurrentState().Name == "RoomState"));
+        if (!solo)
+        {
+            Player.Click(GameHost.Panel + "ChooseGameTypeUI/PVPBtn");
+            Player.Click(GameHost.Panel + "ChooseGameTypeUI/GameDiffculty/Diffculty1");
+            Assert.True(GameHost.RunUntil(() => boot.StateMachine.CurrentState().Name == "RoomState"));
+        }
         lock (GameHost.Servers.Sync)
         {
             if (beforeStart != null)
             {
                 beforeStart(GameHost.Servers, me);
             }
-            GameHost.Servers.Commands["start"](new[] { "start", Singleton<MainPlayer>.Instance.CharName });
+            if (!solo)
+            {
+                GameHost.Servers.Commands["start"](new[] { "start", Singleton<MainPlayer>.Instance.CharName });
+            }
+        }
+        if (solo)
+        {
+            Player.Click(GameHost.Panel + "ChooseGameTypeUI/SingleBtn");
+            Player.Click(GameHost.Panel + "ChooseGameTypeUI/SingleGameType/Single1");
         }
         Assert.True(GameHost.RunUntil(() => boot.StateMachine.CurrentState().Name == "GameState"));
         return me;
@@ -39,9 +51,9 @@ public class MatchTests
     /// <summary>
     /// An account of the stand-in, not signed in, takes the room's next seat.
     /// </summary>
-    private static void SeatMate(ServerStandIn servers)
+    internal static void SeatMate(ServerStandIn servers, uint me)
     {
-        CharInfo character = new CharInfo { charname = "Mate", accid = Mate, b_info = new CharExtraInfo() };
+        CharInfo character = new CharInfo { charname = "Mate", accid = Mate, level = 7, b_info = new CharExtraInfo { signature = "Chào cả nhà" } };
         servers.Accounts["mate"] = new ServerStandIn.Account { AccId = Mate, Name = "mate", Character = character };
         MemoryStream body = new MemoryStream();
         Serializer.Serialize(body, new EnterRoomRequest { difficulty = 1 });
@@ -261,7 +273,7 @@ public class MatchTests
             servers.GameStartCash = 60000;
             servers.GamePlayer(accid);
             servers.GameStartCash = 2000000;
-            SeatMate(servers);
+            SeatMate(servers, accid);
         });
 
         Prompt("inprison 9 " + me, "WentInPrisonTips");

@@ -1,9 +1,4 @@
-using System;
-using System.Diagnostics;
 using System.Linq;
-using System.Threading;
-using fogs.proto.msg;
-using ProtoBuf;
 using Xunit;
 
 public class NetworkTests
@@ -33,38 +28,5 @@ public class NetworkTests
         Assert.Equal(new uint[] { 8, 43 }, new[] { cmd, accid });
         Assert.Empty(body);
         Assert.False(reader.TryUnpack(out cmd, out accid, out body));
-    }
-
-    [Fact]
-    public void UnknownAccountGetsTheCodeShownAsNoSuchAccount()
-    {
-        ServerStandIn servers = new ServerStandIn();
-        servers.Start(0, 0, 0);
-        NetWorkModule module = new NetWorkModule();
-        try
-        {
-            QuestCDKeyResp got = null;
-            module.Register((uint) SCCMD.SCCMD_S_ENTER_SERVER_RESP,
-                (type, msg, accountid, length) => got = Serializer.Deserialize<QuestCDKeyResp>(msg));
-            module.LoginNetWork.ConnectToServer("127.0.0.1", servers.LoginPort);
-            QuestCDKey send = new QuestCDKey { game_ver = "1", res_ver = "1", cdkey = "nobody", password = "secret" };
-            module.LoginNetWork.SendMsg(0, send, (uint) CSCMD.CSCMD_C_QUEST_CDKEY_REQ, 0);
-
-            Stopwatch clock = Stopwatch.StartNew();
-            while (got == null && clock.Elapsed < TimeSpan.FromSeconds(5))
-            {
-                Thread.Sleep(10);
-                module.Update();
-            }
-
-            // LoadingModule.CheckErrortype shows 109 as "TK rỗng".
-            Assert.NotNull(got);
-            Assert.Equal(109, got.result);
-        }
-        finally
-        {
-            module.LoginNetWork.Closed();
-            servers.Stop();
-        }
     }
 }

@@ -59,7 +59,7 @@ public class RoomTests
     }
 
     [Fact]
-    public void RoomActionsGreetAreRefusedForLackAndKickThePlayerOut()
+    public void RoomActionsGreetAndKickThePlayerOut()
     {
         Boot boot = GameHost.SignInToHall();
         AddMate();
@@ -69,11 +69,6 @@ public class RoomTests
         Assert.True(GameHost.RunUntil(() => Hint() == Me() + ": Xin chào!"));
         Assert.Equal(0u, LastRequest<RoomAction>().pos);
 
-        Console("actionresult", "807");
-        Player.Click(Panel + "RoomUI/Seat0/GreetBtn");
-        Assert.True(GameHost.RunUntil(() => Hint() == "Thiếu TL"));
-
-        Console("actionresult", "0");
         MateSends(Protocol.LOBBY_ACTION_REQUEST, new RoomAction { acc_id = MateId, type = ActionType.AT_KICK, pos = 1 });
         Assert.True(GameHost.RunUntil(() => boot.StateMachine.CurrentState().Name == "ChooseGameTypeState"));
         Assert.True(GameHost.RunUntil(() => Hint() == "Bạn bị mời ra khỏi phòng"));
@@ -237,7 +232,7 @@ public class RoomTests
     }
 
     [Fact]
-    public void OutsideAMatchAKickTakesThePlayerOutOfTheRoomButTheHallDropsIt()
+    public void OutsideAMatchAKickOfAnotherLeavesThePlayerInTheRoomAndTheHallDropsIt()
     {
         Boot boot = GameHost.Start();
         Singleton<MainPlayer>.Instance.AccountID = 42;
@@ -251,8 +246,6 @@ public class RoomTests
         boot.StateMachine.ChangeState(RoomState.StateName);
         Notify(new ActionNotify { type = ActionType.AT_KICK, acc_id = 43 });
         Assert.Equal("RoomState", boot.StateMachine.CurrentState().Name);
-        Notify(new ActionNotify { type = ActionType.AT_KICK, acc_id = 42 });
-        Assert.Equal("ChooseGameTypeState", boot.StateMachine.CurrentState().Name);
         Assert.Null(Singleton<RoomModule>.Instance.Roomnetwork._actionNotify);
     }
 

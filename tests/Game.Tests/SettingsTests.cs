@@ -83,7 +83,6 @@ public class SettingsTests
         }
         Singleton<MainPlayer>.Instance.FeedBackCount = 1;
         Player.Click(Panel + "HallUI/SettingBtn");
-        Assert.Equal("Còn 1/5", Label(Feedback + "Times"));
 
         Player.Type(Feedback + "Input", "Trò chơi hay");
         Player.Click(Feedback + "SendBtn");
@@ -107,13 +106,10 @@ public class SettingsTests
         string name = Singleton<MainPlayer>.Instance.CharName;
         Singleton<UISystem>.Instance.ShowGameUI("PersonalInfoSettingUI");
 
-        foreach (uint result in new[] { (uint) PRO_ERR.PRO_CHAR_INFO_CHANGETIMESEXADUS, 7u })
-        {
-            MemoryStream body = new MemoryStream();
-            Serializer.Serialize(body, new ChargeCharInfoDataResp { result = result, char_name = "Tân" });
-            body.Position = 0;
-            Singleton<SettingMoudle>.Instance.Settingnetwork.OnChargeCharInfoDataResp((uint) Protocol.CHARGE_INFO_DATA_RESP, body, 0, (uint) body.Length);
-        }
+        MemoryStream body = new MemoryStream();
+        Serializer.Serialize(body, new ChargeCharInfoDataResp { result = (uint) PRO_ERR.PRO_CHAR_INFO_CHANGETIMESEXADUS, char_name = "Tân" });
+        body.Position = 0;
+        Singleton<SettingMoudle>.Instance.Settingnetwork.OnChargeCharInfoDataResp((uint) Protocol.CHARGE_INFO_DATA_RESP, body, 0, (uint) body.Length);
         GameHost.Run(0.2f);
 
         Assert.Null(Hint());

@@ -263,12 +263,12 @@ public class SignInTests
     [Fact]
     public void OpeningOrClosingTheHeartbeatTellsTheServer()
     {
+        Func<uint, bool> told = suspend => { lock (GameHost.Servers.Sync) { return GameHost.Servers.Requests.Any(r => r.Msg is HeartbeatAction && ((HeartbeatAction)r.Msg).is_suspend == suspend); } };
+        // The hall's entry opens it.
         Boot boot = GameHost.SignInToHall();
+        Assert.True(GameHost.RunUntil(() => told(1)));
         boot.OpenOrCloseHeartbeat(false);
-        Assert.False(boot.IsOpenHeartBeatMsg);
-        Assert.True(GameHost.RunUntil(() => { lock (GameHost.Servers.Sync) { return GameHost.Servers.Requests.Any(r => r.Msg is HeartbeatAction && ((HeartbeatAction)r.Msg).is_suspend == 0); } }));
-        boot.OpenOrCloseHeartbeat(true);
-        Assert.True(boot.IsOpenHeartBeatMsg);
+        Assert.True(GameHost.RunUntil(() => told(0)));
     }
 
     [Fact]

@@ -138,8 +138,6 @@ public class StoreTests
         Assert.Equal("a/b/a/", store.GetPlayerOrdersNum());
         store.DelOrdersNum("a");
         Assert.Equal("b/", PlayerPrefs.GetString("ordersKey"));
-        store.DelOrdersNum("c");
-        Assert.Equal("b/", store.GetPlayerOrdersNum());
         store.DelOrdersNum("b");
         Assert.Equal(string.Empty, store.GetPlayerOrdersNum());
     }

@@ -3,19 +3,19 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using Assets.Script.Common;
+using UnityEngine;
 
 /// <summary>
 /// The game's three server connections and the command table. Frames arrive on the connections'
 /// threads and are queued; Update, registered with the Scheduler, runs their handlers on the frame
 /// loop's thread.
 /// </summary>
-public class NetWorkModule
+public class NetWorkModule : Singleton<NetWorkModule>
 {
     public delegate void MsgHandler(uint type, MemoryStream msg, uint accountid, uint length);
 
     private class Frame
     {
-        public TNetWork Source;
         public uint Cmd;
         public uint AccId;
         public byte[] Body;
@@ -48,9 +48,9 @@ public class NetWorkModule
         _handlers[cmd] = handler;
     }
 
-    public void Enqueue(TNetWork source, uint cmd, uint accid, byte[] body)
+    public void Enqueue(uint cmd, uint accid, byte[] body)
     {
-        _received.Enqueue(new Frame { Source = source, Cmd = cmd, AccId = accid, Body = body });
+        _received.Enqueue(new Frame { Cmd = cmd, AccId = accid, Body = body });
     }
 
     public void Update()
@@ -65,7 +65,7 @@ public class NetWorkModule
             }
             else
             {
-                Console.Error.WriteLine("NetWorkModule: no handler for command " + frame.Cmd);
+                Debug.LogWarning("NetWorkModule: no handler for command " + frame.Cmd);
             }
         }
     }

@@ -157,7 +157,6 @@ public class Boot : MonoSingleton<Boot>
         StateMachine.RemoveState<ServerIsOpenState>();
         Singleton<UISystem>.Instance.Uninitialize();
         MonoSingleton<UpdateVersionManager>.Instance.Uninitialize();
-        MonoSingleton<BuglyManager>.Instance.Uninitialize();
     }
     public void InitModule()
     {

@@ -22,9 +22,8 @@ public class LoadingModule : Singleton<LoadingModule>
     public float tempMaxTime;
 
     /// <summary>
-    /// Resets the stored reconnect endpoint and builds fresh network helpers. Only the guide helper
-    /// registers its messages here. The transition prefab is loaded once and kept across later
-    /// calls.
+    /// Resets the stored reconnect endpoint and builds fresh network helpers, each registering its
+    /// messages. The transition prefab is loaded once and kept across later calls.
     /// </summary>
     public void Initialize()
     {

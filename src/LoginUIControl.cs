@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using System.Security.Cryptography;
-
 using Assets.Script.Common;
-
 
 public class LoginUIControl : UIBase
 {

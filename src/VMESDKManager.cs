@@ -1,7 +1,5 @@
 using UnityEngine;
 
-
-
 /// <summary>
 /// Android SDK bridge that calls methods on the current Unity activity and gets results through
 /// callbacks on this object.

@@ -11,7 +11,8 @@ public class BuglyManager : MonoSingleton<BuglyManager>
     /// </summary>
     public void Initialize()
     {
-        SetConfigDefault(Application.platform.ToString(), "1.0", _appID, 0);
+        SetConfigDefault(Application.platform.ToString(), "1.0", null, 0);
+        BuglyAgent.InitWithAppId(_appID);
     }
     public void SetUserID(string userid)
     {

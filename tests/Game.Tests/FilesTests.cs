@@ -239,6 +239,7 @@ public class FilesTests
         GameHost.Start();
         Assert.Equal("Android", BuglyAgent.Channel);
         Assert.Equal("1.0", BuglyAgent.Version);
+        Assert.True(BuglyAgent.AppId != null && BuglyAgent.User == null);
         Assert.Null(BuglyAgent.UserId);
 
         GameHost.SignInToHall();

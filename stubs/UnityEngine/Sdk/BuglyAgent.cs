@@ -1,6 +1,9 @@
-// Stand-in of the crash-report SDK's BuglyAgent: it reports nothing and keeps what it was given.
+// Stand-in of the crash-report SDK's BuglyAgent: it reports nothing, keeps what it was given and logs one line for each.
+using UnityEngine;
+
 public static class BuglyAgent
 {
+    public static string AppId { get; private set; }
     public static string UserId { get; private set; }
     public static string Channel { get; private set; }
     public static string Version { get; private set; }
@@ -9,13 +12,20 @@ public static class BuglyAgent
 
     internal static void Reset()
     {
-        UserId = Channel = Version = User = null;
+        AppId = UserId = Channel = Version = User = null;
         Delay = 0;
+    }
+
+    public static void InitWithAppId(string appId)
+    {
+        AppId = appId;
+        Debug.Log("BuglyAgent: app id " + appId);
     }
 
     public static void SetUserId(string userId)
     {
         UserId = userId;
+        Debug.Log("BuglyAgent: user id " + userId);
     }
 
     public static void ConfigDefault(string channel, string version, string user, long delay)
@@ -24,5 +34,6 @@ public static class BuglyAgent
         Version = version;
         User = user;
         Delay = delay;
+        Debug.Log("BuglyAgent: channel " + channel + ", version " + version + ", user " + user);
     }
 }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 /// <summary>
 /// The avatars offered at character creation, Resources/Config/LoginChooseavatarConfig.txt: for
-/// each gender (1 boy, 2 girl) four heads, then four clothes, in the order the screen shows them.
+/// each gender (1 boy, 0 girl) four heads, then four clothes, in the order the screen shows them.
 /// </summary>
 public class LoginChooseavatarConfig
 {

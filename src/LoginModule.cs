@@ -11,7 +11,7 @@ public class LoginModule
     public enum ChooseGener
     {
         boy = 1,
-        girl = 2
+        girl = 0
     }
 
     public const uint SDKType = 1;

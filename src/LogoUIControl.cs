@@ -49,8 +49,9 @@ public class LogoUIControl : UIBase
     {
         if (!m_SDKLogining)
         {
-            // A player who signed in with an account or the device this session goes back to
-            // the login screen; otherwise the platform's SDK signs in.
+            // A player who last signed in with an account or the device goes back to the login
+            // screen (PlayerPrefs keep the login type until QuitGame clears it); otherwise the
+            // platform's SDK signs in.
             if (LoginIDManager.GetLoginType() == LoginType.None)
             {
                 SDKLogIn();
@@ -133,6 +134,7 @@ public class LogoUIControl : UIBase
 
     public override void Uninitialize()
     {
+        Scheduler.Instance.RemoveTimer(LoopWaitingTip);
         m_SDKLogining = false;
         _ui.Uninitialize();
     }

@@ -41,6 +41,12 @@ public static class Program
                         servers.NewAccount(words[1], words.Length > 2 ? words[2] : string.Empty);
                     }
                     break;
+                case "result":
+                    lock (servers.Sync)
+                    {
+                        int.TryParse(words.Length > 1 ? words[1] : "0", out servers.NextResult);
+                    }
+                    break;
                 case "cdkey":
                     lock (servers.Sync)
                     {
@@ -61,7 +67,7 @@ public static class Program
                         break;
                     }
                     Console.WriteLine("heartbeat | account NAME PASSWORD | online ACCOUNT (signed in on another device)"
-                        + " | cdkey CODE (a privilege code it knows) | quit");
+                        + " | cdkey CODE (a privilege code it knows) | result CODE (the next login or enter reply carries it) | quit");
                     break;
             }
         }

@@ -75,6 +75,10 @@ public partial class ServerStandIn
     public readonly List<Received> Requests = new List<Received>();
     public readonly List<Connection> Connections = new List<Connection>();
     public int HeartbeatSeconds = 5;
+    /// <summary>
+    /// Once not 0, the result the next login or enter reply carries instead of its own.
+    /// </summary>
+    public int NextResult;
     public int LoginPort;
     public int PlatPort;
     public int GamePort;
@@ -378,6 +382,11 @@ public partial class ServerStandIn
 
     private void ReplyHandshake(Connection c, Account account, ERROR_CODE? error, uint doRegister)
     {
+        int next;
+        if (TakeNextResult(out next))
+        {
+            error = (ERROR_CODE) next;
+        }
         QuestCDKeyResp resp = new QuestCDKeyResp();
         if (error != null)
         {
@@ -403,7 +412,12 @@ public partial class ServerStandIn
         EnterPlatResp resp = new EnterPlatResp();
         resp.acc_id = request.acc_id;
         resp.game_port = (uint) GamePort;
-        if (account == null)
+        int next;
+        if (TakeNextResult(out next))
+        {
+            resp.result = next;
+        }
+        else if (account == null)
         {
             resp.result = (int) ERROR_CODE.ACCOUNT_NOT_EXIST;
         }
@@ -469,6 +483,13 @@ public partial class ServerStandIn
         }
         c.Send((uint) SCCMD.SCCMD_S_MODIFY_CAHR_INFO_RESP, accid, resp);
         return request;
+    }
+
+    private bool TakeNextResult(out int result)
+    {
+        result = NextResult;
+        NextResult = 0;
+        return result != 0;
     }
 
     public Account NewAccount(string name, string password)

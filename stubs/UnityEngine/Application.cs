@@ -27,6 +27,18 @@ namespace UnityEngine
             internal set { _persistentDataPath = value; }
         }
 
+        // What the phone keeps in its data folder, a file each, holding made from first use on.
+        internal static string Kept(string file, string made)
+        {
+            string path = Path.Combine(persistentDataPath, file);
+            if (!File.Exists(path))
+            {
+                Directory.CreateDirectory(persistentDataPath);
+                File.WriteAllText(path, made);
+            }
+            return File.ReadAllText(path).Trim();
+        }
+
         // The host ends the process once it sees this.
         internal static bool quitRequested;
 
@@ -67,7 +79,8 @@ namespace UnityEngine
     {
         public static string deviceUniqueIdentifier
         {
-            get { return "standin-device-0001"; }
+            // A phone is its data folder: two folders are two devices.
+            get { return Application.Kept("device-id", Guid.NewGuid().ToString("N")); }
         }
     }
 }

@@ -65,9 +65,10 @@ public static class GameHost
     }
 
     /// <summary>
-    /// With settle, frames run on until the start's hints are gone, so a test sees its own.
+    /// With settle, frames run on until the start's hints are gone, so a test sees its own. It
+    /// starts on a new phone unless given one's data folder.
     /// </summary>
-    public static Boot Start(bool settle = true)
+    public static Boot Start(bool settle = true, string phone = null)
     {
         if (Singleton<NetWorkModule>.Instance != null)
         {
@@ -77,7 +78,7 @@ public static class GameHost
         }
         Player.Reset();
         ResetSingletons();
-        string data = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+        string data = phone ?? Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
         Player.SetPersistentDataPath(data);
         if (Http == null)
         {

@@ -148,7 +148,7 @@ public class RoomTests
         Assert.True(GameHost.RunUntil(() => boot.StateMachine.CurrentState().Name == "GameState"));
         uint accid = Singleton<MainPlayer>.Instance.AccountID;
 
-        boot = GameHost.Start();
+        boot = GameHost.Start(true, Application.persistentDataPath);
         Assert.True(GameHost.RunUntil(() =>
         {
             lock (GameHost.Servers.Sync)

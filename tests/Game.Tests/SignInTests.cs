@@ -69,6 +69,34 @@ public class SignInTests
     }
 
     [Fact]
+    public void AfterTheOnlineBoxTheLogoIsStillAndThePhoneSignsInAgainAsItselfAnotherPhoneAsAnother()
+    {
+        GameHost.StartWithServers();
+        GameHost.Run(1.1f);
+        lock (GameHost.Servers.Sync)
+        {
+            GameHost.Servers.NextResult = (int)ERROR_CODE.ACCOUNT_ONLINE;
+        }
+        Player.Click(Panel + "LogoUI/EnterBox");
+        Assert.True(GameHost.RunUntil(() => Shows("TK đang online, đăng nhập?")));
+        Player.Click(Panel + "MessageTwochooseUI/CancelBtn");
+        GameHost.Run(1.1f);
+        Assert.Equal(LogoState.StateName, State());
+        Assert.DoesNotContain("Đăng nhập, xin đợi", GameHost.Screen());
+
+        Player.Click(Panel + "LogoUI/EnterBox");
+        Assert.True(GameHost.RunUntil(() => GameObject.Find(Login + "ChooseModelUI") != null));
+        lock (GameHost.Servers.Sync)
+        {
+            Assert.Single(GameHost.Servers.Accounts);
+        }
+        GameHost.Start();
+        GameHost.Run(1.1f);
+        Player.Click(Panel + "LogoUI/EnterBox");
+        Assert.True(GameHost.RunUntil(() => { lock (GameHost.Servers.Sync) { return GameHost.Servers.Accounts.Count == 2; } }));
+    }
+
+    [Fact]
     public void LoginScreenShowsTheSavedAccountAndChecksItsFields()
     {
         StartAtLoginScreen("bob", "pw");
@@ -198,7 +226,7 @@ public class SignInTests
         GameHost.Run(1.1f);
         Player.Click(Login + "ChooseModelUI/EnterGame");
         Assert.True(GameHost.RunUntil(() => State() == HallState.StateName));
-        Assert.Equal(2u, Singleton<MainPlayer>.Instance.Gender);
+        Assert.True(GameHost.RunUntil(() => GameObject.Find(Panel + "HallUI/HeadBtn/HeadTex").GetComponent<UITexture>().mainTexture?.name == "woman"));
     }
 
     [Theory]
@@ -305,7 +333,6 @@ public class SignInTests
         Player.Click(Panel + "SystemSettingsUI/CDKey/ExchangeBtn");
         Assert.True(GameHost.RunUntil(() => Shows(ConstString.CDKEYEXCHANGESUCCESS)));
 
-        GameObject.Find("Boot/VMESDKManager").SendMessage("antiAddictionCallback", "1");
         Assert.True(GameHost.RunUntil(() => { lock (GameHost.Servers.Sync) { return GameHost.Servers.Accounts.Values.Any(a => a.IsAdult == 1); } }));
     }
 

@@ -1,6 +1,9 @@
 // Stand-in of the phone SDK (sign-in, billing, photo picker) that the game reaches through AndroidJavaObject calls.
+// The phone's data folder keeps its SDK user (sdk-user) and the age state the SDK reports after
+// sign-in (sdk-adult: 1 adult, 0 not).
 using System;
 using System.Collections.Generic;
+using System.IO;
 
 namespace UnityEngine.StandIn
 {
@@ -10,12 +13,11 @@ namespace UnityEngine.StandIn
         private const string PicCut = "com.u3dplugin.piccut.PluginPicCut";
         private static string objectName;
         private static string photoObjectName;
-        private static int logins;
 
         // Every call the game made: the method name, then its arguments.
         public static readonly List<string[]> Calls = new List<string[]>();
 
-        // Used once for the next doLogin instead of a fresh code (e.g. "loginError"), then cleared.
+        // Used once for the next doLogin instead of the phone's SDK user (e.g. "loginError"), then cleared.
         public static string NextLoginAnswer;
 
         public static int SwitchAccountCount;
@@ -36,7 +38,6 @@ namespace UnityEngine.StandIn
             }
             objectName = null;
             photoObjectName = null;
-            logins = 0;
             NextLoginAnswer = null;
             SwitchAccountCount = 0;
             Paid = false;
@@ -75,11 +76,18 @@ namespace UnityEngine.StandIn
                     objectName = args.Length > 0 ? args[0] as string : null;
                     break;
                 case "doLogin":
-                    string code = NextLoginAnswer ?? "sdk-code-" + ++logins;
-                    NextLoginAnswer = null;
+                    string code = NextLoginAnswer ?? Application.Kept("sdk-user", "sdk-" + Guid.NewGuid().ToString("N"));
                     Answer(objectName, "loginCallback", code);
+                    if (NextLoginAnswer == null)
+                    {
+                        // The SDK's age check answers a while after sign-in, once the game is on its servers.
+                        Answer(objectName, "antiAddictionCallback", Application.Kept("sdk-adult", "1"), 2f);
+                    }
+                    NextLoginAnswer = null;
                     break;
                 case "switchAccount":
+                    // The next sign-in is another SDK user.
+                    File.Delete(Path.Combine(Application.persistentDataPath, "sdk-user"));
                     SwitchAccountCount++;
                     break;
                 case "startPay":
@@ -93,11 +101,18 @@ namespace UnityEngine.StandIn
             return null;
         }
 
-        // The SDK answers through UnitySendMessage, which reaches the object on the next frame.
-        private static void Answer(string name, string method, string text)
+        // The SDK answers through UnitySendMessage, which reaches the object on the next frame
+        // after the delay.
+        private static void Answer(string name, string method, string text, float delay = 0f)
         {
+            float due = Time.time + delay;
             Engine.Post(() =>
             {
+                if (Time.time < due)
+                {
+                    Answer(name, method, text, due - Time.time);
+                    return;
+                }
                 GameObject target = name == null ? null : GameObject.Find(name);
                 if (target == null)
                 {

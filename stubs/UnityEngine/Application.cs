@@ -27,7 +27,7 @@ namespace UnityEngine
             internal set { _persistentDataPath = value; }
         }
 
-        // What the phone keeps in its data folder, a file each, holding made from first use on.
+        // A file the phone keeps in its data folder: written with made on first use, then read back.
         internal static string Kept(string file, string made)
         {
             string path = Path.Combine(persistentDataPath, file);

@@ -238,6 +238,7 @@ public class FilesTests
     {
         GameHost.Start();
         Assert.Equal("Android", BuglyAgent.Channel);
+        Assert.True(BuglyAgent.AppId != null && BuglyAgent.User == null);
         Assert.Null(BuglyAgent.UserId);
 
         GameHost.SignInToHall();

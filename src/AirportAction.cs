@@ -13,11 +13,8 @@ public class AirportAction : CeilAction
         Price = (int)info.land_price;
     }
 
-    /// <summary>
-    /// The server waits for the went-in tip to end before it moves on to the next player.
-    /// </summary>
     public void NextPlayerAfterTips()
     {
-        Singleton<GameModule>.Instance.GNetWork.SendPlayerDisplayEnd(PlayerDisplayEnd.DisplayType.AIRPORT, CeilID);
+        NextPlayerAfterTips(PlayerDisplayEnd.DisplayType.AIRPORT);
     }
 }

@@ -1,4 +1,5 @@
 using fogs.proto.config;
+using fogs.proto.msg;
 
 /// <summary>
 /// What a cell does. Chance and tax cells need no more than this; the other kinds extend it with
@@ -11,5 +12,17 @@ public class CeilAction
     public CeilAction(MapInfo info)
     {
         CeilID = (int)info.id;
+    }
+
+    /// <summary>
+    /// The server waits for a went-in tip to end before it moves on to the next player; every
+    /// screen shows the tip, and the player it concerns tells its end.
+    /// </summary>
+    public void NextPlayerAfterTips(PlayerDisplayEnd.DisplayType type)
+    {
+        if (Singleton<GameModule>.Instance.GGameRule.ActivePlayer.GamePlayerData.PlayerID == Singleton<MainPlayer>.Instance.AccountID)
+        {
+            Singleton<GameModule>.Instance.GNetWork.SendPlayerDisplayEnd(type, CeilID);
+        }
     }
 }

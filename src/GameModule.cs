@@ -16,6 +16,10 @@ public class GameModule
     public List<GamePlayerInfo> GamePlayersData = new List<GamePlayerInfo>();
     public bool IsReconnect;
     public EnterGameResp ReconnectData;
+    /// <summary>
+    /// The lands a rejoin is told before the match screen starts, laid on the board when it does.
+    /// </summary>
+    public List<LandChangeNotify> ReconnectLands = new List<LandChangeNotify>();
     public GameMap GMap;
     public GameRule GGameRule;
     public GameNetWork GNetWork;
@@ -71,7 +75,10 @@ public class GameModule
         GGameRule = new GameRule();
         GGameRule.Initialize(GamePlayersData);
         DiscountNum = 10000;
+        Singleton<MainPlayer>.Instance.LevelUpData = null;
         isInGame = true;
+        ReconnectLands.ForEach(LandChangeNotify);
+        ReconnectLands.Clear();
     }
 
     /// <summary>
@@ -81,6 +88,7 @@ public class GameModule
     {
         isInGame = false;
         IsGuide = false;
+        IsReconnect = false;
         GMap.Uninitialize();
     }
 
@@ -111,7 +119,8 @@ public class GameModule
 
     /// <summary>
     /// The server asks a player to decide on a cell: the cell becomes the active one and its panel
-    /// opens.
+    /// opens on that player's screen. The other screens only show the player going into prison or
+    /// the airport.
     /// </summary>
     public void PromptPlayerOpt(PromptPlayerOpt data)
     {
@@ -121,6 +130,10 @@ public class GameModule
         }
         GGameRule.ActivePlayer = GGameRule.GetPlayerByID(data.player_id);
         GGameRule.ActivePlayer.GamePlayerData.SetCurrentTurnNum(data.turn_num);
+        if (data.player_id != Singleton<MainPlayer>.Instance.AccountID && data.opt_type != PlayerOptType.OPT_IN_PRISON && data.opt_type != PlayerOptType.OPT_IN_AIRPORT)
+        {
+            return;
+        }
         GMap.ActiveCeil = GMap.GetCeil(data.land_id);
         DiscountNum = data.discount;
         GameUIControl gameUI = Singleton<UISystem>.Instance.GameUI;
@@ -211,6 +224,10 @@ public class GameModule
     {
         if (!isInGame)
         {
+            if (IsReconnect)
+            {
+                ReconnectLands.Add(data);
+            }
             return;
         }
         CeilAction action = GMap.GetCeil(data.land_id).Action;
@@ -231,6 +248,7 @@ public class GameModule
             return;
         }
         GGameRule.GetPlayerByID(data.player_id).GamePlayerData.SetCash(data.cash);
+        Singleton<UISystem>.Instance.GameUI.UpdateGameUI();
     }
 
     /// <summary>
@@ -339,6 +357,18 @@ public class GameModule
                     gameUI.ShowPlayerPayMoneyNum(data.num);
                 }
                 break;
+        }
+    }
+
+    /// <summary>
+    /// The match raised a player's level; the local player's level-up shows at the settlement.
+    /// </summary>
+    public void PlayerLevelUpNotify(PlayerLevelUpNotify data)
+    {
+        if (data.player_id == Singleton<MainPlayer>.Instance.AccountID)
+        {
+            Singleton<MainPlayer>.Instance.RoleLevel = data.level;
+            Singleton<MainPlayer>.Instance.LevelUpData = new LevelUpData { level = data.level };
         }
     }
 

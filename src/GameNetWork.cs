@@ -144,6 +144,7 @@ public class GameNetWork
         Singleton<NetWorkModule>.Instance.Register((uint)Protocol.GAME_PLAYER_TIPS_NOTIFY, OnPlayerTipsNotify);
         Singleton<NetWorkModule>.Instance.Register((uint)Protocol.GAME_LEVEL_PASS_CONDITION_NOTIFY, OnLevelPassCondition);
         Singleton<NetWorkModule>.Instance.Register((uint)Protocol.GAME_LEVEL_GAME_RESULT_NOTIFY, OnLevelGameResult);
+        Singleton<NetWorkModule>.Instance.Register((uint)Protocol.GAME_PLAYER_LEVEL_UP_NOTIFY, OnPlayerLevelUpNotify);
     }
 
     public void OnPlayerTurnNotify(uint type, MemoryStream msg, uint accountid, uint length)
@@ -174,5 +175,11 @@ public class GameNetWork
     {
         NotifyLevelGameResult data = Serializer.Deserialize<NotifyLevelGameResult>(msg);
         Singleton<GameModule>.Instance.LevelGameResultNotify(data);
+    }
+
+    public void OnPlayerLevelUpNotify(uint type, MemoryStream msg, uint accountid, uint length)
+    {
+        PlayerLevelUpNotify data = Serializer.Deserialize<PlayerLevelUpNotify>(msg);
+        Singleton<GameModule>.Instance.PlayerLevelUpNotify(data);
     }
 }

@@ -23,6 +23,12 @@ public class GameUI
     public GameObject _p4Head;
     public GameObject _p4Auto;
     public GameObject _p4BubbleChat;
+    /// <summary>
+    /// Seats 1 to 4 with their player's name and cash.
+    /// </summary>
+    public GameObject[] Seats;
+    public UILabel[] SeatNames;
+    public UILabel[] SeatCash;
     public GameObject MainPlayerAuto;
     public GameObject _cancelAuto;
     public UIButton _singleButtonQuit;
@@ -224,6 +230,15 @@ public class GameUI
         _p4Head = _uiRoot.transform.FindChild("Player4/Head").gameObject;
         _p4Auto = _uiRoot.transform.FindChild("Player4/Auto").gameObject;
         _p4BubbleChat = _uiRoot.transform.FindChild("Player4/BubbleChat").gameObject;
+        Seats = new GameObject[4];
+        SeatNames = new UILabel[4];
+        SeatCash = new UILabel[4];
+        for (int i = 0; i < Seats.Length; i++)
+        {
+            Seats[i] = _uiRoot.transform.FindChild("Player" + (i + 1)).gameObject;
+            SeatNames[i] = _uiRoot.transform.FindChild("Player" + (i + 1) + "/Name").GetComponent<UILabel>();
+            SeatCash[i] = _uiRoot.transform.FindChild("Player" + (i + 1) + "/Cash").GetComponent<UILabel>();
+        }
         MainPlayerAuto = _uiRoot.transform.FindChild("MainPlayerAuto").gameObject;
         _cancelAuto = _uiRoot.transform.FindChild("MainPlayerAuto/CancelBtn").gameObject;
         _singleButtonQuit = _uiRoot.transform.FindChild("SingleQuitBtn").GetComponent<UIButton>();

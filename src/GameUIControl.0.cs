@@ -125,6 +125,7 @@ public partial class GameUIControl : UIBase
             InitPassConditionInfo();
             NPCStartTalkTimer();
         }
+        UpdateGameUI();
     }
 
     public override void Uninitialize()
@@ -231,6 +232,7 @@ public partial class GameUIControl : UIBase
         if (_ui == null)
             return;
         Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(playerid).GamePlayerData.SetCash(toCash);
+        UpdateGameUI();
     }
 
     public void ShowFlashFrame(GameObject frame)
@@ -263,8 +265,23 @@ public partial class GameUIControl : UIBase
     {
     }
 
+    /// <summary>
+    /// Each seat shows its player's name and cash; a seat nobody sits in is hidden.
+    /// </summary>
     public void UpdateGameUI()
     {
+        if (_ui == null)
+            return;
+        for (int i = 0; i < _ui.Seats.Length; i++)
+        {
+            PlayerController player = Singleton<GameModule>.Instance.GGameRule.GetPlayerByUIpos(i + 1);
+            _ui.Seats[i].SetActive(player != null);
+            if (player != null)
+            {
+                _ui.SeatNames[i].text = player.GamePlayerData.PlayerName;
+                _ui.SeatCash[i].text = CommonFunction.GetMoneyString(player.GamePlayerData.GetCash());
+            }
+        }
     }
 
     public void OnTimerShowGameGuideTips8()

@@ -17,12 +17,9 @@ public class PrisonAction : CeilAction
         Price = (int)info.land_price;
     }
 
-    /// <summary>
-    /// The server waits for the went-in tip to end before it moves on to the next player.
-    /// </summary>
     public void NextPlayerAfterTips()
     {
-        Singleton<GameModule>.Instance.GNetWork.SendPlayerDisplayEnd(PlayerDisplayEnd.DisplayType.PRISON, CeilID);
+        NextPlayerAfterTips(PlayerDisplayEnd.DisplayType.PRISON);
     }
 
     /// <summary>

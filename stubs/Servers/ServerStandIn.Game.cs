@@ -1,6 +1,6 @@
 // Stand-in of the game server's match: it keeps what it was told of the match (the players'
 // cash, the cells bought, the last prompt of each player), answers each choice the game sends
-// from what it carries, and sends a prompt when the console asks for one. It keeps no rules: a
+// from what it carries, and sends a prompt or a level-up when the console asks for one. It keeps no rules: a
 // purchase or a tax is charged the strike_cash of the prompt that offered it.
 using System;
 using System.Collections.Generic;
@@ -170,6 +170,20 @@ public partial class ServerStandIn
                 return;
             }
             GameCards[GameAccId(words, 1)] = card;
+        };
+        Commands["levelup"] = words =>
+        {
+            Account account = ById(GameAccId(words, 1));
+            if (account == null || account.Character == null)
+            {
+                Console.WriteLine("levelup ACCOUNT (the match raises the player's level by one)");
+                return;
+            }
+            account.Character.level++;
+            PlayerLevelUpNotify notify = new PlayerLevelUpNotify();
+            notify.player_id = account.AccId;
+            notify.level = account.Character.level;
+            SendToMatch((uint) Protocol.GAME_PLAYER_LEVEL_UP_NOTIFY, account.AccId, notify);
         };
     }
 

@@ -1,7 +1,8 @@
 // Stand-in of the servers' rooms: the seats of each room, the room's actions, card draws and
-// invitations on the plat server, and the entry into a started match on the game server. Console
-// lines start a room's match, send an invitation, a kick warning or the cleared levels, and tell
-// the stand-in what a card draw gives and how room actions are answered.
+// invitations on the plat server, and the entry into a started match on the game server (a rejoin
+// is told the lands bought). Console lines start a room's match, send an invitation, a kick
+// warning or the cleared levels, and tell the stand-in what a card draw gives and how room
+// actions are answered.
 using System;
 using System.Collections.Generic;
 using fogs.proto.msg;
@@ -192,6 +193,14 @@ public partial class ServerStandIn
                 FillSoloEntry(resp, room);
             }
             c.Send((uint) SCCMD.SCCMD_S_ENTER_GAME_RESP, request.acc_id, resp);
+            // A player who rejoins is told the board as it stands.
+            if (resp.is_reconnect == 1)
+            {
+                foreach (LandChangeNotify land in GameLands.Values)
+                {
+                    c.Send((uint) Protocol.GAME_LAND_CHANGE_NOTIFY, request.acc_id, land);
+                }
+            }
             return request;
         };
 

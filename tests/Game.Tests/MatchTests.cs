@@ -48,14 +48,14 @@ public class MatchTests
         servers.Handlers[(uint)Protocol.LOBBY_ENTER_ROOM_REQUEST](null, Mate, body.ToArray());
     }
 
-    private static void Prompt(string words, string panel)
+    private static void Prompt(string words, string panel = null)
     {
         lock (GameHost.Servers.Sync)
         {
             GameHost.Servers.Requests.Clear();
             GameHost.Servers.Commands["prompt"](("prompt " + words).Split(' '));
         }
-        Assert.True(GameHost.RunUntil(() => GameObject.Find(Game + panel) != null), panel);
+        Assert.True(panel == null || GameHost.RunUntil(() => GameObject.Find(Game + panel) != null), panel);
     }
 
     private static void Click(string path)
@@ -271,20 +271,29 @@ public class MatchTests
         PlayerDisplayEnd end = Sent<PlayerDisplayEnd>().Single();
         Assert.Equal(new[] { (int)PlayerDisplayEnd.DisplayType.PRISON, 9 }, new[] { (int)end.type, end.param });
         Assert.False(Shown("WentInPrisonTips"));
-
-        Prompt("prison 9 " + Mate, "PrisonTips");
-        Assert.False(Shown("PrisonTips/MoneyBtn/Shade"));
-        Assert.True(Shown("PrisonTips/CardBtn/Shade"));
-        Assert.Equal("taopao02", GameObject.Find(Game + "PrisonTips/CardBtn/Icon").GetComponent<UISprite>().spriteName);
-        Assert.Equal("100.000", Text("PrisonTips/TotlePrice"));
-        Click("PrisonTips/RollBtn");
-        Assert.Equal(3, Sent<EscapePrison>().Single().type);
+        // The mate going in shows here too, but the mate's phone tells its end; the mate's
+        // decision opens no panel here.
+        Prompt("inprison 9 " + Mate, "WentInPrisonTips");
+        GameHost.Run(1.1f);
+        Assert.False(Shown("WentInPrisonTips"));
+        lock (GameHost.Servers.Sync)
+        {
+            Assert.Empty(GameHost.Servers.Requests.Select(r => r.Msg).OfType<PlayerDisplayEnd>());
+        }
+        Prompt("prison 9 " + Mate + " turn=3");
+        Assert.True(GameHost.RunUntil(() => Data(Mate).GetCurrentTurnNum() == 3));
         Assert.False(Shown("PrisonTips"));
 
         Prompt("prison 9 " + me, "PrisonTips");
         Assert.True(Shown("PrisonTips/MoneyBtn/Shade"));
         Assert.False(Shown("PrisonTips/CardBtn/Shade"));
         Assert.Equal("taopao01", GameObject.Find(Game + "PrisonTips/CardBtn/Icon").GetComponent<UISprite>().spriteName);
+        Assert.Equal("100.000", Text("PrisonTips/TotlePrice"));
+        Click("PrisonTips/RollBtn");
+        Assert.Equal(3, Sent<EscapePrison>().Single().type);
+        Assert.False(Shown("PrisonTips"));
+
+        Prompt("prison 9 " + me, "PrisonTips");
         Click("PrisonTips/CardBtn");
         Assert.Equal(2, Sent<EscapePrison>().Single().type);
         // The server's answer takes the bars off the prison.
@@ -340,5 +349,42 @@ public class MatchTests
             Assert.IsType<PlayerDisplayEnd>(sent[1]);
         }
         Assert.True(GameHost.RunUntil(() => !Data(me).IsAuto && !Shown("MainPlayerAuto")));
+    }
+
+    [Fact]
+    public void TheSeatsShowTheMatchsPlayersAndTheirCashAsItChanges()
+    {
+        EnterMatch((servers, accid) => SeatMate(servers));
+        Assert.Equal(new[] { Singleton<MainPlayer>.Instance.CharName, "2.000.000", "Mate", "2.000.000" },
+            new[] { "Player1/Name", "Player1/Cash", "Player2/Name", "Player2/Cash" }.Select(Text));
+        Assert.False(Shown("Player3") || Shown("Player4"));
+
+        // The mate pays a tax on the mate's phone.
+        Prompt("tax 8 " + Mate + " strike=80000");
+        lock (GameHost.Servers.Sync)
+        {
+            MemoryStream body = new MemoryStream();
+            Serializer.Serialize(body, new PlayerDisplayEnd { type = PlayerDisplayEnd.DisplayType.TAX });
+            GameHost.Servers.Handlers[(uint)Protocol.GAME_PLAYER_DISPLAY_END_REQUEST](null, Mate, body.ToArray());
+        }
+        Assert.True(GameHost.RunUntil(() => Text("Player2/Cash") == "1.920.000"));
+        Assert.Equal("2.000.000", Text("Player1/Cash"));
+    }
+
+    [Fact]
+    public void ALevelUpTheMatchGaveShowsAtTheSettlement()
+    {
+        uint me = EnterMatch();
+        int level = Singleton<MainPlayer>.Instance.RoleLevel;
+        lock (GameHost.Servers.Sync)
+        {
+            GameHost.Servers.Commands["levelup"](new[] { "levelup", me.ToString() });
+            GameHost.Servers.Commands["result"](new[] { "result", me.ToString(), "win" });
+        }
+        Assert.True(GameHost.RunUntil(() => Shown("PVEPassConditions/CloseBtn")));
+        Click("PVEPassConditions/CloseBtn");
+        Assert.True(Shown("PVESettlement"));
+        Assert.NotNull(GameObject.Find(GameHost.Panel + "LevelUpUI"));
+        Assert.Equal(level + 1, Singleton<UISystem>.Instance.LevelUpUI.Level);
     }
 }

@@ -147,6 +147,12 @@ public class RoomTests
         Console("start", Me());
         Assert.True(GameHost.RunUntil(() => boot.StateMachine.CurrentState().Name == "GameState"));
         uint accid = Singleton<MainPlayer>.Instance.AccountID;
+        lock (GameHost.Servers.Sync)
+        {
+            MemoryStream body = new MemoryStream();
+            Serializer.Serialize(body, new BuyLand { land_id = 4, build_list = { 0, 1 } });
+            GameHost.Servers.Handlers[(uint) Protocol.GAME_BUY_LAND_REQUEST](null, accid, body.ToArray());
+        }
 
         boot = GameHost.Start();
         Assert.True(GameHost.RunUntil(() =>
@@ -163,6 +169,10 @@ public class RoomTests
         Assert.True(Singleton<GameModule>.Instance.IsReconnect);
         Assert.Equal(1u, Singleton<GameModule>.Instance.ReconnectData.is_reconnect);
         Assert.Equal(accid, Singleton<GameModule>.Instance.GamePlayersData.Single().accid);
+        // The board as it stands: the city bought before.
+        CityAction city = Singleton<GameModule>.Instance.GMap.GetCeil(4).Action as CityAction;
+        Assert.Equal(accid, city.OwnerId);
+        Assert.Equal(new[] { 0, 1 }, city.Builds);
     }
 
     [Fact]

@@ -1,12 +1,22 @@
+using UnityEngine;
+
 /// <summary>
-/// The level-up popup.
+/// The level-up popup: the level reached, and a button that closes it.
 /// </summary>
 public class LevelUpUIControl : UIBase
 {
     public int Level;
+    private Transform _root;
+
+    public override void Initialize()
+    {
+        _root = GameObject.Find("UIsystem/Camera/Anchor/Panel/LevelUpUI").transform;
+        UIEventListener.Get(_root.FindChild("CloseBtn").gameObject).onClick = go => Singleton<UISystem>.Instance.CloseGameUI("LevelUpUI");
+    }
 
     public void SetInfos(int level)
     {
         Level = level;
+        _root.FindChild("Level").GetComponent<UILabel>().text = string.Format(ConstString.LV, level);
     }
 }

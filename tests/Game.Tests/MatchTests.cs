@@ -384,7 +384,8 @@ public class MatchTests
         Assert.True(GameHost.RunUntil(() => Shown("PVEPassConditions/CloseBtn")));
         Click("PVEPassConditions/CloseBtn");
         Assert.True(Shown("PVESettlement"));
-        Assert.NotNull(GameObject.Find(GameHost.Panel + "LevelUpUI"));
-        Assert.Equal(level + 1, Singleton<UISystem>.Instance.LevelUpUI.Level);
+        Assert.Equal("Lv." + (level + 1), GameObject.Find(GameHost.Panel + "LevelUpUI/Level").GetComponent<UILabel>().text);
+        Player.Click(GameHost.Panel + "LevelUpUI/CloseBtn");
+        Assert.Null(GameObject.Find(GameHost.Panel + "LevelUpUI"));
     }
 }

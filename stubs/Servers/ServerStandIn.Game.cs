@@ -1,7 +1,7 @@
 // Stand-in of the game server's match: it keeps what it was told of the match (the players'
 // cash, the cells bought, the last prompt of each player), answers each choice the game sends
-// from what it carries, and sends a prompt or a level-up when the console asks for one. It keeps no rules: a
-// purchase or a tax is charged the strike_cash of the prompt that offered it.
+// from what it carries, and sends a prompt or a level-up when the console asks for one. It keeps
+// no rules: a purchase or a tax is charged the strike_cash of the prompt that offered it.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -366,7 +366,7 @@ public class MatchTests
     [Fact]
     public void TheSeatsShowTheMatchsPlayersAndTheirCashAsItChanges()
     {
-        EnterMatch((servers, accid) => SeatMate(servers));
+        EnterMatch((servers, accid) => SeatMate(servers, accid));
         Assert.Equal(new[] { Singleton<MainPlayer>.Instance.CharName, "2.000.000", "Mate", "2.000.000" },
             new[] { "Player1/Name", "Player1/Cash", "Player2/Name", "Player2/Cash" }.Select(Text));
         Assert.False(Shown("Player3") || Shown("Player4"));

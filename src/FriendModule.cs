@@ -21,6 +21,29 @@ public class FriendModule
     public void Initialize()
     {
         Singleton<NetWorkModule>.Instance.Register((uint)Protocol.ADD_FRIEND_RESP, OnAddFriendResp);
+        Singleton<NetWorkModule>.Instance.Register((uint)SCCMD.SCCMD_S_SEARCH_FRIEND_RESP, OnSearchFriendResp);
+    }
+
+    /// <summary>
+    /// Asks the plat server for players to add: those whose name holds name (any with an empty one),
+    /// or with nearby 1 those near the position the player's MyLocation told it; the reply lists
+    /// them as a FriendData.
+    /// </summary>
+    public void SearchFriendQuest(string name, uint nearby)
+    {
+        SearchFriendReq data = new SearchFriendReq();
+        data.name = name;
+        data.nearby = nearby;
+        Singleton<NetWorkModule>.Instance.PlatNetWork.SendMsg(0, data, (uint)CSCMD.CSCMD_C_SEARCH_FRIEND_REQ, Singleton<MainPlayer>.Instance.AccountID);
+    }
+
+    public void OnSearchFriendResp(uint type, MemoryStream msg, uint accountid, uint length)
+    {
+        FriendData data = Serializer.Deserialize<FriendData>(msg);
+        if (Singleton<UISystem>.Instance.UIIsOpen(FriendUI.UIName))
+        {
+            Singleton<UISystem>.Instance.FriendUI.ShowOffered(data.friends);
+        }
     }
 
     /// <summary>
@@ -39,9 +62,7 @@ public class FriendModule
         AddFriendResp data = Serializer.Deserialize<AddFriendResp>(msg);
         if (data.result == 0)
         {
-            BaseInfo friend = new BaseInfo();
-            friend.accid = data.friend_id;
-            Singleton<MainPlayer>.Instance.MyFriends.Add(friend);
+            Singleton<MainPlayer>.Instance.MyFriends.Add(data.friend_info);
             MonoSingleton<HintManager>.Instance.AddHintStr(ConstString.ADDFRIENDWIN);
         }
         else if (data.result == (uint)ERROR_CODE.FRIEND_EXIST)

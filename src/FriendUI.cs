@@ -61,6 +61,7 @@ public class FriendUI
         sortBySex = _uiRoot.transform.FindChild("FriendUI/Button/ChangeSex").GetComponent<UIButton>();
         input = _uiRoot.transform.FindChild("FriendUI/Search/Input").GetComponent<UIInput>();
         search = _uiRoot.transform.FindChild("FriendUI/Search/search").GetComponent<UIButton>();
+        refresh = _uiRoot.transform.FindChild("FriendUI/Button/Refresh").GetComponent<UIButton>();
         sortBySexSprite = sortBySex.transform.FindChild("sex").GetComponent<UISprite>();
 
         MyFriendItems = _uiRoot.transform.FindChild("FriendUI/Items/FriendItem").gameObject;

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+using fogs.proto.msg;
 using UnityEngine;
 
 /// <summary>
@@ -7,6 +10,11 @@ using UnityEngine;
 public class FriendUIControl : UIBase
 {
     public FriendUI _ui;
+    /// <summary>
+    /// The players the plat server offered last, and the gender the add list puts first (0 girls).
+    /// </summary>
+    public List<BaseInfo> Offered = new List<BaseInfo>();
+    public uint SexFirst;
 
     public override void Initialize()
     {
@@ -18,19 +26,88 @@ public class FriendUIControl : UIBase
         UIEventListener.Get(_ui._btnRetuen.gameObject).onClick = OnReturn;
         UIEventListener.Get(_ui.MyFriend.gameObject).onClick = ShowMyFriend;
         UIEventListener.Get(_ui.AddFriend.gameObject).onClick = ShowAddFriend;
+        UIEventListener.Get(_ui.Friendnearby.gameObject).onClick = ShowNearby;
+        UIEventListener.Get(_ui.search.gameObject).onClick = Search;
+        UIEventListener.Get(_ui.refresh.gameObject).onClick = Refresh;
+        UIEventListener.Get(_ui.sortBySex.gameObject).onClick = ChangeSex;
         ShowMyFriend(_ui.MyFriend.gameObject);
+        // The add list is filled before the player, or the friend guide, turns to it.
+        Refresh(_ui.refresh.gameObject);
     }
 
     public void ShowMyFriend(GameObject go)
     {
         _ui.MyFriendItems.SetActive(true);
         _ui.AddFriendItems.SetActive(false);
+        FillList(_ui.myFriendUIGrid, Singleton<MainPlayer>.Instance.MyFriends, false);
     }
 
     public void ShowAddFriend(GameObject go)
     {
         _ui.MyFriendItems.SetActive(false);
         _ui.AddFriendItems.SetActive(true);
+    }
+
+    public void ShowNearby(GameObject go)
+    {
+        ShowAddFriend(go);
+        Singleton<FriendModule>.Instance.SearchFriendQuest(string.Empty, 1);
+    }
+
+    public void Search(GameObject go)
+    {
+        ShowAddFriend(go);
+        Singleton<FriendModule>.Instance.SearchFriendQuest(_ui.input.value, 0);
+    }
+
+    public void Refresh(GameObject go)
+    {
+        Singleton<FriendModule>.Instance.SearchFriendQuest(string.Empty, 0);
+    }
+
+    public void ChangeSex(GameObject go)
+    {
+        SexFirst = 1 - SexFirst;
+        ShowOffered(Offered);
+    }
+
+    /// <summary>
+    /// The offered players, those of the gender SexFirst names first, each with its add button.
+    /// </summary>
+    public void ShowOffered(List<BaseInfo> players)
+    {
+        Offered = players;
+        _ui.sortBySexSprite.spriteName = SexSprite(SexFirst);
+        FillList(_ui.addFriendUIGrid, players.OrderBy(p => p.gender != SexFirst).ToList(), true);
+    }
+
+    private void FillList(UIGrid grid, List<BaseInfo> players, bool addable)
+    {
+        for (int i = grid.transform.childCount - 1; i >= 0; i--)
+        {
+            Object.Destroy(grid.transform.GetChild(i).gameObject);
+        }
+        GameObject itemObj = ResourceLoadManager.Instance.LoadPrefab("Prefabs_UI/ItemPrefabs/FriendItem");
+        foreach (BaseInfo player in players)
+        {
+            GameObject item = CommonFunction.InstantiateObject(itemObj, grid.transform);
+            item.name = player.accid.ToString();
+            item.transform.FindChild("Name").GetComponent<UILabel>().text = player.charname;
+            item.transform.FindChild("Sex").GetComponent<UISprite>().spriteName = SexSprite(player.gender);
+            UITexture head = item.transform.FindChild("Head").GetComponent<UITexture>();
+            uint gender = player.gender;
+            MonoSingleton<UpLoadFileManager>.Instance.LoadPhoto(item.name, tex => head.mainTexture = tex ?? MonoSingleton<UpLoadFileManager>.Instance.DefaultPhoto(gender), player.icon);
+            GameObject addBtn = item.transform.FindChild("AddBtn").gameObject;
+            addBtn.SetActive(addable);
+            uint accid = player.accid;
+            UIEventListener.Get(addBtn).onClick = btn => Singleton<FriendModule>.Instance.AddPlattFriendQuest(accid, 0ul);
+        }
+        grid.Reposition();
+    }
+
+    private static string SexSprite(uint gender)
+    {
+        return gender == 0 ? "iconGirl" : "iconBoy";
     }
 
     public void OnReturn(GameObject go)

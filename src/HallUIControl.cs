@@ -77,7 +77,7 @@ public class HallUIControl : UIBase
     {
         if (tex == null)
         {
-            tex = Singleton<MainPlayer>.Instance.Gender == 0 ? MonoSingleton<UpLoadFileManager>.Instance.mWomanPic : MonoSingleton<UpLoadFileManager>.Instance.mManPic;
+            tex = MonoSingleton<UpLoadFileManager>.Instance.DefaultPhoto(Singleton<MainPlayer>.Instance.Gender);
         }
         _ui.HeadTex.mainTexture = tex;
     }

@@ -55,6 +55,14 @@ public class UpLoadFileManager : MonoSingleton<UpLoadFileManager>
         }
     }
 
+    /// <summary>
+    /// The picture of a player without a photo, by gender (0 is female).
+    /// </summary>
+    public Texture2D DefaultPhoto(uint gender)
+    {
+        return gender == 0 ? mWomanPic : mManPic;
+    }
+
     public Texture2D Base64StrToTex(string base64)
     {
         // The 4x4 size is only a starting size, because LoadImage resizes the texture to the

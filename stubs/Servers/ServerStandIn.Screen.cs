@@ -1,7 +1,9 @@
 // Servers' stand-in: what the match screen shows beyond the decisions. Console lines send what
 // only a server starts: a player's chat, auto-play, turn, sign and tips, the level the solo matches
 // are played at with its computer players, and a solo level's conditions and result. The plat
-// answers a friend request from the friends the account holds; a sign is told to the whole match.
+// answers a friend request from the friends the account holds, and offers the other characters
+// to add: those whose name holds the text searched, or those whose device told a position within
+// NearbyReach degrees of the player's, nearest first. A sign is told to the whole match.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,6 +17,7 @@ public partial class ServerStandIn
     /// </summary>
     public uint SoloLevel;
     public readonly Dictionary<uint, string> SoloNpcs = new Dictionary<uint, string>();
+    public const double NearbyReach = 0.5;
 
     private static readonly Dictionary<string, PlayerTipsNotify.TipsType> TipsKinds = new Dictionary<string, PlayerTipsNotify.TipsType>
     {
@@ -40,7 +43,8 @@ public partial class ServerStandIn
             Account account = ById(accid);
             AddFriendResp resp = new AddFriendResp();
             resp.friend_id = request.friend_id;
-            if (account == null || account.Character == null || ById(request.friend_id) == null)
+            Account friend = ById(request.friend_id);
+            if (account == null || account.Character == null || friend == null || friend.Character == null)
             {
                 resp.result = (uint) ERROR_CODE.ACCOUNT_NOT_EXIST;
             }
@@ -57,10 +61,27 @@ public partial class ServerStandIn
                 }
                 else
                 {
-                    friends.Add(new BaseInfo { accid = request.friend_id });
+                    resp.friend_info = FriendInfo(friend);
+                    friends.Add(resp.friend_info);
                 }
             }
             c.Send((uint) Protocol.ADD_FRIEND_RESP, accid, resp);
+            return request;
+        };
+        Handlers[(uint) CSCMD.CSCMD_C_SEARCH_FRIEND_REQ] = (c, accid, body) =>
+        {
+            SearchFriendReq request = Read<SearchFriendReq>(body);
+            Account self = ById(accid);
+            MyLocation here = self == null ? null : self.Location;
+            IEnumerable<Account> found = Accounts.Values.Where(a => a.AccId != accid && a.Character != null && a.Character.charname.Contains(request.name));
+            if (request.nearby == 1)
+            {
+                found = found.Where(a => Placed(here) && Placed(a.Location) && Distance(here, a.Location) <= NearbyReach)
+                    .OrderBy(a => Distance(here, a.Location));
+            }
+            FriendData resp = new FriendData();
+            resp.friends.AddRange(found.Select(FriendInfo));
+            c.Send((uint) SCCMD.SCCMD_S_SEARCH_FRIEND_RESP, accid, resp);
             return request;
         };
         // A sign is told to the match's players (this takes the place of the match's plain read).
@@ -229,5 +250,23 @@ public partial class ServerStandIn
             info.name = npc.Value;
             resp.players.Add(new EnterGamePlayer { member_info = info });
         }
+    }
+
+    private static BaseInfo FriendInfo(Account account)
+    {
+        return new BaseInfo { accid = account.AccId, charname = account.Character.charname, gender = account.Character.gender, icon = account.Character.icon };
+    }
+
+    /// <summary>
+    /// A device without a position tells 0,0, which places nobody.
+    /// </summary>
+    private static bool Placed(MyLocation location)
+    {
+        return location != null && (location.latitude != 0 || location.longitude != 0);
+    }
+
+    private static double Distance(MyLocation a, MyLocation b)
+    {
+        return Math.Max(Math.Abs(a.latitude - b.latitude), Math.Abs(a.longitude - b.longitude));
     }
 }

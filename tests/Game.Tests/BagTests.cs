@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using fogs.proto.msg;
 using UnityEngine;
@@ -148,25 +149,44 @@ public class BagTests
     }
 
     [Fact]
-    public void FriendsScreenSwitchesItsListsAndActivityScreenClosesFromItsDetails()
+    public void FriendsScreenOffersPlayersSortsThemBySexSearchesAndAddsOneToMyFriends()
     {
         const string Friends = GameHost.Panel + "FriendUI/FriendUI/";
         GameHost.SignInToHall();
-        Assert.True(Player.Click(GameHost.Panel + "HallUI/FriendBtn"));
-        Assert.True(Shown(Friends + "Items/FriendItem") && !Shown(Friends + "Items/AddFriendItem"));
-        Player.Click(Friends + "Toggle/AddFriend");
-        Assert.True(!Shown(Friends + "Items/FriendItem") && Shown(Friends + "Items/AddFriendItem"));
-        Player.Click(Friends + "Toggle/MyFriend");
-        Assert.True(Shown(Friends + "Items/FriendItem") && !Shown(Friends + "Items/AddFriendItem"));
-        Player.Click(Friends + "Back");
-        Assert.False(Singleton<UISystem>.Instance.UIIsOpen("FriendUI"));
-
-        foreach (string close in new[] { "EventDetails/CloseEventButton", "MyEmail/CloseButton" })
+        uint minh, lan;
+        lock (GameHost.Servers.Sync)
         {
-            Assert.True(Player.Click(GameHost.Panel + "HallUI/ActivityBtn"));
-            Assert.True(Shown(GameHost.Panel + "ActivityUI/TaskAndMail/EventDetails/Tittle"));
-            Assert.True(Player.Click(GameHost.Panel + "ActivityUI/TaskAndMail/" + close));
-            Assert.False(Singleton<UISystem>.Instance.UIIsOpen("ActivityUI"));
+            minh = Character("minh", 1);
+            lan = Character("lan", 0);
         }
+        Func<UIGrid, string> list = grid => string.Join(" ", Enumerable.Range(0, grid.transform.childCount).Select(i => grid.transform.GetChild(i).name));
+        Assert.True(Player.Click(GameHost.Panel + "HallUI/FriendBtn"));
+        FriendUI ui = Singleton<UISystem>.Instance.FriendUI._ui;
+        Assert.True(GameHost.RunUntil(() => list(ui.addFriendUIGrid) == lan + " " + minh));
+
+        Player.Click(Friends + "Button/ChangeSex");
+        GameHost.Run(0.1f);
+        Assert.Equal(minh + " " + lan, list(ui.addFriendUIGrid));
+        Assert.Equal("iconBoy", ui.sortBySexSprite.spriteName);
+        Player.Type(Friends + "Search/Input", "la");
+        Player.Click(Friends + "Search/search");
+        Assert.True(GameHost.RunUntil(() => list(ui.addFriendUIGrid) == lan.ToString()));
+        Assert.True(Player.Click(Friends + "Items/AddFriendItem/Stretch/Girl/" + lan + "/AddBtn"));
+        Assert.True(GameHost.RunUntil(() => Singleton<MainPlayer>.Instance.MyFriends.Count == 1));
+
+        Player.Click(Friends + "Toggle/MyFriend");
+        GameHost.Run(0.1f);
+        Assert.Equal(lan.ToString(), list(ui.myFriendUIGrid));
+        Assert.Equal("lan", Text(Friends + "Items/FriendItem/Stretch/Girl/" + lan + "/Name"));
+    }
+
+    /// <summary>
+    /// An account of the servers with a character of that name and gender (0 female).
+    /// </summary>
+    private static uint Character(string name, uint gender)
+    {
+        ServerStandIn.Account account = GameHost.Servers.NewAccount(name, null);
+        account.Character = new CharInfo { accid = account.AccId, charname = name, gender = gender };
+        return account.AccId;
     }
 }

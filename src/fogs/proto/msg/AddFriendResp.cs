@@ -26,6 +26,15 @@ namespace fogs.proto.msg
             set { _friend_id = value; }
         }
 
+        private BaseInfo _friend_info;
+        [ProtoMember(3, IsRequired = false, Name = "friend_info", DataFormat = DataFormat.Default)]
+        [System.ComponentModel.DefaultValue(null)]
+        public BaseInfo friend_info
+        {
+            get { return _friend_info; }
+            set { _friend_info = value; }
+        }
+
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
         { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

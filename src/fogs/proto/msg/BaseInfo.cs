@@ -17,6 +17,33 @@ namespace fogs.proto.msg
             set { _accid = value; }
         }
 
+        private string _charname = string.Empty;
+        [ProtoMember(2, IsRequired = false, Name = "charname", DataFormat = DataFormat.Default)]
+        [System.ComponentModel.DefaultValue("")]
+        public string charname
+        {
+            get { return _charname; }
+            set { _charname = value; }
+        }
+
+        private uint _gender;
+        [ProtoMember(3, IsRequired = false, Name = "gender", DataFormat = DataFormat.TwosComplement)]
+        [System.ComponentModel.DefaultValue(default(uint))]
+        public uint gender
+        {
+            get { return _gender; }
+            set { _gender = value; }
+        }
+
+        private string _icon = string.Empty;
+        [ProtoMember(4, IsRequired = false, Name = "icon", DataFormat = DataFormat.Default)]
+        [System.ComponentModel.DefaultValue("")]
+        public string icon
+        {
+            get { return _icon; }
+            set { _icon = value; }
+        }
+
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
         { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

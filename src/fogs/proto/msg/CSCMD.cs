@@ -21,6 +21,7 @@ namespace fogs.proto.msg
         CSCMD_C_LOGOUT_REQ = 1010,
         CSCMD_C_PRIVILEGE_CODE_REQ = 1011,
         CSCMD_C_SET_PLAYER_IS_ADULT_REQ = 1012,
-        CSCMD_C_SET_HEAD_PIC_REQ = 1013
+        CSCMD_C_SET_HEAD_PIC_REQ = 1013,
+        CSCMD_C_SEARCH_FRIEND_REQ = 1014
     }
 }

@@ -15,6 +15,7 @@ namespace fogs.proto.msg
         SCCMD_S_MODIFY_CAHR_INFO_RESP = 2006,
         SCCMD_S_ALIVE = 2007,
         SCCMD_S_LOGOUT_RESP = 2008,
-        SCCMD_S_PRIVILEGE_CODE_RESP = 2009
+        SCCMD_S_PRIVILEGE_CODE_RESP = 2009,
+        SCCMD_S_SEARCH_FRIEND_RESP = 2010
     }
 }

@@ -15,9 +15,9 @@ public class HallUI
     public GameObject EditInfoBtn;
     public UITexture HeadTex;
     public GameObject PhotoBtn;
-    public GameObject Notice;
-    public GameObject NoticeGrid;
-    public GameObject NoticeCloseBtn;
+    // The player's HP widget, its hearts the HP effect's anchors, and its count.
+    public GameObject HP;
+    public UILabel HPNum;
     public GameObject FashionBtn;
     public GameObject FriendBtn;
     public GameObject ActivityBtn;
@@ -44,10 +44,8 @@ public class HallUI
         EditInfoBtn = _uiRoot.transform.FindChild("InfoDetails/EditInfoBtn").gameObject;
         HeadTex = _uiRoot.transform.FindChild("HeadBtn/HeadTex").GetComponent<UITexture>();
         PhotoBtn = _uiRoot.transform.FindChild("InfoDetails/PhotoBtn").gameObject;
-        Notice = _uiRoot.transform.FindChild("Notice").gameObject;
-        NoticeGrid = _uiRoot.transform.FindChild("Notice/Grid").gameObject;
-        NoticeCloseBtn = _uiRoot.transform.FindChild("Notice/CloseBtn").gameObject;
-        Notice.SetActive(false);
+        HP = _uiRoot.transform.FindChild("HP").gameObject;
+        HPNum = _uiRoot.transform.FindChild("HP/Num").GetComponent<UILabel>();
         FashionBtn = _uiRoot.transform.FindChild("FashionBtn").gameObject;
         FriendBtn = _uiRoot.transform.FindChild("FriendBtn").gameObject;
         ActivityBtn = _uiRoot.transform.FindChild("ActivityBtn").gameObject;

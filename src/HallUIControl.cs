@@ -11,7 +11,8 @@ public class HallUIControl : UIBase
     /// </summary>
     public GameObject FriendDetail;
     /// <summary>
-    /// The notices pop up on the first entry to the hall; the guide may turn them off before.
+    /// Cleared by the practice guide's end; the notices show in the activity screen, which the hall
+    /// does not pop up.
     /// </summary>
     public bool IsShowNotice = true;
 
@@ -39,10 +40,24 @@ public class HallUIControl : UIBase
         RefreshPlayer();
         RefreshSignature();
         UIEventListener.Get(_ui.PhotoBtn).onClick = ChangePhoto;
-        UIEventListener.Get(_ui.NoticeCloseBtn).onClick = CloseNotice;
         MonoSingleton<UpLoadFileManager>.Instance.LoadPhoto(Singleton<MainPlayer>.Instance.AccountID.ToString(), SetHeadPhoto,
             Singleton<MainPlayer>.Instance.Icon);
-        ShowNotice();
+        AttachHPEffect();
+    }
+
+    /// <summary>
+    /// The HP effect over the HP widget's five hearts, set up as its prefab would be: the anchors
+    /// are in place before the effect first wakes.
+    /// </summary>
+    public void AttachHPEffect()
+    {
+        _ui.HP.SetActive(false);
+        PlayerHPEffect effect = _ui.HP.AddComponent<PlayerHPEffect>();
+        for (int i = 1; i <= 5; i++)
+        {
+            effect._pos.Add(_ui.HP.transform.FindChild("Heart" + i));
+        }
+        _ui.HP.SetActive(true);
     }
 
     public void RefreshSignature()
@@ -83,43 +98,14 @@ public class HallUIControl : UIBase
     }
 
     /// <summary>
-    /// Lists the notices and events of the update's Notice_Events, each with its picture.
-    /// </summary>
-    public void ShowNotice()
-    {
-        UpLoadNoticeFileManager notices = MonoSingleton<UpLoadNoticeFileManager>.Instance;
-        if (!IsShowNotice || !notices.IsXMLLoadFinish || notices.ClintFileIDList.Count == 0)
-        {
-            return;
-        }
-        IsShowNotice = false;
-        _ui.Notice.SetActive(true);
-        GameObject itemObj = ResourceLoadManager.Instance.LoadPrefab("Prefabs_UI/ItemPrefabs/NoticeItem");
-        foreach (int id in notices.ClintFileIDList)
-        {
-            UpdateNoticeFileData data = notices.GetFileData(id);
-            GameObject item = CommonFunction.InstantiateObject(itemObj, _ui.NoticeGrid.transform);
-            item.name = id.ToString();
-            item.transform.FindChild("Tittle").GetComponent<UILabel>().text = data.Tittle;
-            item.transform.FindChild("Desc").GetComponent<UILabel>().text = data.Description;
-            UITexture texture = item.transform.FindChild("Texture").GetComponent<UITexture>();
-            notices.LoadNoticeOrEventsTex(data.TextureName, tex => texture.mainTexture = tex);
-        }
-    }
-
-    public void CloseNotice(GameObject go)
-    {
-        _ui.Notice.SetActive(false);
-    }
-
-    /// <summary>
-    /// Shows the player's name and money as MainPlayer holds them.
+    /// Shows the player's name, money and HP as MainPlayer holds them.
     /// </summary>
     public void RefreshPlayer()
     {
         _ui.PlayerName.text = Singleton<MainPlayer>.Instance.CharName;
         _ui.Gold.text = Singleton<MainPlayer>.Instance.GoldNumber.ToString();
         _ui.Diamond.text = Singleton<MainPlayer>.Instance.DiamondNumber.ToString();
+        _ui.HPNum.text = Singleton<MainPlayer>.Instance.Hp.ToString();
     }
 
     public void OpenStore(GameObject go)

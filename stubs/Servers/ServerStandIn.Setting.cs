@@ -1,7 +1,7 @@
 // Stand-in of the game's servers: the player's settings. A name change costs NameChangeDiamonds
 // (console: namecost N); feedback is taken while the character's count of feedbacks left is above
 // zero (new characters have none; console: feedback ACCOUNT N, seen by the game at its next
-// sign-in).
+// sign-in). A character's HP is what the console set (hp ACCOUNT N, seen at the next sign-in).
 using System;
 using System.Collections.Generic;
 using fogs.proto.msg;
@@ -59,6 +59,17 @@ public partial class ServerStandIn
                 return;
             }
             left.times = uint.Parse(words[2]);
+            Console.WriteLine("ok");
+        };
+        Commands["hp"] = words =>
+        {
+            Account account;
+            if (words.Length < 3 || !Accounts.TryGetValue(words[1], out account) || account.Character == null)
+            {
+                Console.WriteLine("hp ACCOUNT N (an account with a character)");
+                return;
+            }
+            account.Character.hp = int.Parse(words[2]);
             Console.WriteLine("ok");
         };
     }

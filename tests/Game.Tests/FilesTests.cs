@@ -110,29 +110,36 @@ public class FilesTests
     }
 
     [Fact]
-    public void HallListsTheNoticesWithPicturesFromTheServerThenFromTheLocalCopies()
+    public void ActivityScreenListsTheNoticesOpensOneWithItsPictureFromTheServerThenFromTheLocalCopyAndEntersItsScreen()
     {
+        const string Activity = Panel + "ActivityUI/TaskAndMail/";
         Write(Path.Combine(GameHost.HttpFolder, "assetbundle_a", "Android", "Notice_Events.xml"), "<Data>"
             + "<Item><ID>1</ID><Type>1</Type><Tittle>Bảo trì</Tittle><Description>Lúc 2 giờ</Description><TextureName>n1.png</TextureName></Item>"
-            + "<Item><ID>2</ID><Type>2</Type><Tittle>Sự kiện</Tittle><Description>Quà</Description><TextureName>n2.png</TextureName></Item></Data>");
+            + "<Item><ID>2</ID><Type>2</Type><Tittle>Sự kiện</Tittle><Description>Quà</Description><TextureName>n2.png</TextureName><UIName>PropUI</UIName></Item></Data>");
         Directory.CreateDirectory(Path.Combine(GameHost.HttpFolder, "Assets_a"));
-        File.WriteAllBytes(Path.Combine(GameHost.HttpFolder, "Assets_a", "n1.png"), Png(64, 32));
         File.WriteAllBytes(Path.Combine(GameHost.HttpFolder, "Assets_a", "n2.png"), Png(48, 24));
         GameHost.SignInToHall();
-        Func<int, UITexture> picture = id => GameObject.Find(Panel + "HallUI/Notice/Grid/" + id + "/Texture").GetComponent<UITexture>();
 
-        Assert.True(GameHost.RunUntil(() => picture(1).mainTexture != null && picture(2).mainTexture != null));
-        Assert.Equal("Bảo trì", GameObject.Find(Panel + "HallUI/Notice/Grid/1/Tittle").GetComponent<UILabel>().text);
-        Assert.Equal("Quà", GameObject.Find(Panel + "HallUI/Notice/Grid/2/Desc").GetComponent<UILabel>().text);
-        Assert.Equal(64, picture(1).mainTexture.width);
-        Assert.Equal(1, Gets("/Assets_a/n1.png"));
+        Assert.True(Player.Click(Panel + "HallUI/ActivityBtn"));
+        Assert.Equal("Bảo trì", GameObject.Find(Activity + "Items/LatestActivityPage/UIGrid/1/Tittle").GetComponent<UILabel>().text);
+        for (int open = 0; open < 2; open++)
+        {
+            Assert.True(Player.Click(Activity + "Items/LatestActivityPage/UIGrid/2"));
+            UITexture picture = GameObject.Find(Activity + "EventDetails/Content/Texture").GetComponent<UITexture>();
+            Assert.True(GameHost.RunUntil(() => picture.mainTexture != null));
+            Assert.Equal(48, picture.mainTexture.width);
+            Assert.Equal("Quà", GameObject.Find(Activity + "EventDetails/Content/Desc").GetComponent<UILabel>().text);
+            Assert.True(Player.Click(Activity + "EventDetails/CloseEventButton"));
+            Assert.Null(GameObject.Find(Activity + "EventDetails"));
+        }
+        Assert.Equal(1, Gets("/Assets_a/n2.png"));
         Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "Assets_a", "n2.png")));
 
-        Singleton<UISystem>.Instance.HallUI.IsShowNotice = true;
-        Singleton<UISystem>.Instance.ShowGameUI("HallUI");
-        Assert.True(GameHost.RunUntil(() => picture(2).mainTexture != null));
-        Assert.Equal(48, picture(2).mainTexture.width);
-        Assert.Equal(1, Gets("/Assets_a/n2.png"));
+        Player.Click(Activity + "Items/LatestActivityPage/UIGrid/2");
+        Assert.True(Player.Click(Activity + "EventDetails/EnterBtn"));
+        Assert.True(Singleton<UISystem>.Instance.UIIsOpen("PropUI"));
+        Assert.True(Player.Click(Activity + "MyEmail/CloseButton"));
+        Assert.False(Singleton<UISystem>.Instance.UIIsOpen("ActivityUI"));
     }
 
     [Fact]
@@ -275,32 +282,25 @@ public class FilesTests
     }
 
     [Fact]
-    public void HpEffectSitsOnOneOfTheFirstHpAnchorsAndGizmoDrawsItsSphere()
+    public void HallShowsTheHpWithItsEffectOnOneOfTheFirstHpHeartsAndGizmoDrawsItsSphere()
     {
-        GameHost.Start();
+        GameHost.SignInToHall();
         Func<int, List<Transform>> effects = hp =>
         {
             Singleton<MainPlayer>.Instance.Hp = hp;
-            GameObject bar = new GameObject("HP");
-            bar.SetActive(false);
-            PlayerHPEffect effect = bar.AddComponent<PlayerHPEffect>();
-            for (int i = 0; i < 5; i++)
-            {
-                Transform anchor = new GameObject("Pos" + i).transform;
-                anchor.parent = bar.transform;
-                effect._pos.Add(anchor);
-            }
-            bar.SetActive(true);
+            Singleton<UISystem>.Instance.ShowGameUI("HallUI");
             GameHost.Run(1.2f);
-            return effect._pos.Where(anchor => anchor.childCount > 0).ToList();
+            Assert.Equal(hp.ToString(), GameObject.Find(Panel + "HallUI/HP/Num").GetComponent<UILabel>().text);
+            Transform widget = GameObject.Find(Panel + "HallUI/HP").transform;
+            return Enumerable.Range(1, 5).Select(i => widget.FindChild("Heart" + i)).Where(heart => heart.childCount > 0).ToList();
         };
 
-        for (int i = 0; i < 4; i++)
+        for (int i = 0; i < 3; i++)
         {
             List<Transform> placed = effects(2);
             Assert.Single(placed);
             Assert.Equal(1, placed[0].childCount);
-            Assert.Contains(placed[0].name, new[] { "Pos0", "Pos1" });
+            Assert.Contains(placed[0].name, new[] { "Heart1", "Heart2" });
         }
         Assert.Empty(effects(0));
 

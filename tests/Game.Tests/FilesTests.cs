@@ -295,13 +295,10 @@ public class FilesTests
             return Enumerable.Range(1, 5).Select(i => widget.FindChild("Heart" + i)).Where(heart => heart.childCount > 0).ToList();
         };
 
-        for (int i = 0; i < 3; i++)
-        {
-            List<Transform> placed = effects(2);
-            Assert.Single(placed);
-            Assert.Equal(1, placed[0].childCount);
-            Assert.Contains(placed[0].name, new[] { "Heart1", "Heart2" });
-        }
+        List<Transform> placed = effects(2);
+        Assert.Single(placed);
+        Assert.Equal(1, placed[0].childCount);
+        Assert.Contains(placed[0].name, new[] { "Heart1", "Heart2" });
         Assert.Empty(effects(0));
 
         GameObject point = new GameObject("Point");

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Assets.Script.Common;
 using Assets.Script.GameObjEx;
 using fogs.proto.msg;
@@ -165,8 +166,23 @@ public partial class GameUIControl : UIBase
             builds.Add(2);
         if (_ui._tgBuilding3.value)
             builds.Add(3);
-        Singleton<GameModule>.Instance.GNetWork.SendBuyLand(Singleton<GameModule>.Instance.GMap.ActiveCeil.CeilId, builds);
+        BuyLand(builds);
         CloseCityTips();
+    }
+
+    /// <summary>
+    /// Buys or builds on the active city; the tutorial's match is scripted and builds it here, as
+    /// its takeover and parks do, so the server's cash does not overwrite the script's.
+    /// </summary>
+    private void BuyLand(List<int> builds)
+    {
+        if (Singleton<GameModule>.Instance.IsGuide)
+        {
+            CityAction city = Singleton<GameModule>.Instance.GMap.ActiveCeil.Action as CityAction;
+            city.BuildNet(Singleton<MainPlayer>.Instance.AccountID, city.Builds.Union(builds).ToList());
+            return;
+        }
+        Singleton<GameModule>.Instance.GNetWork.SendBuyLand(Singleton<GameModule>.Instance.GMap.ActiveCeil.CeilId, builds);
     }
 
     public void CancelBuyCity(GameObject go)
@@ -174,6 +190,9 @@ public partial class GameUIControl : UIBase
         if (_ui == null)
             return;
         DisableAuto();
+        // The tutorial keeps the player on its path, as its takeover and park panels do.
+        if (Singleton<GameModule>.Instance.IsGuide)
+            return;
         CloseCityTips();
         Singleton<GameModule>.Instance.GNetWork.SendPlayerFinishTurn();
     }
@@ -183,7 +202,7 @@ public partial class GameUIControl : UIBase
         if (_ui == null)
             return;
         DisableAuto();
-        Singleton<GameModule>.Instance.GNetWork.SendBuyLand(Singleton<GameModule>.Instance.GMap.ActiveCeil.CeilId, new List<int> { 4 });
+        BuyLand(new List<int> { 4 });
         CloseLandMarkTips();
     }
 
@@ -192,6 +211,8 @@ public partial class GameUIControl : UIBase
         if (_ui == null)
             return;
         DisableAuto();
+        if (Singleton<GameModule>.Instance.IsGuide)
+            return;
         CloseLandMarkTips();
         Singleton<GameModule>.Instance.GNetWork.SendPlayerFinishTurn();
     }
@@ -205,16 +226,25 @@ public partial class GameUIControl : UIBase
         if (_ui == null)
             return;
         int ceilId = int.Parse(go.name.Substring("Ceil".Length));
+        bool guide = Singleton<GameModule>.Instance.IsGuide;
         if (_ui._airportTips.activeSelf)
         {
             DisableAuto();
-            Singleton<GameModule>.Instance.GNetWork.SendPlayerFlyTo(ceilId);
+            // The tutorial's flight is scripted like its prison escape: the target is set here.
+            if (guide)
+            {
+                Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Singleton<MainPlayer>.Instance.AccountID).GamePlayerData.TargetPos = ceilId;
+                ShowActivePlayerTargetPos(ceilId, Singleton<MainPlayer>.Instance.AccountID);
+            }
+            else
+                Singleton<GameModule>.Instance.GNetWork.SendPlayerFlyTo(ceilId);
             CloseAairporttips();
         }
         else if (_ui._olympicTips.activeSelf)
         {
             DisableAuto();
-            Singleton<GameModule>.Instance.GNetWork.SendHoldOlympic(ceilId);
+            if (!guide)
+                Singleton<GameModule>.Instance.GNetWork.SendHoldOlympic(ceilId);
             CloseOlympicTips();
         }
         else

@@ -246,6 +246,7 @@ public partial class GameUIControl : UIBase
                 Scheduler.Instance.AddTimer(3f, false, OnTimerShowGameGuideTips8);
                 GuideRefreshMoney(Singleton<MainPlayer>.Instance.AccountID, 660000, 660000, 1, 1312000, 1312000);
             }
+            CloseForceOccupy();
         }
 		}
 		public void CancelForceOccupy(GameObject btn)

@@ -36,6 +36,8 @@ public class UISystem
     public ShadeUIControl ShadeUI;
     public PropUIControl PropUI;
     public PVEUIControl PVEUI;
+    // The character's details, opened by the item guide: nothing looks up its widgets.
+    public UIBase RoleMessageUI;
 
     public void Initialize()
     {
@@ -94,6 +96,7 @@ public class UISystem
             case "ShadeUI": return ShadeUI;
             case "PropUI": return PropUI;
             case "PVEUI": return PVEUI;
+            case "RoleMessageUI": return RoleMessageUI;
             default: return null;
         }
     }

@@ -118,7 +118,7 @@ public class GuideTests
             ("pve", 1, 9, "ShadeUI/ShadeTips"), ("pve", 2, 9, "ShadeUI/HallGotoPVEui"), ("pve", 3, 9, "ShadeUI/PveNewguidShade"),
             ("item", 1, 3, "PropUI/Switch"), ("item", 2, 3, "ShadeUI/GoGetcardShade"), ("item", 3, 3, "ShadeUI/GetcardTypeShade"),
             ("item", 5, 3, "ShadeUI/ConfirmGetcardShade"), ("item", 7, 3, "ShadeUI/GoPropShade"), ("item", 8, 3, "ShadeUI/ChoosePropShade"),
-            ("item", 12, 3, "PropUI/Strengthen"), ("item", 15, 3, "ShadeUI/ChooseSecondPropShade"), ("item", 16, 3, "ShadeUI/StrengthShade"),
+            ("item", 11, 3, "RoleMessageUI"), ("item", 12, 3, "PropUI/Strengthen"), ("item", 15, 3, "ShadeUI/ChooseSecondPropShade"), ("item", 16, 3, "ShadeUI/StrengthShade"),
             ("skill_intensive", 1, 8, "ShadeUI/ShadeTips"), ("skill_intensive", 3, 8, "ShadeUI/StrengthenskillShade"), ("skill_intensive", 4, 8, "ShadeUI/Specialprop"),
             ("item", 18, 3, "HallUI"),
         };
@@ -136,7 +136,7 @@ public class GuideTests
     }
 
     [Fact]
-    public void TheGuidedMatchScriptsItsTakeoverParksPrisonEscapeAndAirportWithoutTheServer()
+    public void TheGuidedMatchScriptsItsCitiesTakeoverParksPrisonEscapeAirportAndOlympicsWithoutTheServer()
     {
         uint me = SignIn();
         EnterMatch();
@@ -149,6 +149,7 @@ public class GuideTests
         Assert.Equal("Hạ Long", Label("GameUI/ForceOccupyTips/CityName"));
         Assert.Equal(string.Empty, Label("GameUI/ForceOccupyTips/DiscountPrice"));
         Player.Click(Game + "ForceOccupyTips/SureBtn");
+        Assert.False(Shown("GameUI/ForceOccupyTips"));
         Assert.Equal(me, (game.GMap.GetCeil(10).Action as CityAction).OwnerId);
         Assert.Equal(660000, data.GetCash());
         // Three seconds on, the takeover's step asks for the next.
@@ -158,6 +159,15 @@ public class GuideTests
         Prompt("landmark", 4, me, "LandMarkTips");
         Assert.Equal("250.000", Label("GameUI/LandMarkTips/TotlePrice"));
         Assert.Equal(string.Empty, Label("GameUI/LandMarkTips/DiscountPrice"));
+        Player.Click(Game + "LandMarkTips/CancelBtn");
+        Player.Click(Game + "LandMarkTips/SureBtn");
+        Console("prompt", "city", "2", me.ToString(), "builds=0,1");
+        Assert.True(GameHost.RunUntil(() => Shown("GameUI/BuyCityTips")));
+        Player.Click(Game + "BuyCityTips/CancelBtn");
+        Player.Click(Game + "BuyCityTips/SureBtn");
+        Assert.Equal(new[] { 0, 1 }, (game.GMap.GetCeil(2).Action as CityAction).Builds);
+        Assert.Equal(new[] { 4 }, (game.GMap.GetCeil(4).Action as CityAction).Builds);
+        Assert.Equal(me, (game.GMap.GetCeil(4).Action as CityAction).OwnerId);
 
         LevelStep(19);
         Prompt("park", 5, me, "OccupyParkTips");
@@ -176,9 +186,17 @@ public class GuideTests
         Assert.Equal(8, game.GGameRule.ActivePlayer.Dice.Num);
         Assert.Equal(1350000, data.GetCash());
 
+        Prompt("airport", 25, me, "AirportTips");
+        Player.Click("Map_VietNam/Ceil26");
+        Assert.Equal(26, data.TargetPos);
+        Prompt("olympic", 17, me, "OlympicTips");
+        Player.Click("Map_VietNam/Ceil2");
+        Assert.False(Shown("GameUI/OlympicTips"));
+
         Prompt("inairport", 25, me, "WentInAirportTips");
         Assert.True(GameHost.RunUntil(() => Guide.GameGuideStep == 25));
-        Assert.Empty(Sent<ForceOccupyCity>().Cast<object>().Concat(Sent<BuyPark>()).Concat(Sent<EscapePrison>()).Concat(Sent<PlayerDisplayEnd>()));
+        Assert.Empty(Sent<ForceOccupyCity>().Cast<object>().Concat(Sent<BuyPark>()).Concat(Sent<EscapePrison>()).Concat(Sent<PlayerDisplayEnd>())
+            .Concat(Sent<BuyLand>()).Concat(Sent<PlayerFinishTurn>()).Concat(Sent<PlayerFlyTo>()).Concat(Sent<HoldOlympic>()));
         Assert.Equal(25u, Schedule[0]);
 
         // The guided match lasts until it ends.

@@ -1,4 +1,5 @@
 using Assets.Script.Common.StateMachine;
+using fogs.proto.msg;
 using UnityEngine;
 
 /// <summary>
@@ -26,7 +27,11 @@ public class ChooseGameTypeUIControl : UIBase
         {
             uint difficulty = (uint)(i + 1);
             UIEventListener.Get(_ui.DiffcultyBtns[i]).onClick = go => Singleton<ChooseGameTypeModule>.Instance.EnterRoom(difficulty);
-            UIEventListener.Get(_ui.SingleBtns[i]).onClick = go => Singleton<ChooseGameTypeModule>.Instance.EnterStandAloneGame(difficulty);
+            UIEventListener.Get(_ui.SingleBtns[i]).onClick = go =>
+            {
+                Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_SINGLE_GAME, ui => ui.AingleChuji);
+                Singleton<ChooseGameTypeModule>.Instance.EnterStandAloneGame(difficulty);
+            };
         }
         RestUI();
     }
@@ -48,6 +53,7 @@ public class ChooseGameTypeUIControl : UIBase
 
     public void ShowSingleGameType(GameObject go)
     {
+        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_SINGLE_GAME, ui => ui.Single);
         _ui.GameDiffculty.SetActive(false);
         _ui.SingleGameType.SetActive(true);
     }

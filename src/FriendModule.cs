@@ -24,10 +24,12 @@ public class FriendModule
     }
 
     /// <summary>
-    /// Asks the plat server to make accid a friend.
+    /// Asks the plat server to make accid a friend; the friend guide's mask points at the button
+    /// that asks.
     /// </summary>
     public void AddPlattFriendQuest(uint accid, ulong charid)
     {
+        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_FRIEND, ui => ui.AddFriendShade);
         AddFriendReq data = new AddFriendReq();
         data.friend_id = accid;
         data.friend_charid = charid;

@@ -1,3 +1,4 @@
+using fogs.proto.msg;
 using UnityEngine;
 
 /// <summary>
@@ -130,11 +131,13 @@ public class HallUIControl : UIBase
 
     public void GotoChooseGameType(GameObject go)
     {
+        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_SINGLE_GAME, ui => ui.HallGotoChoosegametypeui);
         MonoSingleton<Boot>.Instance.StateMachine.ChangeState(Assets.Script.Common.StateMachine.ChooseGameTypeState.StateName);
     }
 
     public void OpenSetting(GameObject go)
     {
+        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_WELCOME, ui => ui.SetShade);
         Singleton<UISystem>.Instance.ShowGameUI("SystemSettingsUI");
     }
 
@@ -145,6 +148,7 @@ public class HallUIControl : UIBase
 
     public void OpenFriend(GameObject go)
     {
+        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_FRIEND, ui => ui.HallGotoFriendShade);
         Singleton<UISystem>.Instance.ShowGameUI("FriendUI");
     }
 
@@ -164,6 +168,7 @@ public class HallUIControl : UIBase
 
     public void GotoPVE(GameObject go)
     {
+        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_PVE, ui => ui.HallGotoPVEui);
         MonoSingleton<Boot>.Instance.StateMachine.ChangeState(Assets.Script.Common.StateMachine.PVEChooseLevelState.StateName);
     }
 

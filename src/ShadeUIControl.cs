@@ -703,6 +703,17 @@ public class ShadeUIControl : UIBase
             }
         }
     }
+    /// <summary>
+    /// A tap on the button a guide's mask points at: while that mask is up, the guide's step is
+    /// reported as Goon reports a tip's, and the server answers with the next step.
+    /// </summary>
+    public void GoonMask(GuideType type, Func<ShadeUI, GameObject> mask)
+    {
+        if (Singleton<UISystem>.Instance.UIIsOpen("ShadeUI") && mask(_ui).activeSelf)
+        {
+            Singleton<PropModule>.Instance.Propnetwork.OnDoNormalGuideRequest(type, Singleton<MainPlayer>.Instance.Guide_schedule[(int)type]);
+        }
+    }
     public void ShowProperty(Prop tempProp)
     {
         _ui.Property.SetActive(true);

@@ -1,6 +1,8 @@
 // Stand-in of the servers' tutorial: each step of a guide or of the guided match that a player
 // reports is answered with the next step, which the character's guide schedule keeps (slot 0 the
-// guided match's, each other slot the step of the guide of its number). Console lines start a
+// guided match's, each other slot the step of the guide of its number). A character entering the
+// hall with no step of the practice guide is sent its first; the practice guide's step after its
+// level waits until the base rules' level has passed. Console lines start a
 // guide at a step, the guided match at a step, mark a practice level passed (seen at the next
 // sign-in) and tell what a draw of the item screen gives.
 using System;
@@ -10,6 +12,10 @@ using fogs.proto.msg;
 public partial class ServerStandIn
 {
     public const int GuideSlots = 10;
+    // The practice guide's step that starts its level (a tap on the level's entry), and the base
+    // rules' level (LevelGuideType.BASE_GAME_RULE) whose pass the next step waits for.
+    public const int PracticeLevelStep = 4;
+    public const int BaseRulesLevel = 1;
 
     // What a draw of the item screen gives, as the console last said.
     public readonly List<Item> DrawItems = new List<Item> { new Item { id = 30001, level = 1 } };
@@ -19,7 +25,13 @@ public partial class ServerStandIn
         Handlers[(uint) Protocol.GUIDE_NORMAL_REQUEST] = (c, accid, body) =>
         {
             DoNormalGuideRequest request = Read<DoNormalGuideRequest>(body);
-            c.Send((uint) Protocol.GUIDE_NORMAL_RESPONSE, accid, GuideStep(ById(accid), request.type, (int) request.schedule + 1));
+            Account account = ById(accid);
+            if (request.type == GuideType.GT_PVE && request.schedule == PracticeLevelStep && account != null && account.Character != null
+                && !account.Character.b_info.level_guide.Contains(BaseRulesLevel))
+            {
+                return request;
+            }
+            c.Send((uint) Protocol.GUIDE_NORMAL_RESPONSE, accid, GuideStep(account, request.type, (int) request.schedule + 1));
             return request;
         };
         Handlers[(uint) Protocol.GUIDE_LEVEL_REQUEST] = (c, accid, body) =>
@@ -64,7 +76,8 @@ public partial class ServerStandIn
             }
             SendTo(account, (uint) Protocol.GUIDE_LEVEL_RESPONSE, LevelStep(account, uint.Parse(words[2])));
         };
-        // levelpass ACCOUNT TYPE: a practice level that teaches the game passed (1 the base rules).
+        // levelpass ACCOUNT TYPE: a practice level that teaches the game passed (1 the base rules); the
+        // practice guide waiting on it goes on.
         Commands["levelpass"] = words =>
         {
             Account account = FindAccount(words, 1);
@@ -74,6 +87,10 @@ public partial class ServerStandIn
                 return;
             }
             account.Character.b_info.level_guide.Add(int.Parse(words[2]));
+            if (int.Parse(words[2]) == BaseRulesLevel && GuideSlot(account, GuideType.GT_PVE) == PracticeLevelStep)
+            {
+                SendTo(account, (uint) Protocol.GUIDE_NORMAL_RESPONSE, GuideStep(account, GuideType.GT_PVE, PracticeLevelStep + 1));
+            }
             Console.WriteLine("ok");
         };
         // draw ID[:LEVEL[:EXP]]...: the items a draw of the item screen gives from now on.
@@ -92,6 +109,20 @@ public partial class ServerStandIn
             }
             Console.WriteLine("ok");
         };
+    }
+
+    private void StartPractice(Connection c, Account account)
+    {
+        if (account.Character != null && GuideSlot(account, GuideType.GT_PVE) == 0)
+        {
+            c.Send((uint) Protocol.GUIDE_NORMAL_RESPONSE, account.AccId, GuideStep(account, GuideType.GT_PVE, 1));
+        }
+    }
+
+    private static uint GuideSlot(Account account, GuideType type)
+    {
+        List<uint> schedule = account.Character.b_info.guide_schedule;
+        return (int) type < schedule.Count ? schedule[(int) type] : 0;
     }
 
     private DoNormalGuideResponse GuideStep(Account account, GuideType type, int step)

@@ -433,6 +433,10 @@ public partial class ServerStandIn
             }
         }
         c.Send((uint) SCCMD.SCCMD_S_ENTER_PLAT_RESP, request.acc_id, resp);
+        if (resp.result == 0 && resp.in_game == 0)
+        {
+            StartPractice(c, account);
+        }
         return request;
     }
 
@@ -468,6 +472,10 @@ public partial class ServerStandIn
             resp.char_info = character;
         }
         c.Send((uint) SCCMD.SCCMD_S_MODIFY_CAHR_INFO_RESP, accid, resp);
+        if (resp.result == 0)
+        {
+            StartPractice(c, account);
+        }
         return request;
     }
 

@@ -23,10 +23,24 @@ public class GuideTests
         get { return Singleton<LoadingModule>.Instance.NewGuidenetWork; }
     }
 
+    /// <summary>
+    /// A new character, whose first hall entry the server answers with the practice guide's first
+    /// step.
+    /// </summary>
     private static uint SignIn()
     {
         _boot = GameHost.SignInToHall();
+        Assert.True(GameHost.RunUntil(() => Schedule.Count == NewGuideNetWork.GuideSlots && Schedule[9] == 1 && Shown("ShadeUI/ShadeTips")));
         return Singleton<MainPlayer>.Instance.AccountID;
+    }
+
+    /// <summary>
+    /// A tap on a button, once the mask pointing at it is shown.
+    /// </summary>
+    private static void Led(string mask, string button)
+    {
+        Assert.True(GameHost.RunUntil(() => Shown("ShadeUI/" + mask)), mask);
+        Assert.True(Player.Click(Panel + button), button);
     }
 
     private static void Console(params string[] words)
@@ -65,16 +79,16 @@ public class GuideTests
     }
 
     /// <summary>
-    /// What a tap on the overlay reports: the plat connection keeps order, so whatever the tap sent
-    /// is in before a heartbeat sent after it.
+    /// What a tap on the overlay, or on another button, reports: the plat connection keeps order,
+    /// so whatever the tap sent is in before a heartbeat sent after it.
     /// </summary>
-    private static string Tap()
+    private static string Tap(string path = Shade + "TipsBox")
     {
         lock (GameHost.Servers.Sync)
         {
             GameHost.Servers.Requests.Clear();
         }
-        Assert.True(Player.Click(Shade + "TipsBox"));
+        Assert.True(Player.Click(path));
         Singleton<LoadingModule>.Instance.Loadingnetwork.SendHartbeatMsg(new Heartbeat());
         Assert.True(GameHost.RunUntil(() => Sent<Heartbeat>().Length > 0));
         return string.Join(" ", Sent<DoNormalGuideRequest>().Select(r => r.type + ":" + r.schedule));
@@ -133,6 +147,58 @@ public class GuideTests
         Console("guide", Singleton<MainPlayer>.Instance.CharName, "welcome", "7");
         Step("friend", 3, 5);
         Assert.Equal(3u, Schedule[6]);
+    }
+
+    [Fact]
+    public void ANewPlayerIsLedFromTheHallThroughThePracticeScreenIntoTheGuidedMatchAndOut()
+    {
+        SignIn();
+        Assert.True(Player.Click(Shade + "TipsBox"));
+        Led("HallGotoPVEui", "HallUI/PVEBtn");
+        Led("PveNewguidShade", "PVEUI/NewbieGuideBtn");
+        Assert.True(GameHost.RunUntil(() => Shown("ShadeUI/NewguidPveOneShade")));
+        Assert.Equal("Luật chơi cơ bản", Label("PVEUI/NewbieGuideDiffculty/Grid/1/Name"));
+        Led("NewguidPveOneShade", "PVEUI/NewbieGuideDiffculty/Grid/1");
+        Assert.True(GameHost.RunUntil(() => Singleton<GameModule>.Instance.isInGame));
+        Assert.True(Singleton<GameModule>.Instance.IsGuide);
+        Assert.False(Shown("ShadeUI"));
+
+        // The practice guide goes on once its level has passed.
+        Singleton<GameModule>.Instance.QuitGame();
+        Assert.Equal(4u, Schedule[9]);
+        Console("levelpass", Singleton<MainPlayer>.Instance.CharName, "1");
+        Assert.True(GameHost.RunUntil(() => Schedule[9] == 5 && Shown("ShadeUI/ShadeTips")));
+        Assert.Equal("GT_PVE:5", Tap());
+        Led("Newguid2tipsShade", "ShadeUI/Newguid2tipsShade");
+        Assert.True(GameHost.RunUntil(() => !Shown("ShadeUI/Newguid2tipsShade")));
+    }
+
+    [Fact]
+    public void TheWelcomeSingleGameAndFriendMasksMoveOnWhenTheButtonTheyPointAtIsTapped()
+    {
+        SignIn();
+        // Without its mask a button only does its own work.
+        Assert.Equal(string.Empty, Tap(Panel + "HallUI/FriendBtn"));
+        Step("welcome", 2, 6);
+        Led("SetShade", "HallUI/SettingBtn");
+        Assert.True(GameHost.RunUntil(() => Shown("ShadeUI/Newgameguid")));
+
+        Step("single_game", 1, 1);
+        Led("HallGotoChoosegametypeui", "HallUI/ChooseGameTypeBtn");
+        Led("Single", "ChooseGameTypeUI/SingleBtn");
+        Led("AingleChuji", "ChooseGameTypeUI/SingleGameType/Single1");
+        Assert.True(GameHost.RunUntil(() => Singleton<GameModule>.Instance.isInGame));
+        Assert.Equal(4u, Schedule[1]);
+        Assert.False(Shown("ChooseGameTypeUI") || Shown("ShadeUI"));
+
+        Singleton<GameModule>.Instance.QuitGame();
+        Step("friend", 1, 5);
+        Led("HallGotoFriendShade", "HallUI/FriendBtn");
+        Assert.True(GameHost.RunUntil(() => Schedule[5] == 2 && Shown("FriendUI")));
+        Step("friend", 4, 5);
+        // What the add button of an offered player sends.
+        Singleton<FriendModule>.Instance.AddPlattFriendQuest(Singleton<MainPlayer>.Instance.AccountID, 0);
+        Assert.True(GameHost.RunUntil(() => Schedule[5] == 5));
     }
 
     [Fact]

@@ -10,6 +10,10 @@ namespace Assets.Script.Common.StateMachine
         public override void Enter()
         {
             Singleton<GameModule>.Instance.StartGame();
+            // A guide may have opened the game-type screen outside its state, and the guide's mask
+            // points at the button that started the match: neither stays over the match.
+            Singleton<UISystem>.Instance.CloseGameUI("ChooseGameTypeUI");
+            Singleton<UISystem>.Instance.CloseGameUI("ShadeUI");
             Singleton<UISystem>.Instance.ShowGameUI("GameUI");
         }
 

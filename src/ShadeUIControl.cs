@@ -616,12 +616,14 @@ public class ShadeUIControl : UIBase
                 Singleton<MainPlayer>.Instance.Guide_schedule[9] = (uint)next_schedule;
                 break;
             case 3:
+                ShowPractice();
                 Singleton<UISystem>.Instance.ShowGameUI("ShadeUI");
                 _ui.HallGotoPVEui.SetActive(false);
                 _ui.PveNewguidShade.SetActive(true);
                 Singleton<MainPlayer>.Instance.Guide_schedule[9] = (uint)next_schedule;
                 break;
             case 4:
+                ShowPractice();
                 Singleton<UISystem>.Instance.ShowGameUI("ShadeUI");
                 _ui.PveNewguidShade.SetActive(false);
                 _ui.NewguidPveOneShade.SetActive(true);
@@ -631,6 +633,7 @@ public class ShadeUIControl : UIBase
                 Singleton<MainPlayer>.Instance.Guide_schedule[9] = (uint)next_schedule;
                 break;
             case 5:
+                ShowPractice();
                 Singleton<UISystem>.Instance.ShowGameUI("ShadeUI");
                 _ui.NewguidPveOneShade.SetActive(false);
                 ShowTips("Chúc mừng bạn đã xong luyện tập cơ bản, hãy chọn các bài luyện tập khác bắt đầu từ Thường để tích lũy kinh nghiệm hoặc cùng người chơi khác thi đấu!");
@@ -648,6 +651,17 @@ public class ShadeUIControl : UIBase
                 }
                 _ui.Newguid2tipsShade.SetActive(true);
                 break;
+        }
+    }
+    /// <summary>
+    /// The practice steps from 3 on are on the practice screen: a step that comes elsewhere opens
+    /// it, as the other guides' steps open theirs.
+    /// </summary>
+    private void ShowPractice()
+    {
+        if (!Singleton<UISystem>.Instance.UIIsOpen("PVEUI"))
+        {
+            MonoSingleton<Boot>.Instance.StateMachine.ChangeState(PVEChooseLevelState.StateName);
         }
     }
     public void Goon(GameObject button)

@@ -167,7 +167,7 @@ public class GuideTests
         Singleton<GameModule>.Instance.QuitGame();
         Assert.Equal(4u, Schedule[9]);
         Console("levelpass", Singleton<MainPlayer>.Instance.CharName, "1");
-        Assert.True(GameHost.RunUntil(() => Schedule[9] == 5 && Shown("ShadeUI/ShadeTips")));
+        Assert.True(GameHost.RunUntil(() => Schedule[9] == 5 && Shown("ShadeUI/ShadeTips") && Shown("PVEUI")));
         Assert.Equal("GT_PVE:5", Tap());
         Led("Newguid2tipsShade", "ShadeUI/Newguid2tipsShade");
         Assert.True(GameHost.RunUntil(() => !Shown("ShadeUI/Newguid2tipsShade")));
@@ -316,8 +316,9 @@ public class GuideTests
         Assert.True(Player.Click(Shade + "AllShadeBtn"));
         Assert.False(Shown("ShadeUI/EmailAndTaskShade") || Shown("ShadeUI/AllShadeBtn"));
 
-        Player.Click(Panel + "HallUI/PVEBtn");
+        // A practice step on the practice screen opens it.
         Step("pve", 4, 9);
+        Assert.True(Shown("PVEUI"));
         UIScrollView levels = Singleton<UISystem>.Instance.PVEUI._ui.NewbieGuideDiffcultyScrollView;
         Assert.False(levels.enabled);
         Step("pve", 6, 9);

@@ -448,6 +448,10 @@ public partial class ServerStandIn
             }
         }
         c.Send((uint) SCCMD.SCCMD_S_ENTER_PLAT_RESP, request.acc_id, resp);
+        if (resp.result == 0 && resp.in_game == 0)
+        {
+            StartPractice(c, account);
+        }
         return request;
     }
 
@@ -483,6 +487,10 @@ public partial class ServerStandIn
             resp.char_info = character;
         }
         c.Send((uint) SCCMD.SCCMD_S_MODIFY_CAHR_INFO_RESP, accid, resp);
+        if (resp.result == 0)
+        {
+            StartPractice(c, account);
+        }
         return request;
     }
 

@@ -23,10 +23,24 @@ public class GuideTests
         get { return Singleton<LoadingModule>.Instance.NewGuidenetWork; }
     }
 
+    /// <summary>
+    /// A new character, whose first hall entry the server answers with the practice guide's first
+    /// step.
+    /// </summary>
     private static uint SignIn()
     {
         _boot = GameHost.SignInToHall();
+        Assert.True(GameHost.RunUntil(() => Schedule.Count == NewGuideNetWork.GuideSlots && Schedule[9] == 1 && Shown("ShadeUI/ShadeTips")));
         return Singleton<MainPlayer>.Instance.AccountID;
+    }
+
+    /// <summary>
+    /// A tap on a button, once the mask pointing at it is shown.
+    /// </summary>
+    private static void Led(string mask, string button)
+    {
+        Assert.True(GameHost.RunUntil(() => Shown("ShadeUI/" + mask)), mask);
+        Assert.True(Player.Click(Panel + button), button);
     }
 
     private static void Console(params string[] words)
@@ -65,16 +79,16 @@ public class GuideTests
     }
 
     /// <summary>
-    /// What a tap on the overlay reports: the plat connection keeps order, so whatever the tap sent
-    /// is in before a heartbeat sent after it.
+    /// What a tap on the overlay, or on another button, reports: the plat connection keeps order,
+    /// so whatever the tap sent is in before a heartbeat sent after it.
     /// </summary>
-    private static string Tap()
+    private static string Tap(string path = Shade + "TipsBox")
     {
         lock (GameHost.Servers.Sync)
         {
             GameHost.Servers.Requests.Clear();
         }
-        Assert.True(Player.Click(Shade + "TipsBox"));
+        Assert.True(Player.Click(path));
         Singleton<LoadingModule>.Instance.Loadingnetwork.SendHartbeatMsg(new Heartbeat());
         Assert.True(GameHost.RunUntil(() => Sent<Heartbeat>().Length > 0));
         return string.Join(" ", Sent<DoNormalGuideRequest>().Select(r => r.type + ":" + r.schedule));
@@ -118,7 +132,7 @@ public class GuideTests
             ("pve", 1, 9, "ShadeUI/ShadeTips"), ("pve", 2, 9, "ShadeUI/HallGotoPVEui"), ("pve", 3, 9, "ShadeUI/PveNewguidShade"),
             ("item", 1, 3, "PropUI/Switch"), ("item", 2, 3, "ShadeUI/GoGetcardShade"), ("item", 3, 3, "ShadeUI/GetcardTypeShade"),
             ("item", 5, 3, "ShadeUI/ConfirmGetcardShade"), ("item", 7, 3, "ShadeUI/GoPropShade"), ("item", 8, 3, "ShadeUI/ChoosePropShade"),
-            ("item", 12, 3, "PropUI/Strengthen"), ("item", 15, 3, "ShadeUI/ChooseSecondPropShade"), ("item", 16, 3, "ShadeUI/StrengthShade"),
+            ("item", 11, 3, "RoleMessageUI"), ("item", 12, 3, "PropUI/Strengthen"), ("item", 15, 3, "ShadeUI/ChooseSecondPropShade"), ("item", 16, 3, "ShadeUI/StrengthShade"),
             ("skill_intensive", 1, 8, "ShadeUI/ShadeTips"), ("skill_intensive", 3, 8, "ShadeUI/StrengthenskillShade"), ("skill_intensive", 4, 8, "ShadeUI/Specialprop"),
             ("item", 18, 3, "HallUI"),
         };
@@ -136,7 +150,59 @@ public class GuideTests
     }
 
     [Fact]
-    public void TheGuidedMatchScriptsItsTakeoverParksPrisonEscapeAndAirportWithoutTheServer()
+    public void ANewPlayerIsLedFromTheHallThroughThePracticeScreenIntoTheGuidedMatchAndOut()
+    {
+        SignIn();
+        Assert.True(Player.Click(Shade + "TipsBox"));
+        Led("HallGotoPVEui", "HallUI/PVEBtn");
+        Led("PveNewguidShade", "PVEUI/NewbieGuideBtn");
+        Assert.True(GameHost.RunUntil(() => Shown("ShadeUI/NewguidPveOneShade")));
+        Assert.Equal("Luật chơi cơ bản", Label("PVEUI/NewbieGuideDiffculty/Grid/1/Name"));
+        Led("NewguidPveOneShade", "PVEUI/NewbieGuideDiffculty/Grid/1");
+        Assert.True(GameHost.RunUntil(() => Singleton<GameModule>.Instance.isInGame));
+        Assert.True(Singleton<GameModule>.Instance.IsGuide);
+        Assert.False(Shown("ShadeUI"));
+
+        // The practice guide goes on once its level has passed.
+        Singleton<GameModule>.Instance.QuitGame();
+        Assert.Equal(4u, Schedule[9]);
+        Console("levelpass", Singleton<MainPlayer>.Instance.CharName, "1");
+        Assert.True(GameHost.RunUntil(() => Schedule[9] == 5 && Shown("ShadeUI/ShadeTips") && Shown("PVEUI")));
+        Assert.Equal("GT_PVE:5", Tap());
+        Led("Newguid2tipsShade", "ShadeUI/Newguid2tipsShade");
+        Assert.True(GameHost.RunUntil(() => !Shown("ShadeUI/Newguid2tipsShade")));
+    }
+
+    [Fact]
+    public void TheWelcomeSingleGameAndFriendMasksMoveOnWhenTheButtonTheyPointAtIsTapped()
+    {
+        SignIn();
+        // Without its mask a button only does its own work.
+        Assert.Equal(string.Empty, Tap(Panel + "HallUI/FriendBtn"));
+        Step("welcome", 2, 6);
+        Led("SetShade", "HallUI/SettingBtn");
+        Assert.True(GameHost.RunUntil(() => Shown("ShadeUI/Newgameguid")));
+
+        Step("single_game", 1, 1);
+        Led("HallGotoChoosegametypeui", "HallUI/ChooseGameTypeBtn");
+        Led("Single", "ChooseGameTypeUI/SingleBtn");
+        Led("AingleChuji", "ChooseGameTypeUI/SingleGameType/Single1");
+        Assert.True(GameHost.RunUntil(() => Singleton<GameModule>.Instance.isInGame));
+        Assert.Equal(4u, Schedule[1]);
+        Assert.False(Shown("ChooseGameTypeUI") || Shown("ShadeUI"));
+
+        Singleton<GameModule>.Instance.QuitGame();
+        Step("friend", 1, 5);
+        Led("HallGotoFriendShade", "HallUI/FriendBtn");
+        Assert.True(GameHost.RunUntil(() => Schedule[5] == 2 && Shown("FriendUI")));
+        Step("friend", 4, 5);
+        // What the add button of an offered player sends.
+        Singleton<FriendModule>.Instance.AddPlattFriendQuest(Singleton<MainPlayer>.Instance.AccountID, 0);
+        Assert.True(GameHost.RunUntil(() => Schedule[5] == 5));
+    }
+
+    [Fact]
+    public void TheGuidedMatchScriptsItsCitiesTakeoverParksPrisonEscapeAirportAndOlympicsWithoutTheServer()
     {
         uint me = SignIn();
         EnterMatch();
@@ -149,6 +215,7 @@ public class GuideTests
         Assert.Equal("Hạ Long", Label("GameUI/ForceOccupyTips/CityName"));
         Assert.Equal(string.Empty, Label("GameUI/ForceOccupyTips/DiscountPrice"));
         Player.Click(Game + "ForceOccupyTips/SureBtn");
+        Assert.False(Shown("GameUI/ForceOccupyTips"));
         Assert.Equal(me, (game.GMap.GetCeil(10).Action as CityAction).OwnerId);
         Assert.Equal(660000, data.GetCash());
         // Three seconds on, the takeover's step asks for the next.
@@ -158,6 +225,15 @@ public class GuideTests
         Prompt("landmark", 4, me, "LandMarkTips");
         Assert.Equal("250.000", Label("GameUI/LandMarkTips/TotlePrice"));
         Assert.Equal(string.Empty, Label("GameUI/LandMarkTips/DiscountPrice"));
+        Player.Click(Game + "LandMarkTips/CancelBtn");
+        Player.Click(Game + "LandMarkTips/SureBtn");
+        Console("prompt", "city", "2", me.ToString(), "builds=0,1");
+        Assert.True(GameHost.RunUntil(() => Shown("GameUI/BuyCityTips")));
+        Player.Click(Game + "BuyCityTips/CancelBtn");
+        Player.Click(Game + "BuyCityTips/SureBtn");
+        Assert.Equal(new[] { 0, 1 }, (game.GMap.GetCeil(2).Action as CityAction).Builds);
+        Assert.Equal(new[] { 4 }, (game.GMap.GetCeil(4).Action as CityAction).Builds);
+        Assert.Equal(me, (game.GMap.GetCeil(4).Action as CityAction).OwnerId);
 
         LevelStep(19);
         Prompt("park", 5, me, "OccupyParkTips");
@@ -176,9 +252,17 @@ public class GuideTests
         Assert.Equal(8, game.GGameRule.ActivePlayer.Dice.Num);
         Assert.Equal(1350000, data.GetCash());
 
+        Prompt("airport", 25, me, "AirportTips");
+        Player.Click("Map_VietNam/Ceil26");
+        Assert.Equal(26, data.TargetPos);
+        Prompt("olympic", 17, me, "OlympicTips");
+        Player.Click("Map_VietNam/Ceil2");
+        Assert.False(Shown("GameUI/OlympicTips"));
+
         Prompt("inairport", 25, me, "WentInAirportTips");
         Assert.True(GameHost.RunUntil(() => Guide.GameGuideStep == 25));
-        Assert.Empty(Sent<ForceOccupyCity>().Cast<object>().Concat(Sent<BuyPark>()).Concat(Sent<EscapePrison>()).Concat(Sent<PlayerDisplayEnd>()));
+        Assert.Empty(Sent<ForceOccupyCity>().Cast<object>().Concat(Sent<BuyPark>()).Concat(Sent<EscapePrison>()).Concat(Sent<PlayerDisplayEnd>())
+            .Concat(Sent<BuyLand>()).Concat(Sent<PlayerFinishTurn>()).Concat(Sent<PlayerFlyTo>()).Concat(Sent<HoldOlympic>()));
         Assert.Equal(25u, Schedule[0]);
 
         // The guided match lasts until it ends.
@@ -232,8 +316,9 @@ public class GuideTests
         Assert.True(Player.Click(Shade + "AllShadeBtn"));
         Assert.False(Shown("ShadeUI/EmailAndTaskShade") || Shown("ShadeUI/AllShadeBtn"));
 
-        Player.Click(Panel + "HallUI/PVEBtn");
+        // A practice step on the practice screen opens it.
         Step("pve", 4, 9);
+        Assert.True(Shown("PVEUI"));
         UIScrollView levels = Singleton<UISystem>.Instance.PVEUI._ui.NewbieGuideDiffcultyScrollView;
         Assert.False(levels.enabled);
         Step("pve", 6, 9);

@@ -26,6 +26,14 @@ public class FriendUIControl : UIBase
         UIEventListener.Get(_ui._btnRetuen.gameObject).onClick = OnReturn;
         UIEventListener.Get(_ui.MyFriend.gameObject).onClick = ShowMyFriend;
         UIEventListener.Get(_ui.AddFriend.gameObject).onClick = ShowAddFriend;
+        // The friend guide turns to the add list by setting its tab's toggle.
+        EventDelegate.Add(_ui.showAddFriend.onChange, () =>
+        {
+            if (_ui.showAddFriend.value)
+            {
+                ShowAddFriend(_ui.AddFriend.gameObject);
+            }
+        });
         UIEventListener.Get(_ui.Friendnearby.gameObject).onClick = ShowNearby;
         UIEventListener.Get(_ui.search.gameObject).onClick = Search;
         UIEventListener.Get(_ui.refresh.gameObject).onClick = Refresh;

@@ -192,13 +192,21 @@ public class GuideTests
         Assert.False(Shown("ChooseGameTypeUI") || Shown("ShadeUI"));
 
         Singleton<GameModule>.Instance.QuitGame();
+        string offered = "FriendUI/FriendUI/Items/AddFriendItem/Stretch/Girl/";
+        lock (GameHost.Servers.Sync)
+        {
+            ServerStandIn.Account lan = GameHost.Servers.NewAccount("lan", null);
+            lan.Character = new CharInfo { accid = lan.AccId, charname = "lan" };
+            offered += lan.AccId;
+        }
         Step("friend", 1, 5);
         Led("HallGotoFriendShade", "HallUI/FriendBtn");
         Assert.True(GameHost.RunUntil(() => Schedule[5] == 2 && Shown("FriendUI")));
+        // The guide turns the screen to its add list, where the mask points at an offered player's add button.
         Step("friend", 4, 5);
-        // What the add button of an offered player sends.
-        Singleton<FriendModule>.Instance.AddPlattFriendQuest(Singleton<MainPlayer>.Instance.AccountID, 0);
-        Assert.True(GameHost.RunUntil(() => Schedule[5] == 5));
+        Assert.True(GameHost.RunUntil(() => Shown(offered)));
+        Led("AddFriendShade", offered + "/AddBtn");
+        Assert.True(GameHost.RunUntil(() => Schedule[5] == 5 && Singleton<MainPlayer>.Instance.MyFriends.Count == 1));
     }
 
     [Fact]

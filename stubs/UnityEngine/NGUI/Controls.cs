@@ -1,4 +1,5 @@
-// Stand-in for NGUI's controls (UIButton, UIToggle, UIInput, UISlider): their state, and the clicks a player's hand makes.
+// Stand-in for NGUI's controls (UIButton, UIToggle with its EventDelegate, UIInput, UISlider): their state, and the clicks a player's hand makes.
+using System.Collections.Generic;
 using UnityEngine;
 
 public class UIButton : MonoBehaviour
@@ -28,7 +29,22 @@ public class UIButton : MonoBehaviour
 
 public class UIToggle : MonoBehaviour
 {
-    public bool value;
+    public List<EventDelegate> onChange = new List<EventDelegate>();
+    private bool _value;
+
+    // As in NGUI, a change of state, by a tap or by code, runs onChange.
+    public bool value
+    {
+        get { return _value; }
+        set
+        {
+            if (_value != value)
+            {
+                _value = value;
+                EventDelegate.Execute(onChange);
+            }
+        }
+    }
 
     // As in NGUI, a disabled toggle ignores the tap.
     private void OnClick()
@@ -48,4 +64,29 @@ public class UIInput : MonoBehaviour
 public class UISlider : MonoBehaviour
 {
     public float value;
+}
+
+public class EventDelegate
+{
+    public delegate void Callback();
+
+    private readonly Callback _callback;
+
+    private EventDelegate(Callback callback)
+    {
+        _callback = callback;
+    }
+
+    public static void Add(List<EventDelegate> list, Callback callback)
+    {
+        list.Add(new EventDelegate(callback));
+    }
+
+    public static void Execute(List<EventDelegate> list)
+    {
+        foreach (EventDelegate item in list.ToArray())
+        {
+            item._callback();
+        }
+    }
 }

@@ -41,7 +41,8 @@ public static class Program
                         servers.NewAccount(words[1], words.Length > 2 ? words[2] : string.Empty);
                     }
                     break;
-                case "result":
+                // "result ACCOUNT win|lose|draw ..." is the match's line, below.
+                case "result" when words.Length < 3:
                     lock (servers.Sync)
                     {
                         int.TryParse(words.Length > 1 ? words[1] : "0", out servers.NextResult);

@@ -232,11 +232,13 @@ public partial class ServerStandIn
         return player;
     }
 
+    // To the players of the match of the player concerned; a computer player's, seated in no room, to every match.
     private void SendToMatch<T>(uint cmd, uint accid, T msg)
     {
+        Room match = MatchOf(accid);
         foreach (Connection c in Connections)
         {
-            if (c.Server == Game)
+            if (c.Server == Game && (match == null || MatchOf(c.AccId) == match))
             {
                 c.Send(cmd, accid, msg);
             }

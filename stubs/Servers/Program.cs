@@ -45,7 +45,7 @@ public static class Program
                 case "result" when words.Length == 2:
                     lock (servers.Sync)
                     {
-                        int.TryParse(words.Length > 1 ? words[1] : "0", out servers.NextResult);
+                        int.TryParse(words[1], out servers.NextResult);
                     }
                     break;
                 case "cdkey":

@@ -22,10 +22,6 @@ public partial class ServerStandIn
     /// </summary>
     public readonly Dictionary<uint, GamePlayerInfo> GamePlayers = new Dictionary<uint, GamePlayerInfo>();
     /// <summary>
-    /// Each cell bought so far: its owner and built stages.
-    /// </summary>
-    public readonly Dictionary<int, LandChangeNotify> GameLands = new Dictionary<int, LandChangeNotify>();
-    /// <summary>
     /// The last prompt sent to each player.
     /// </summary>
     public readonly Dictionary<uint, PromptPlayerOpt> GamePrompts = new Dictionary<uint, PromptPlayerOpt>();
@@ -59,7 +55,7 @@ public partial class ServerStandIn
         Handlers[(uint) Protocol.GAME_BUY_LAND_REQUEST] = (c, accid, body) =>
         {
             BuyLand request = Read<BuyLand>(body);
-            LandChangeNotify land = Land(request.land_id);
+            LandChangeNotify land = Land(accid, request.land_id);
             land.owner_id = accid;
             foreach (int stage in request.build_list.Where(s => !land.build_list.Contains(s)).ToList())
             {
@@ -72,7 +68,7 @@ public partial class ServerStandIn
         Handlers[(uint) Protocol.GAME_BUY_PARK_REQUEST] = (c, accid, body) =>
         {
             BuyPark request = Read<BuyPark>(body);
-            LandChangeNotify land = Land(request.land_id);
+            LandChangeNotify land = Land(accid, request.land_id);
             land.owner_id = accid;
             land.build_list.Add(land.build_list.Count);
             SendToMatch((uint) Protocol.GAME_LAND_CHANGE_NOTIFY, accid, land);
@@ -82,7 +78,7 @@ public partial class ServerStandIn
         Handlers[(uint) Protocol.GAME_FORCE_OCCUPY_CITY_REQUEST] = (c, accid, body) =>
         {
             ForceOccupyCity request = Read<ForceOccupyCity>(body);
-            LandChangeNotify land = Land(request.land_id);
+            LandChangeNotify land = Land(accid, request.land_id);
             land.owner_id = accid;
             SendToMatch((uint) Protocol.GAME_LAND_CHANGE_NOTIFY, accid, land);
             Charge(accid, request.land_id);
@@ -116,10 +112,6 @@ public partial class ServerStandIn
         {
             GamePlayers.Remove(accid);
             GamePrompts.Remove(accid);
-            if (GamePlayers.Count == 0)
-            {
-                GameLands.Clear();
-            }
             return Read<PlayerLeaveGame>(body);
         };
         Handlers[(uint) Protocol.GAME_PLAYER_FINISH_TURN_REQUEST] = (c, accid, body) => Read<PlayerFinishTurn>(body);
@@ -245,14 +237,19 @@ public partial class ServerStandIn
         }
     }
 
-    private LandChangeNotify Land(int landId)
+    // A cell of the player's match as bought so far; outside a match, one that is not kept.
+    private LandChangeNotify Land(uint accid, int landId)
     {
+        Room match = MatchOf(accid);
         LandChangeNotify land;
-        if (!GameLands.TryGetValue(landId, out land))
+        if (match == null || !match.Lands.TryGetValue(landId, out land))
         {
             land = new LandChangeNotify();
             land.land_id = landId;
-            GameLands[landId] = land;
+            if (match != null)
+            {
+                match.Lands[landId] = land;
+            }
         }
         return land;
     }

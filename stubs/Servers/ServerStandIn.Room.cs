@@ -26,6 +26,8 @@ public partial class ServerStandIn
         public uint Seconds;
         // The accounts that entered the match on the game server; a second entry is a rejoin.
         public HashSet<uint> Entered = new HashSet<uint>();
+        // Each cell of the match bought so far: its owner and built stages.
+        public Dictionary<int, LandChangeNotify> Lands = new Dictionary<int, LandChangeNotify>();
     }
 
     public readonly List<Room> Rooms = new List<Room>();
@@ -196,7 +198,7 @@ public partial class ServerStandIn
             // A player who rejoins is told the board as it stands.
             if (resp.is_reconnect == 1)
             {
-                foreach (LandChangeNotify land in GameLands.Values)
+                foreach (LandChangeNotify land in room.Lands.Values)
                 {
                     c.Send((uint) Protocol.GAME_LAND_CHANGE_NOTIFY, request.acc_id, land);
                 }

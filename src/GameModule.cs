@@ -30,6 +30,10 @@ public class GameModule : Singleton<GameModule>
     public bool IsGuide;
     public bool IsToStrenth;
     /// <summary>
+    /// A practice guide's step that came during a match, shown once the match is left; 0 none.
+    /// </summary>
+    public int PracticeStepAfterMatch;
+    /// <summary>
     /// The share of a price paid, in 1/10000, from the last prompt: 8000 pays 80%.
     /// </summary>
     public int DiscountNum = 10000;
@@ -99,6 +103,11 @@ public class GameModule : Singleton<GameModule>
     {
         Singleton<NetWorkModule>.Instance.GameNetWork.Closed();
         MonoSingleton<Boot>.Instance.StateMachine.ChangeState(HallState.StateName);
+        if (PracticeStepAfterMatch != 0)
+        {
+            Singleton<UISystem>.Instance.ShadeUI.PveNewguid(PracticeStepAfterMatch);
+            PracticeStepAfterMatch = 0;
+        }
     }
 
     /// <summary>

@@ -69,6 +69,13 @@ public class NewGuideNetWork
     public void OnDoNormalGuideResponse(uint type, MemoryStream msg, uint accountid, uint length)
     {
         DoNormalGuideResponse data = Serializer.Deserialize<DoNormalGuideResponse>(msg);
+        // The practice step a level's end brings opens the practice screen, which would tear down
+        // the match's settlement: it waits until the match is left.
+        if (data.type == GuideType.GT_PVE && Singleton<GameModule>.Instance.isInGame)
+        {
+            Singleton<GameModule>.Instance.PracticeStepAfterMatch = data.schedule;
+            return;
+        }
         if (!Singleton<UISystem>.Instance.UIIsOpen("ShadeUI"))
         {
             Singleton<UISystem>.Instance.ShowGameUI("ShadeUI");

@@ -654,8 +654,8 @@ public class ShadeUIControl : UIBase
         }
     }
     /// <summary>
-    /// The practice steps from 3 on are on the practice screen: a step that comes elsewhere opens
-    /// it, as the other guides' steps open theirs.
+    /// Practice steps 3 to 5 are on the practice screen: a step that comes elsewhere opens it, as
+    /// the other guides' steps open theirs.
     /// </summary>
     private void ShowPractice()
     {

@@ -183,7 +183,7 @@ public class BagTests
     /// <summary>
     /// An account of the servers with a character of that name and gender (0 female).
     /// </summary>
-    private static uint Character(string name, uint gender)
+    internal static uint Character(string name, uint gender)
     {
         ServerStandIn.Account account = GameHost.Servers.NewAccount(name, null);
         account.Character = new CharInfo { accid = account.AccId, charname = name, gender = gender };

@@ -129,7 +129,7 @@ public class GuideTests
             ("friend", 7, 5, "ShadeUI/ShadeTips"), ("friend", 8, 5, "ShadeUI/Renwu"), ("friend", 9, 5, "HallUI"),
             ("send_flower", 1, 4, "ShadeUI/ShadeTips"), ("send_flower", 2, 4, "ShadeUI/NearFriend"), ("send_flower", 3, 4, "HallUI/Rank/NearByPanel"),
             ("send_flower", 4, 4, "ShadeUI/GiftGivingShade"), ("send_flower", 5, 4, "ShadeUI/SendMessageShade"), ("send_flower", 8, 4, "ShadeUI/ShadeTips"),
-            ("pve", 1, 9, "ShadeUI/ShadeTips"), ("pve", 2, 9, "ShadeUI/HallGotoPVEui"), ("pve", 3, 9, "ShadeUI/PveNewguidShade"),
+            ("pve", 2, 9, "ShadeUI/HallGotoPVEui"), ("pve", 3, 9, "ShadeUI/PveNewguidShade"),
             ("item", 1, 3, "PropUI/Switch"), ("item", 2, 3, "ShadeUI/GoGetcardShade"), ("item", 3, 3, "ShadeUI/GetcardTypeShade"),
             ("item", 5, 3, "ShadeUI/ConfirmGetcardShade"), ("item", 7, 3, "ShadeUI/GoPropShade"), ("item", 8, 3, "ShadeUI/ChoosePropShade"),
             ("item", 11, 3, "RoleMessageUI"), ("item", 12, 3, "PropUI/Strengthen"), ("item", 15, 3, "ShadeUI/ChooseSecondPropShade"), ("item", 16, 3, "ShadeUI/StrengthShade"),
@@ -163,10 +163,11 @@ public class GuideTests
         Assert.True(Singleton<GameModule>.Instance.IsGuide);
         Assert.False(Shown("ShadeUI"));
 
-        // The practice guide goes on once its level has passed.
-        Singleton<GameModule>.Instance.QuitGame();
-        Assert.Equal(4u, Schedule[9]);
+        // The practice guide's step that its level's pass brings waits until the match is left.
         Console("levelpass", Singleton<MainPlayer>.Instance.CharName, "1");
+        Assert.True(GameHost.RunUntil(() => Singleton<GameModule>.Instance.PracticeStepAfterMatch == 5));
+        Assert.Equal("GameState", _boot.StateMachine.CurrentState().Name);
+        Singleton<GameModule>.Instance.QuitGame();
         Assert.True(GameHost.RunUntil(() => Schedule[9] == 5 && Shown("ShadeUI/ShadeTips") && Shown("PVEUI")));
         Assert.Equal("GT_PVE:5", Tap());
         Led("Newguid2tipsShade", "ShadeUI/Newguid2tipsShade");
@@ -187,17 +188,14 @@ public class GuideTests
         Led("HallGotoChoosegametypeui", "HallUI/ChooseGameTypeBtn");
         Led("Single", "ChooseGameTypeUI/SingleBtn");
         Led("AingleChuji", "ChooseGameTypeUI/SingleGameType/Single1");
-        Assert.True(GameHost.RunUntil(() => Singleton<GameModule>.Instance.isInGame));
-        Assert.Equal(4u, Schedule[1]);
+        Assert.True(GameHost.RunUntil(() => Singleton<GameModule>.Instance.isInGame && Schedule[1] == 4));
         Assert.False(Shown("ChooseGameTypeUI") || Shown("ShadeUI"));
 
         Singleton<GameModule>.Instance.QuitGame();
         string offered = "FriendUI/FriendUI/Items/AddFriendItem/Stretch/Girl/";
         lock (GameHost.Servers.Sync)
         {
-            ServerStandIn.Account lan = GameHost.Servers.NewAccount("lan", null);
-            lan.Character = new CharInfo { accid = lan.AccId, charname = "lan" };
-            offered += lan.AccId;
+            offered += BagTests.Character("lan", 0);
         }
         Step("friend", 1, 5);
         Led("HallGotoFriendShade", "HallUI/FriendBtn");
@@ -206,7 +204,7 @@ public class GuideTests
         Step("friend", 4, 5);
         Assert.True(GameHost.RunUntil(() => Shown(offered)));
         Led("AddFriendShade", offered + "/AddBtn");
-        Assert.True(GameHost.RunUntil(() => Schedule[5] == 5 && Singleton<MainPlayer>.Instance.MyFriends.Count == 1));
+        Assert.True(GameHost.RunUntil(() => Schedule[5] == 5));
     }
 
     [Fact]

@@ -9,6 +9,8 @@ namespace Assets.Script.Common.StateMachine
 
         public override void Enter()
         {
+            // A guide's overlay left from the account signed out would stay over the next one's sign-in.
+            Singleton<UISystem>.Instance.CloseGameUI("ShadeUI");
             Singleton<UISystem>.Instance.ShowGameUI("LoginUI");
         }
 

@@ -12,8 +12,7 @@ public class HallUIControl : UIBase
     /// </summary>
     public GameObject FriendDetail;
     /// <summary>
-    /// Cleared by the practice guide's end; the notices show in the activity screen, which the hall
-    /// does not pop up.
+    /// Cleared by the practice guide's end; the hall has no notice popup that reads it any more.
     /// </summary>
     public bool IsShowNotice = true;
 

@@ -8,6 +8,7 @@ using UnityEngine;
 public class ActivityUIControl : UIBase
 {
     public ActivityUI _ui;
+    private string _eventUIName;
 
     public override void Initialize()
     {
@@ -17,7 +18,8 @@ public class ActivityUIControl : UIBase
         }
         _ui.Initialize();
         _ui.EventDetails.SetActive(false);
-        UIEventListener.Get(_ui.CloseEventButton.gameObject).onClick = go => _ui.EventDetails.SetActive(false);
+        UIEventListener.Get(_ui.CloseEventButton.gameObject).onClick = OnCloseEvent;
+        UIEventListener.Get(_ui.ContentEnterBtn.gameObject).onClick = OnEnterEvent;
         UIEventListener.Get(_ui.ReceiveCloseButton.gameObject).onClick = OnClose;
         UpLoadNoticeFileManager notices = MonoSingleton<UpLoadNoticeFileManager>.Instance;
         GameObject itemObj = ResourceLoadManager.Instance.LoadPrefab("Prefabs_UI/ItemPrefabs/ActivityItem");
@@ -27,9 +29,17 @@ public class ActivityUIControl : UIBase
             GameObject item = CommonFunction.InstantiateObject(itemObj, _ui.LatestActivityUIGrid.transform);
             item.name = id.ToString();
             item.transform.FindChild("Tittle").GetComponent<UILabel>().text = data.Tittle;
-            UIEventListener.Get(item).onClick = go => ShowEvent(data);
+            UIEventListener.Get(item).onClick = OnClickItem;
         }
         _ui.LatestActivityUIGrid.Reposition();
+    }
+
+    /// <summary>
+    /// An entry is named after its notice's id.
+    /// </summary>
+    public void OnClickItem(GameObject go)
+    {
+        ShowEvent(MonoSingleton<UpLoadNoticeFileManager>.Instance.GetFileData(int.Parse(go.name)));
     }
 
     public void ShowEvent(UpdateNoticeFileData data)
@@ -38,9 +48,27 @@ public class ActivityUIControl : UIBase
         _ui.EventTittle.text = data.Tittle;
         _ui.ContentDesc.text = data.Description;
         _ui.ContentTex.mainTexture = null;
-        MonoSingleton<UpLoadNoticeFileManager>.Instance.LoadNoticeOrEventsTex(data.TextureName, tex => _ui.ContentTex.mainTexture = tex);
+        MonoSingleton<UpLoadNoticeFileManager>.Instance.LoadNoticeOrEventsTex(data.TextureName, SetContentTex);
         _ui.ContentEnterBtn.gameObject.SetActive(!string.IsNullOrEmpty(data.UIName));
-        UIEventListener.Get(_ui.ContentEnterBtn.gameObject).onClick = go => Singleton<UISystem>.Instance.ShowGameUI(data.UIName);
+        _eventUIName = data.UIName;
+    }
+
+    public void SetContentTex(Texture2D tex)
+    {
+        _ui.ContentTex.mainTexture = tex;
+    }
+
+    public void OnCloseEvent(GameObject go)
+    {
+        _ui.EventDetails.SetActive(false);
+    }
+
+    /// <summary>
+    /// Opens the screen the entry shown last names.
+    /// </summary>
+    public void OnEnterEvent(GameObject go)
+    {
+        Singleton<UISystem>.Instance.ShowGameUI(_eventUIName);
     }
 
     public void OnClose(GameObject go)

@@ -13,7 +13,18 @@ public class AvatarManager
         {
             return;
         }
-        WornAvatars.RemoveAll(a => a.Part == avatar.Part);
+        TakeOff(avatar.Part);
         WornAvatars.Add(avatar);
+    }
+
+    public void TakeOff(int part)
+    {
+        for (int i = WornAvatars.Count - 1; i >= 0; i--)
+        {
+            if (WornAvatars[i].Part == part)
+            {
+                WornAvatars.RemoveAt(i);
+            }
+        }
     }
 }

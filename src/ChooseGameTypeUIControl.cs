@@ -25,15 +25,29 @@ public class ChooseGameTypeUIControl : UIBase
         UIEventListener.Get(_ui.BackBtn).onClick = BackToHall;
         for (int i = 0; i < ChooseGameTypeUI.DiffcultyCount; i++)
         {
-            uint difficulty = (uint)(i + 1);
-            UIEventListener.Get(_ui.DiffcultyBtns[i]).onClick = go => Singleton<ChooseGameTypeModule>.Instance.EnterRoom(difficulty);
-            UIEventListener.Get(_ui.SingleBtns[i]).onClick = go =>
-            {
-                Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_SINGLE_GAME, ui => ui.AingleChuji);
-                Singleton<ChooseGameTypeModule>.Instance.EnterStandAloneGame(difficulty);
-            };
+            UIEventListener.Get(_ui.DiffcultyBtns[i]).onClick = EnterRoom;
+            UIEventListener.Get(_ui.SingleBtns[i]).onClick = EnterStandAloneGame;
         }
         RestUI();
+    }
+
+    /// <summary>
+    /// The difficulty is the button's place in its list, from 1.
+    /// </summary>
+    public void EnterRoom(GameObject go)
+    {
+        Singleton<ChooseGameTypeModule>.Instance.EnterRoom((uint)(_ui.DiffcultyBtns.IndexOf(go) + 1));
+    }
+
+    public void EnterStandAloneGame(GameObject go)
+    {
+        uint difficulty = (uint)(_ui.SingleBtns.IndexOf(go) + 1);
+        // The single-game guide's mask points at the first difficulty only.
+        if (difficulty == 1)
+        {
+            Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_SINGLE_GAME, "AingleChuji");
+        }
+        Singleton<ChooseGameTypeModule>.Instance.EnterStandAloneGame(difficulty);
     }
 
     /// <summary>
@@ -53,7 +67,7 @@ public class ChooseGameTypeUIControl : UIBase
 
     public void ShowSingleGameType(GameObject go)
     {
-        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_SINGLE_GAME, ui => ui.Single);
+        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_SINGLE_GAME, "Single");
         _ui.GameDiffculty.SetActive(false);
         _ui.SingleGameType.SetActive(true);
     }

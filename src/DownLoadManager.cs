@@ -8,7 +8,12 @@ using UnityEngine;
 /// </summary>
 public class DownLoadManager
 {
-    private static readonly HttpClient _client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
+    private static readonly HttpClient _client = new HttpClient();
+
+    static DownLoadManager()
+    {
+        _client.Timeout = TimeSpan.FromSeconds(10);
+    }
 
     /// <summary>
     /// False, and nothing written, when the file cannot be had.

@@ -62,7 +62,7 @@ public class FashionModule : Singleton<FashionModule>
     /// </summary>
     public void TakeOffAvatar(int part)
     {
-        MonoSingleton<Boot>.Instance.NativeUserControl.AvaManager.WornAvatars.RemoveAll(a => a.Part == part);
+        MonoSingleton<Boot>.Instance.NativeUserControl.AvaManager.TakeOff(part);
         int i = AvatarPart.IndexOf(part);
         if (i >= 0)
         {

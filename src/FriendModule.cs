@@ -52,7 +52,7 @@ public class FriendModule : Singleton<FriendModule>
     /// </summary>
     public void AddPlattFriendQuest(uint accid, ulong charid)
     {
-        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_FRIEND, ui => ui.AddFriendShade);
+        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_FRIEND, "AddFriendShade");
         AddFriendReq data = new AddFriendReq();
         data.friend_id = accid;
         data.friend_charid = charid;

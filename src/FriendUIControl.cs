@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 using fogs.proto.msg;
 using UnityEngine;
 
@@ -16,6 +15,25 @@ public class FriendUIControl : UIBase
     public List<BaseInfo> Offered = new List<BaseInfo>();
     public uint SexFirst;
 
+    /// <summary>
+    /// An entry's head, which its photo reaches once loaded; a player without one shows the
+    /// default picture of the gender.
+    /// </summary>
+    private class FriendHead
+    {
+        public UITexture Head;
+        public uint Gender;
+
+        public void SetPhoto(Texture2D tex)
+        {
+            if (tex == null)
+            {
+                tex = MonoSingleton<UpLoadFileManager>.Instance.DefaultPhoto(Gender);
+            }
+            Head.mainTexture = tex;
+        }
+    }
+
     public override void Initialize()
     {
         if (_ui == null)
@@ -27,13 +45,7 @@ public class FriendUIControl : UIBase
         UIEventListener.Get(_ui.MyFriend.gameObject).onClick = ShowMyFriend;
         UIEventListener.Get(_ui.AddFriend.gameObject).onClick = ShowAddFriend;
         // The friend guide turns to the add list by setting its tab's toggle.
-        EventDelegate.Add(_ui.showAddFriend.onChange, () =>
-        {
-            if (_ui.showAddFriend.value)
-            {
-                ShowAddFriend(_ui.AddFriend.gameObject);
-            }
-        });
+        EventDelegate.Add(_ui.showAddFriend.onChange, OnAddFriendTab);
         UIEventListener.Get(_ui.Friendnearby.gameObject).onClick = ShowNearby;
         UIEventListener.Get(_ui.search.gameObject).onClick = Search;
         UIEventListener.Get(_ui.refresh.gameObject).onClick = Refresh;
@@ -41,6 +53,14 @@ public class FriendUIControl : UIBase
         ShowMyFriend(_ui.MyFriend.gameObject);
         // The add list is filled before the player, or the friend guide, turns to it.
         Refresh(_ui.refresh.gameObject);
+    }
+
+    public void OnAddFriendTab()
+    {
+        if (_ui.showAddFriend.value)
+        {
+            ShowAddFriend(_ui.AddFriend.gameObject);
+        }
     }
 
     public void ShowMyFriend(GameObject go)
@@ -86,7 +106,22 @@ public class FriendUIControl : UIBase
     {
         Offered = players;
         _ui.sortBySexSprite.spriteName = SexSprite(SexFirst);
-        FillList(_ui.addFriendUIGrid, players.OrderBy(p => p.gender != SexFirst).ToList(), true);
+        List<BaseInfo> sorted = new List<BaseInfo>();
+        foreach (BaseInfo player in players)
+        {
+            if (player.gender == SexFirst)
+            {
+                sorted.Add(player);
+            }
+        }
+        foreach (BaseInfo player in players)
+        {
+            if (player.gender != SexFirst)
+            {
+                sorted.Add(player);
+            }
+        }
+        FillList(_ui.addFriendUIGrid, sorted, true);
     }
 
     private void FillList(UIGrid grid, List<BaseInfo> players, bool addable)
@@ -102,15 +137,23 @@ public class FriendUIControl : UIBase
             item.name = player.accid.ToString();
             item.transform.FindChild("Name").GetComponent<UILabel>().text = player.charname;
             item.transform.FindChild("Sex").GetComponent<UISprite>().spriteName = SexSprite(player.gender);
-            UITexture head = item.transform.FindChild("Head").GetComponent<UITexture>();
-            uint gender = player.gender;
-            MonoSingleton<UpLoadFileManager>.Instance.LoadPhoto(item.name, tex => head.mainTexture = tex ?? MonoSingleton<UpLoadFileManager>.Instance.DefaultPhoto(gender), player.icon);
+            FriendHead head = new FriendHead();
+            head.Head = item.transform.FindChild("Head").GetComponent<UITexture>();
+            head.Gender = player.gender;
+            MonoSingleton<UpLoadFileManager>.Instance.LoadPhoto(item.name, head.SetPhoto, player.icon);
             GameObject addBtn = item.transform.FindChild("AddBtn").gameObject;
             addBtn.SetActive(addable);
-            uint accid = player.accid;
-            UIEventListener.Get(addBtn).onClick = btn => Singleton<FriendModule>.Instance.AddPlattFriendQuest(accid, 0ul);
+            UIEventListener.Get(addBtn).onClick = OnClickAdd;
         }
         grid.Reposition();
+    }
+
+    /// <summary>
+    /// An add button's entry is named after the player's account.
+    /// </summary>
+    public void OnClickAdd(GameObject go)
+    {
+        Singleton<FriendModule>.Instance.AddPlattFriendQuest(uint.Parse(go.transform.parent.name), 0ul);
     }
 
     private static string SexSprite(uint gender)

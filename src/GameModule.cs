@@ -368,7 +368,9 @@ public class GameModule : Singleton<GameModule>
         if (data.player_id == Singleton<MainPlayer>.Instance.AccountID)
         {
             Singleton<MainPlayer>.Instance.RoleLevel = data.level;
-            Singleton<MainPlayer>.Instance.LevelUpData = new LevelUpData { level = data.level };
+            LevelUpData levelUp = new LevelUpData();
+            levelUp.level = data.level;
+            Singleton<MainPlayer>.Instance.LevelUpData = levelUp;
         }
     }
 

@@ -33,7 +33,11 @@ public class GamePlayerData
         Gender = info.gender;
         Signature = info.signature;
         Location = info.location;
-        MyProperties = info.props ?? new Properties();
+        MyProperties = info.props;
+        if (MyProperties == null)
+        {
+            MyProperties = new Properties();
+        }
         MyCardID = info.card_id;
         _cash = info.cash;
     }

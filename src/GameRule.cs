@@ -54,11 +54,25 @@ public class GameRule
     /// </summary>
     public PlayerController GetPlayerByID(uint playerId)
     {
-        return AllPlayers.Find(p => p.GamePlayerData.PlayerID == playerId);
+        foreach (PlayerController player in AllPlayers)
+        {
+            if (player.GamePlayerData.PlayerID == playerId)
+            {
+                return player;
+            }
+        }
+        return null;
     }
 
     public PlayerController GetPlayerByUIpos(int uiPos)
     {
-        return AllPlayers.Find(p => p.GamePlayerData.GameUIPosition == uiPos);
+        foreach (PlayerController player in AllPlayers)
+        {
+            if (player.GamePlayerData.GameUIPosition == uiPos)
+            {
+                return player;
+            }
+        }
+        return null;
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 using Assets.Script.Common;
 using Assets.Script.GameObjEx;
 using fogs.proto.msg;
@@ -51,19 +50,19 @@ public partial class GameUIControl : UIBase
         _ui = new GameUI();
         _ui.Initialize();
         BubbleInfoText = ResourceLoadManager.Instance.LoadPrefab("Prefabs_UI/ItemPrefabs/BubbleInfoText");
-        UIEventListener.Get(_ui._p1Head).onClick = go => ShowPlayerInfo(1);
-        UIEventListener.Get(_ui._p2Head).onClick = go => ShowPlayerInfo(2);
-        UIEventListener.Get(_ui._p3Head).onClick = go => ShowPlayerInfo(3);
-        UIEventListener.Get(_ui._p4Head).onClick = go => ShowPlayerInfo(4);
+        UIEventListener.Get(_ui._p1Head).onClick = OnClickHead;
+        UIEventListener.Get(_ui._p2Head).onClick = OnClickHead;
+        UIEventListener.Get(_ui._p3Head).onClick = OnClickHead;
+        UIEventListener.Get(_ui._p4Head).onClick = OnClickHead;
         UIEventListener.Get(_ui._cancelAuto).onClick = OnClickCancelAuto;
         UIEventListener.Get(_ui._singleButtonQuit.gameObject).onClick = SingleQuit;
         UIEventListener.Get(_ui._singleQuitYes).onClick = SingleQuitYes;
         UIEventListener.Get(_ui._singleQuitNo).onClick = SingleQuitNo;
 
-        UIEventListener.Get(_ui._tgOccupy.gameObject).onClick = go => GetTotlePrice();
-        UIEventListener.Get(_ui._tgBuilding1.gameObject).onClick = go => GetTotlePrice();
-        UIEventListener.Get(_ui._tgBuilding2.gameObject).onClick = go => GetTotlePrice();
-        UIEventListener.Get(_ui._tgBuilding3.gameObject).onClick = go => GetTotlePrice();
+        UIEventListener.Get(_ui._tgOccupy.gameObject).onClick = OnClickBuild;
+        UIEventListener.Get(_ui._tgBuilding1.gameObject).onClick = OnClickBuild;
+        UIEventListener.Get(_ui._tgBuilding2.gameObject).onClick = OnClickBuild;
+        UIEventListener.Get(_ui._tgBuilding3.gameObject).onClick = OnClickBuild;
         UIEventListener.Get(_ui._sureBuyCity).onClick = SureToBuyCity;
         UIEventListener.Get(_ui._cancelBuyCity).onClick = CancelBuyCity;
         UIEventListener.Get(_ui._sureLandMark).onClick = SureToBuildLandMark;
@@ -113,7 +112,7 @@ public partial class GameUIControl : UIBase
         {
             UIEventListener.Get(item.gameObject).onClick = InClickAward;
         }
-        UIEventListener.Get(_ui._propStrengthenGo).onClick = go => Singleton<GameModule>.Instance.GotoStrength();
+        UIEventListener.Get(_ui._propStrengthenGo).onClick = OnClickPropStrengthenGo;
         UIEventListener.Get(_ui._closePropStrengthenTips).onClick = InCloseAward;
         // Only a solo match is quit on its own; a solo level also has its pass conditions and its
         // computer players, who talk.
@@ -127,6 +126,24 @@ public partial class GameUIControl : UIBase
             NPCStartTalkTimer();
         }
         UpdateGameUI();
+    }
+
+    /// <summary>
+    /// A seat's head, PlayerN/Head, shows the details of the player at UI position N.
+    /// </summary>
+    public void OnClickHead(GameObject go)
+    {
+        ShowPlayerInfo(int.Parse(go.transform.parent.name.Substring("Player".Length)));
+    }
+
+    public void OnClickBuild(GameObject go)
+    {
+        GetTotlePrice();
+    }
+
+    public void OnClickPropStrengthenGo(GameObject go)
+    {
+        Singleton<GameModule>.Instance.GotoStrength();
     }
 
     public override void Uninitialize()
@@ -180,7 +197,15 @@ public partial class GameUIControl : UIBase
         if (Singleton<GameModule>.Instance.IsGuide)
         {
             CityAction city = Singleton<GameModule>.Instance.GMap.ActiveCeil.Action as CityAction;
-            city.BuildNet(Singleton<MainPlayer>.Instance.AccountID, city.Builds.Union(builds).ToList());
+            List<int> all = new List<int>(city.Builds);
+            foreach (int build in builds)
+            {
+                if (!all.Contains(build))
+                {
+                    all.Add(build);
+                }
+            }
+            city.BuildNet(Singleton<MainPlayer>.Instance.AccountID, all);
             return;
         }
         Singleton<GameModule>.Instance.GNetWork.SendBuyLand(Singleton<GameModule>.Instance.GMap.ActiveCeil.CeilId, builds);
@@ -203,7 +228,9 @@ public partial class GameUIControl : UIBase
         if (_ui == null)
             return;
         DisableAuto();
-        BuyLand(new List<int> { 4 });
+        List<int> builds = new List<int>();
+        builds.Add(4);
+        BuyLand(builds);
         CloseLandMarkTips();
     }
 

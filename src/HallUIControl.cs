@@ -117,13 +117,13 @@ public class HallUIControl : UIBase
 
     public void GotoChooseGameType(GameObject go)
     {
-        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_SINGLE_GAME, ui => ui.HallGotoChoosegametypeui);
+        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_SINGLE_GAME, "HallGotoChoosegametypeui");
         MonoSingleton<Boot>.Instance.StateMachine.ChangeState(Assets.Script.Common.StateMachine.ChooseGameTypeState.StateName);
     }
 
     public void OpenSetting(GameObject go)
     {
-        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_WELCOME, ui => ui.SetShade);
+        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_WELCOME, "SetShade");
         Singleton<UISystem>.Instance.ShowGameUI("SystemSettingsUI");
     }
 
@@ -134,7 +134,7 @@ public class HallUIControl : UIBase
 
     public void OpenFriend(GameObject go)
     {
-        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_FRIEND, ui => ui.HallGotoFriendShade);
+        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_FRIEND, "HallGotoFriendShade");
         Singleton<UISystem>.Instance.ShowGameUI("FriendUI");
     }
 
@@ -154,7 +154,7 @@ public class HallUIControl : UIBase
 
     public void GotoPVE(GameObject go)
     {
-        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_PVE, ui => ui.HallGotoPVEui);
+        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_PVE, "HallGotoPVEui");
         MonoSingleton<Boot>.Instance.StateMachine.ChangeState(Assets.Script.Common.StateMachine.PVEChooseLevelState.StateName);
     }
 

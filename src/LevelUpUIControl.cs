@@ -11,7 +11,12 @@ public class LevelUpUIControl : UIBase
     public override void Initialize()
     {
         _root = GameObject.Find("UIsystem/Camera/Anchor/Panel/LevelUpUI").transform;
-        UIEventListener.Get(_root.FindChild("CloseBtn").gameObject).onClick = go => Singleton<UISystem>.Instance.CloseGameUI("LevelUpUI");
+        UIEventListener.Get(_root.FindChild("CloseBtn").gameObject).onClick = OnClose;
+    }
+
+    public void OnClose(GameObject go)
+    {
+        Singleton<UISystem>.Instance.CloseGameUI("LevelUpUI");
     }
 
     public void SetInfos(int level)

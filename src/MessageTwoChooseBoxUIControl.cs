@@ -25,7 +25,14 @@ public class MessageTwoChooseBoxUIControl : UIBase
         string confirmText = null, string title = null, bool autoClose = true)
     {
         _ui.Content.text = content;
-        _ui.Title.text = title ?? string.Empty;
+        if (title != null)
+        {
+            _ui.Title.text = title;
+        }
+        else
+        {
+            _ui.Title.text = string.Empty;
+        }
         if (confirmText != null)
         {
             _ui.ConfirmLabel.text = confirmText;

@@ -50,7 +50,11 @@ public class NetWorkModule : Singleton<NetWorkModule>
 
     public void Enqueue(uint cmd, uint accid, byte[] body)
     {
-        _received.Enqueue(new Frame { Cmd = cmd, AccId = accid, Body = body });
+        Frame frame = new Frame();
+        frame.Cmd = cmd;
+        frame.AccId = accid;
+        frame.Body = body;
+        _received.Enqueue(frame);
     }
 
     public void Update()
@@ -81,7 +85,10 @@ public class NetWorkModule : Singleton<NetWorkModule>
         if (!string.IsNullOrEmpty(env))
         {
             int colon = env.LastIndexOf(':');
-            list.Add(new LogInServerData { Ip = env.Substring(0, colon), Port = int.Parse(env.Substring(colon + 1)) });
+            LogInServerData server = new LogInServerData();
+            server.Ip = env.Substring(0, colon);
+            server.Port = int.Parse(env.Substring(colon + 1));
+            list.Add(server);
             return list;
         }
         string path = Path.Combine(AppContext.BaseDirectory, "Resources", "Settings", "LoginServers.txt");
@@ -92,7 +99,10 @@ public class NetWorkModule : Singleton<NetWorkModule>
             {
                 continue;
             }
-            list.Add(new LogInServerData { Ip = parts[0], Port = int.Parse(parts[1]) });
+            LogInServerData server = new LogInServerData();
+            server.Ip = parts[0];
+            server.Port = int.Parse(parts[1]);
+            list.Add(server);
         }
         return list;
     }

@@ -72,20 +72,29 @@ public class PVEDataManager : Singleton<PVEDataManager>
         DropData data = new DropData();
         if (drop.gold.Length > 0)
         {
-            data.Items.Add(new ItemData { type = ItemData.Gold, num = int.Parse(drop.gold) });
+            AddItem(data, ItemData.Gold, 0, int.Parse(drop.gold));
         }
         if (drop.diamond.Length > 0)
         {
-            data.Items.Add(new ItemData { type = ItemData.Diamond, num = int.Parse(drop.diamond) });
+            AddItem(data, ItemData.Diamond, 0, int.Parse(drop.diamond));
         }
         if (drop.item.Length > 0)
         {
             foreach (string id in drop.item.Split(','))
             {
-                data.Items.Add(new ItemData { type = ItemData.Prop, id = int.Parse(id), num = 1 });
+                AddItem(data, ItemData.Prop, int.Parse(id), 1);
             }
         }
         return data;
+    }
+
+    private static void AddItem(DropData data, int type, int id, int num)
+    {
+        ItemData item = new ItemData();
+        item.type = type;
+        item.id = id;
+        item.num = num;
+        data.Items.Add(item);
     }
 
     /// <summary>

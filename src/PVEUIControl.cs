@@ -31,7 +31,7 @@ public class PVEUIControl : UIBase
 
     public void ShowNewbieGuide(GameObject go)
     {
-        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_PVE, ui => ui.PveNewguidShade);
+        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_PVE, "PveNewguidShade");
         _ui.NewbieGuideDiffcultyScrollView.gameObject.SetActive(true);
     }
 
@@ -41,7 +41,7 @@ public class PVEUIControl : UIBase
     /// </summary>
     public void StartLevel(GameObject go)
     {
-        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_PVE, ui => ui.NewguidPveOneShade);
+        Singleton<UISystem>.Instance.ShadeUI.GoonMask(GuideType.GT_PVE, "NewguidPveOneShade");
         NewGuideNetWork guide = Singleton<LoadingModule>.Instance.NewGuidenetWork;
         guide.SendLevelGuideRequest(guide.ClientGuideStep);
         // Practice is played alone, at the first difficulty.

@@ -44,8 +44,13 @@ public class PropUIControl : UIBase
         UIEventListener.Get(_ui.GetCardBtn).onClick = GoToGetCard;
         UIEventListener.Get(_ui.PropsBtn).onClick = GoToProps1;
         UIEventListener.Get(_ui.StrengthenBtn).onClick = GoToStrengthen1;
-        UIEventListener.Get(_ui.BackBtn).onClick = go => Singleton<UISystem>.Instance.CloseGameUI("PropUI");
+        UIEventListener.Get(_ui.BackBtn).onClick = OnBack;
         GoToSwitch(_ui.SwitchBtn);
+    }
+
+    public void OnBack(GameObject go)
+    {
+        Singleton<UISystem>.Instance.CloseGameUI("PropUI");
     }
 
     public void GoToSwitch(GameObject go)

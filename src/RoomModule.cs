@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Assets.Script.Common;
 using Assets.Script.Common.StateMachine;
 using fogs.proto.msg;
+using UnityEngine;
 
 /// <summary>
 /// The room the player is in: its seats, its actions and the way into a match.
@@ -15,6 +16,10 @@ public class RoomModule : Singleton<RoomModule>
     /// </summary>
     public int _countdowntime;
     public bool isgetcountdowntime;
+    /// <summary>
+    /// The invitation the two-choice box answers.
+    /// </summary>
+    public BeenInvited Invitation;
 
     // Initialize runs more than once (Boot.InitModule, a reconnect): the one network object
     // registers the same handlers again, which NetWorkModule keeps once.
@@ -29,7 +34,26 @@ public class RoomModule : Singleton<RoomModule>
 
     public RoomPlayer FindRoomPlayer(uint accid)
     {
-        return RoomPlayers.Find(p => p.AccountID == (int)accid);
+        foreach (RoomPlayer player in RoomPlayers)
+        {
+            if (player.AccountID == (int)accid)
+            {
+                return player;
+            }
+        }
+        return null;
+    }
+
+    public RoomPlayer FindRoomPlayerAt(int position)
+    {
+        foreach (RoomPlayer player in RoomPlayers)
+        {
+            if (player.RoomPosition == position)
+            {
+                return player;
+            }
+        }
+        return null;
     }
 
     /// <summary>
@@ -129,9 +153,18 @@ public class RoomModule : Singleton<RoomModule>
     public void BeenInvited(BeenInvited data)
     {
         Singleton<UISystem>.Instance.ShowGameUI("MessageTwochooseUI");
-        Singleton<UISystem>.Instance.MessageTwoChooseBoxUI.SetInfo(data.charname + " mời bạn vào phòng?",
-            go => Roomnetwork.AnswerInvitationQuset(1, data.acc_id, data.game_difficulty, data.room_id),
-            go => Roomnetwork.AnswerInvitationQuset(0, data.acc_id, data.game_difficulty, data.room_id));
+        Invitation = data;
+        Singleton<UISystem>.Instance.MessageTwoChooseBoxUI.SetInfo(data.charname + " mời bạn vào phòng?", AcceptInvitation, RefuseInvitation);
+    }
+
+    public void AcceptInvitation(GameObject go)
+    {
+        Roomnetwork.AnswerInvitationQuset(1, Invitation.acc_id, Invitation.game_difficulty, Invitation.room_id);
+    }
+
+    public void RefuseInvitation(GameObject go)
+    {
+        Roomnetwork.AnswerInvitationQuset(0, Invitation.acc_id, Invitation.game_difficulty, Invitation.room_id);
     }
 
     /// <summary>

@@ -18,9 +18,8 @@ public class RoomUIControl : UIBase
         _ui.Initialize();
         for (int i = 0; i < RoomUI.SeatCount; i++)
         {
-            int pos = i;
-            UIEventListener.Get(_ui.GreetBtns[i]).onClick = go => Singleton<RoomModule>.Instance.Roomnetwork.RoomActionquest(ActionType.AT_GREET, pos);
-            UIEventListener.Get(_ui.KickBtns[i]).onClick = go => Singleton<RoomModule>.Instance.Roomnetwork.RoomActionquest(ActionType.AT_KICK, pos);
+            UIEventListener.Get(_ui.GreetBtns[i]).onClick = Greet;
+            UIEventListener.Get(_ui.KickBtns[i]).onClick = Kick;
         }
         UIEventListener.Get(_ui.CardBtn).onClick = AskCardInRoom;
         UIEventListener.Get(_ui.InviteBtn).onClick = InviteFriend;
@@ -37,7 +36,7 @@ public class RoomUIControl : UIBase
         bool isMaster = me != null && me.IsRoomMaster;
         for (int i = 0; i < RoomUI.SeatCount; i++)
         {
-            RoomPlayer player = Singleton<RoomModule>.Instance.RoomPlayers.Find(p => p.RoomPosition == i);
+            RoomPlayer player = Singleton<RoomModule>.Instance.FindRoomPlayerAt(i);
             _ui.Seats[i].SetActive(player != null);
             if (player == null)
             {
@@ -51,6 +50,19 @@ public class RoomUIControl : UIBase
             _ui.GreetBtns[i].SetActive(player != me);
             _ui.KickBtns[i].SetActive(isMaster && player != me);
         }
+    }
+
+    /// <summary>
+    /// A seat's button acts on the player at the seat's position, its place in the list.
+    /// </summary>
+    public void Greet(GameObject go)
+    {
+        Singleton<RoomModule>.Instance.Roomnetwork.RoomActionquest(ActionType.AT_GREET, _ui.GreetBtns.IndexOf(go));
+    }
+
+    public void Kick(GameObject go)
+    {
+        Singleton<RoomModule>.Instance.Roomnetwork.RoomActionquest(ActionType.AT_KICK, _ui.KickBtns.IndexOf(go));
     }
 
     public void AskCardInRoom(GameObject go)

@@ -719,11 +719,12 @@ public class ShadeUIControl : UIBase
     }
     /// <summary>
     /// A tap on the button a guide's mask points at: while that mask is up, the guide's step is
-    /// reported as Goon reports a tip's, and the server answers with the next step.
+    /// reported as Goon reports a tip's, and the server answers with the next step. The mask is
+    /// named, as _ui is null until the overlay first opens.
     /// </summary>
-    public void GoonMask(GuideType type, Func<ShadeUI, GameObject> mask)
+    public void GoonMask(GuideType type, string mask)
     {
-        if (Singleton<UISystem>.Instance.UIIsOpen("ShadeUI") && mask(_ui).activeSelf)
+        if (Singleton<UISystem>.Instance.UIIsOpen("ShadeUI") && _ui._uiRoot.transform.FindChild(mask).gameObject.activeSelf)
         {
             Singleton<PropModule>.Instance.Propnetwork.OnDoNormalGuideRequest(type, Singleton<MainPlayer>.Instance.Guide_schedule[(int)type]);
         }

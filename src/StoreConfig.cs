@@ -25,11 +25,26 @@ public class StoreConfig
 
     public StoreData GetStoreDataByID(int id)
     {
-        return _data.Find(d => d.ItemID == id);
+        foreach (StoreData data in _data)
+        {
+            if (data.ItemID == id)
+            {
+                return data;
+            }
+        }
+        return null;
     }
 
     public List<StoreData> GetDataByType(int type)
     {
-        return _data.FindAll(d => d.ItemType == type);
+        List<StoreData> list = new List<StoreData>();
+        foreach (StoreData data in _data)
+        {
+            if (data.ItemType == type)
+            {
+                list.Add(data);
+            }
+        }
+        return list;
     }
 }

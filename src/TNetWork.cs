@@ -53,10 +53,10 @@ public class TNetWork
         {
             _client = client;
         }
-        Thread thread = new Thread(() => ReceiveLoop(client));
+        Thread thread = new Thread(ReceiveLoop);
         thread.IsBackground = true;
         thread.Name = "TNetWork " + ip + ":" + port;
-        thread.Start();
+        thread.Start(client);
     }
 
     /// <summary>
@@ -105,8 +105,9 @@ public class TNetWork
         }
     }
 
-    private void ReceiveLoop(TcpClient client)
+    private void ReceiveLoop(object state)
     {
+        TcpClient client = (TcpClient)state;
         FrameReader reader = new FrameReader();
         byte[] buffer = new byte[8192];
         string reason = "closed by the server";

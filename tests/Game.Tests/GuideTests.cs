@@ -399,4 +399,14 @@ public class GuideTests
         Assert.True(Shown("PropUI/Strengthen"));
         Assert.True(Singleton<GameModule>.Instance.IsToStrenth);
     }
+
+    [Fact]
+    public void OnlyTheDifficultyTheSingleGameMaskPointsAtReportsTheStep()
+    {
+        SignIn();
+        Step("single_game", 3, 1);
+        Assert.Equal(string.Empty, Tap(Panel + "ChooseGameTypeUI/SingleGameType/Single2"));
+        Assert.True(GameHost.RunUntil(() => Singleton<GameModule>.Instance.isInGame));
+        Assert.Equal(2u, Singleton<ChooseGameTypeModule>.Instance.MainGameDiffculty);
+    }
 }

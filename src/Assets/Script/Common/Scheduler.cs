@@ -38,12 +38,23 @@ namespace Assets.Script.Common
         public void AddTimer(float interval, bool repeat, OnScheduler callback)
         {
             RemoveTimer(callback);
-            _timers.Add(new Timer { Interval = interval, Repeat = repeat, Next = Time.time + interval, Callback = callback });
+            Timer timer = new Timer();
+            timer.Interval = interval;
+            timer.Repeat = repeat;
+            timer.Next = Time.time + interval;
+            timer.Callback = callback;
+            _timers.Add(timer);
         }
 
         public void RemoveTimer(OnScheduler callback)
         {
-            _timers.RemoveAll(t => t.Callback == callback);
+            for (int i = _timers.Count - 1; i >= 0; i--)
+            {
+                if (_timers[i].Callback == callback)
+                {
+                    _timers.RemoveAt(i);
+                }
+            }
         }
 
         public void AddUpdator(OnScheduler callback)

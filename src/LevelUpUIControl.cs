@@ -5,7 +5,6 @@ using UnityEngine;
 /// </summary>
 public class LevelUpUIControl : UIBase
 {
-    public int Level;
     private Transform _root;
 
     public override void Initialize()
@@ -21,7 +20,6 @@ public class LevelUpUIControl : UIBase
 
     public void SetInfos(int level)
     {
-        Level = level;
         _root.FindChild("Level").GetComponent<UILabel>().text = string.Format(ConstString.LV, level);
     }
 }

@@ -77,7 +77,8 @@ public partial class ServerStandIn
     public readonly List<Connection> Connections = new List<Connection>();
     public int HeartbeatSeconds = 5;
     /// <summary>
-    /// Once not 0, the result the next login or enter reply carries instead of its own.
+    /// Once not 0, the result the next login or enter reply carries instead of its own; 108
+    /// (already online) only the enter reply, as a real server answers it.
     /// </summary>
     public int NextResult;
     public int LoginPort;
@@ -384,7 +385,7 @@ public partial class ServerStandIn
     private void ReplyHandshake(Connection c, Account account, ERROR_CODE? error, uint doRegister)
     {
         int next;
-        if (TakeNextResult(out next))
+        if (NextResult != (int) ERROR_CODE.ACCOUNT_ONLINE && TakeNextResult(out next))
         {
             error = (ERROR_CODE) next;
         }

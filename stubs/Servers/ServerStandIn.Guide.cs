@@ -1,7 +1,7 @@
 // Stand-in of the servers' tutorial: each step of a guide or of the guided match that a player
 // reports is answered with the next step, which the character's guide schedule keeps (slot 0 the
 // guided match's, each other slot the step of the guide of its number). A character entering the
-// hall with no step of the practice guide is sent its first; the practice guide's step after its
+// hall is sent the practice guide's kept step, or its first, until it ends; the guide's step after its
 // level waits until the base rules' level has passed. Console lines start a
 // guide at a step, the guided match at a step, mark a practice level passed (seen at the next
 // sign-in) and tell what a draw of the item screen gives.
@@ -16,6 +16,8 @@ public partial class ServerStandIn
     // rules' level (LevelGuideType.BASE_GAME_RULE) whose pass the next step waits for.
     public const int PracticeLevelStep = 4;
     public const int BaseRulesLevel = 1;
+    // The practice guide's last step, its closing tip: a guide kept at it is finished.
+    public const int PracticeLastStep = 6;
 
     // What a draw of the item screen gives, as the console last said.
     public readonly List<Item> DrawItems = new List<Item> { new Item { id = 30001, level = 1 } };
@@ -113,9 +115,9 @@ public partial class ServerStandIn
 
     private void StartPractice(Connection c, Account account)
     {
-        if (account.Character != null && GuideSlot(account, GuideType.GT_PVE) == 0)
+        if (account.Character != null && GuideSlot(account, GuideType.GT_PVE) < PracticeLastStep)
         {
-            c.Send((uint) Protocol.GUIDE_NORMAL_RESPONSE, account.AccId, GuideStep(account, GuideType.GT_PVE, 1));
+            c.Send((uint) Protocol.GUIDE_NORMAL_RESPONSE, account.AccId, GuideStep(account, GuideType.GT_PVE, Math.Max(1, (int) GuideSlot(account, GuideType.GT_PVE))));
         }
     }
 

@@ -62,7 +62,8 @@ public partial class ServerStandIn
                 else
                 {
                     resp.friend_info = FriendInfo(friend);
-                    friends.Add(resp.friend_info);
+                    // The friend's account alone counts: the sign-in reply makes each entry anew from it.
+                    friends.Add(new BaseInfo { accid = friend.AccId });
                 }
             }
             c.Send((uint) Protocol.ADD_FRIEND_RESP, accid, resp);
@@ -222,7 +223,19 @@ public partial class ServerStandIn
                         break;
                 }
             }
-            SendToMatch((uint) Protocol.GAME_LEVEL_GAME_RESULT_NOTIFY, GameAccId(words, 1), result);
+            // The result is the named player's alone, and ends that player's match.
+            uint accid = GameAccId(words, 1);
+            foreach (Connection c in Connections)
+            {
+                if (c.Server == Game && c.AccId == accid)
+                {
+                    c.Send((uint) Protocol.GAME_LEVEL_GAME_RESULT_NOTIFY, accid, result);
+                }
+            }
+            if (MatchOf(accid) != null)
+            {
+                LeaveRoom(ById(accid));
+            }
         };
     }
 

@@ -440,6 +440,15 @@ public partial class ServerStandIn
             account.OnlineElsewhere = false;
             c.AccId = account.AccId;
             resp.char_info = account.Character;
+            // Each friend as the friend's character stands now (a new name or photo).
+            if (account.Character != null && account.Character.b_friends != null)
+            {
+                List<BaseInfo> friends = account.Character.b_friends.friends;
+                for (int i = 0; i < friends.Count; i++)
+                {
+                    friends[i] = FriendInfo(ById(friends[i].accid));
+                }
+            }
             resp.freshman = account.Character == null ? 1u : 0u;
             // A player whose match has started rejoins it, unless sent straight to the plat.
             resp.in_game = request.direct_in == 0 && MatchOf(account.AccId) != null ? 1u : 0u;

@@ -24,6 +24,7 @@ public class MainPlayerNetWork
     public void OnPlayerMoneyNotify(uint type, MemoryStream msg, uint accountid, uint length)
     {
         PlayerMoneyNotify data = Serializer.Deserialize<PlayerMoneyNotify>(msg);
+        Singleton<MainPlayer>.Instance.GoldNumber = data.gold;
         Singleton<MainPlayer>.Instance.DiamondNumber = data.diamond;
         Singleton<MainPlayer>.Instance.ChipsNumber = (int)data.chips;
         if (Singleton<UISystem>.Instance.UIIsOpen("HallUI"))

@@ -1,5 +1,5 @@
 // Stand-in of the game's servers: the store. Prices come from the game's store table; each
-// player's diamonds and beans are kept on the account's character (new ones start at 0, the
+// player's diamonds, gold and beans are kept on the account's character (new ones start at 0, the
 // console line "balance ACCOUNT DIAMONDS [BEANS]" sets them).
 using System;
 using System.Collections.Generic;
@@ -88,7 +88,8 @@ public partial class ServerStandIn
     }
 
     /// <summary>
-    /// Takes the item's diamond or bean price from the player's balance and tells the new balance.
+    /// Takes the item's diamond or bean price from the player's balance, gives a gold item's gold
+    /// and tells the new balance.
     /// </summary>
     private int Buy(Connection c, Account account, StoreData price)
     {
@@ -107,6 +108,11 @@ public partial class ServerStandIn
         }
         character.diamond -= price.NeedDiamond;
         character.b_info.chips -= (uint) price.NeedBean;
+        // The store table tells a gold item's amount only in its name ("10000 Vàng").
+        if (price.ItemType == (int) STOREITEMTYPE.Gold)
+        {
+            character.gold += int.Parse(price.ItemName.Split(' ')[0]);
+        }
         SendMoney(c, account);
         return 0;
     }
@@ -115,6 +121,7 @@ public partial class ServerStandIn
     {
         PlayerMoneyNotify money = new PlayerMoneyNotify();
         money.diamond = account.Character.diamond;
+        money.gold = account.Character.gold;
         money.chips = account.Character.b_info.chips;
         c.Send((uint) Protocol.PLAYER_MONEY_NOTIFY, account.AccId, money);
     }

@@ -50,6 +50,7 @@ public class StoreTests
         Assert.True(GameHost.RunUntil(() => Hint() == "Thành công"));
         Assert.Equal("90", HallDiamonds());
         Assert.Equal(90, Singleton<MainPlayer>.Instance.DiamondNumber);
+        Assert.Equal("10000", Label(Panel + "HallUI/Gold"));
     }
 
     [Fact]

@@ -26,6 +26,15 @@ namespace fogs.proto.msg
             set { _chips = value; }
         }
 
+        private int _gold;
+        [ProtoMember(3, IsRequired = false, Name = "gold", DataFormat = DataFormat.TwosComplement)]
+        [System.ComponentModel.DefaultValue(default(int))]
+        public int gold
+        {
+            get { return _gold; }
+            set { _gold = value; }
+        }
+
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
         { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

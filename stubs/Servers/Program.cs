@@ -4,10 +4,22 @@
 // hosts src/Resources/Settings/Hosts.txt). Each console line asks for something only a server
 // starts, or tells the servers a fact.
 using System;
+using System.Linq;
 using System.Threading;
 
 public static class Program
 {
+    // The lines this file answers; the areas' own are in the stand-in's Usages.
+    private static readonly string[] Lines =
+    {
+        "heartbeat (a heartbeat to each plat connection)",
+        "account NAME PASSWORD (a new account)",
+        "online ACCOUNT (signed in on another device)",
+        "cdkey CODE (a privilege code it knows)",
+        "result CODE (the next login or enter reply carries it; 108, already online, the enter reply only)",
+        "quit",
+    };
+
     public static void Main(string[] args)
     {
         ServerStandIn servers = new ServerStandIn();
@@ -67,8 +79,7 @@ public static class Program
                         }
                         break;
                     }
-                    Console.WriteLine("heartbeat | account NAME PASSWORD | online ACCOUNT (signed in on another device)"
-                        + " | cdkey CODE (a privilege code it knows) | result CODE (the next login or enter reply carries it) | quit");
+                    Console.WriteLine(string.Join(Environment.NewLine, Lines.Concat(servers.Usages.Values.OrderBy(u => u))));
                     break;
             }
         }

@@ -98,15 +98,14 @@ public partial class ServerStandIn
             conn.Send((uint) Protocol.CONTINUE_BUY_AVATAR_RESP, accid, resp);
             return request;
         };
-        // outfit ACCOUNT AVATARID HOURS HOURSLEFT [TYPE MONEY DISCOUNT]: the account owns a timed
-        // outfit with that many hours left (0: expired); TYPE (1 gold, 2 diamonds, 3 beans), MONEY
-        // and DISCOUNT (percent) are what renewing that avatar costs.
+        Usages["outfit"] = "outfit ACCOUNT AVATARID HOURS HOURSLEFT [TYPE MONEY DISCOUNT] (the account owns a timed outfit with"
+            + " that many hours left, 0 expired; TYPE 1 gold, 2 diamonds, 3 beans, MONEY and DISCOUNT percent: what renewing it costs)";
         Commands["outfit"] = words =>
         {
             Account account;
             if (words.Length < 5 || !Accounts.TryGetValue(words[1], out account))
             {
-                Console.WriteLine("outfit ACCOUNT AVATARID HOURS HOURSLEFT [TYPE MONEY DISCOUNT]: no such account");
+                Console.WriteLine(Usages["outfit"]);
                 return;
             }
             ChestItem item = new ChestItem();

@@ -119,14 +119,15 @@ public partial class ServerStandIn
         Handlers[(uint) Protocol.GAME_PLAYER_FLY_TO_REQUEST] = (c, accid, body) => Read<PlayerFlyTo>(body);
         Handlers[(uint) Protocol.GAME_HOLD_OLYMPIC_REQUEST] = (c, accid, body) => Read<HoldOlympic>(body);
 
+        Usages["prompt"] = "prompt KIND CELL ACCOUNT [discount=N] [list=N] [strike=N] [turn=N] [factor=N] [builds=0,1,...]"
+            + " (KIND: " + string.Join(" ", PromptKinds.Keys) + "; discount is the share paid in 1/10000)";
         Commands["prompt"] = words =>
         {
             PlayerOptType kind;
             int cell;
             if (words.Length < 4 || !PromptKinds.TryGetValue(words[1], out kind) || !int.TryParse(words[2], out cell) || GameAccId(words, 3) == 0)
             {
-                Console.WriteLine("prompt KIND CELL ACCOUNT [discount=N] [list=N] [strike=N] [turn=N] [factor=N] [builds=0,1,...]"
-                    + " (KIND: " + string.Join(" ", PromptKinds.Keys) + "; discount is the share paid in 1/10000)");
+                Console.WriteLine(Usages["prompt"]);
                 return;
             }
             PromptPlayerOpt prompt = new PromptPlayerOpt();
@@ -153,22 +154,24 @@ public partial class ServerStandIn
             GamePrompts[prompt.player_id] = prompt;
             SendToMatch((uint) Protocol.GAME_PROMPT_PLAYER_OPT_NOTIFY, prompt.player_id, prompt);
         };
+        Usages["gamecard"] = "gamecard ACCOUNT CARD (the card the account takes into its next match)";
         Commands["gamecard"] = words =>
         {
             uint card;
             if (words.Length < 3 || GameAccId(words, 1) == 0 || !uint.TryParse(words[2], out card))
             {
-                Console.WriteLine("gamecard ACCOUNT CARD (the card the account takes into its next match)");
+                Console.WriteLine(Usages["gamecard"]);
                 return;
             }
             GameCards[GameAccId(words, 1)] = card;
         };
+        Usages["levelup"] = "levelup ACCOUNT (the match raises the player's level by one)";
         Commands["levelup"] = words =>
         {
             Account account = ById(GameAccId(words, 1));
             if (account == null || account.Character == null)
             {
-                Console.WriteLine("levelup ACCOUNT (the match raises the player's level by one)");
+                Console.WriteLine(Usages["levelup"]);
                 return;
             }
             account.Character.level++;

@@ -53,39 +53,38 @@ public partial class ServerStandIn
             c.Send((uint) Protocol.ITEM_EXTRACT_RESPONSE, accid, resp);
             return request;
         };
-        // guide ACCOUNT TYPE STEP: a guide's step, TYPE its name without GT_ (pve, item...) or its
-        // number; -1 opens the full-screen mask of the gift or the mail and task guide.
+        Usages["guide"] = "guide ACCOUNT TYPE STEP (a guide's step; TYPE one of " + string.Join(", ", Enum.GetNames(typeof(GuideType)))
+            + ", without GT_, or its number; -1 opens the full-screen mask of the gift or the mail and task guide)";
         Commands["guide"] = words =>
         {
             Account account = FindAccount(words, 1);
             GuideType type;
             if (account == null || words.Length < 4 || !Enum.TryParse("GT_" + words[2].ToUpperInvariant(), out type) && !Enum.TryParse(words[2], out type))
             {
-                Console.WriteLine("guide ACCOUNT TYPE STEP, TYPE one of " + string.Join(", ", Enum.GetNames(typeof(GuideType))));
+                Console.WriteLine(Usages["guide"]);
                 return;
             }
             SendTo(account, (uint) Protocol.GUIDE_NORMAL_RESPONSE, GuideStep(account, type, int.Parse(words[3])));
         };
-        // levelguide ACCOUNT STEP: the guided match's step; the match played, or the next one, is
-        // the guided one.
+        Usages["levelguide"] = "levelguide ACCOUNT STEP (the guided match's step; the match played, or the next one, is the guided one)";
         Commands["levelguide"] = words =>
         {
             Account account = FindAccount(words, 1);
             if (account == null || words.Length < 3)
             {
-                Console.WriteLine("levelguide ACCOUNT STEP");
+                Console.WriteLine(Usages["levelguide"]);
                 return;
             }
             SendTo(account, (uint) Protocol.GUIDE_LEVEL_RESPONSE, LevelStep(account, uint.Parse(words[2])));
         };
-        // levelpass ACCOUNT TYPE: a practice level that teaches the game passed (1 the base rules); the
-        // practice guide waiting on it goes on.
+        Usages["levelpass"] = "levelpass ACCOUNT TYPE (a practice level that teaches the game passed, 1 the base rules; the practice"
+            + " guide waiting on it goes on; an account with a character)";
         Commands["levelpass"] = words =>
         {
             Account account = FindAccount(words, 1);
             if (account == null || account.Character == null || words.Length < 3)
             {
-                Console.WriteLine("levelpass ACCOUNT TYPE (an account with a character)");
+                Console.WriteLine(Usages["levelpass"]);
                 return;
             }
             account.Character.b_info.level_guide.Add(int.Parse(words[2]));
@@ -95,7 +94,7 @@ public partial class ServerStandIn
             }
             Console.WriteLine("ok");
         };
-        // draw ID[:LEVEL[:EXP]]...: the items a draw of the item screen gives from now on.
+        Usages["draw"] = "draw ID[:LEVEL[:EXP]]... (the items a draw of the item screen gives from now on)";
         Commands["draw"] = words =>
         {
             DrawItems.Clear();

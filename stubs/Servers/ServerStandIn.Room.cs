@@ -206,14 +206,14 @@ public partial class ServerStandIn
             return request;
         };
 
-        // start ACCOUNT [MAP [BOUTS [SECONDS]]]: the match of the room the account waits in.
+        Usages["start"] = "start ACCOUNT [MAP [BOUTS [SECONDS]]] (the match of the room the account waits in)";
         Commands["start"] = words =>
         {
             Account account = FindAccount(words, 1);
             Room room = account == null ? null : RoomOf(account.AccId);
             if (room == null || room.Started)
             {
-                Console.WriteLine("start ACCOUNT [MAP [BOUTS [SECONDS]]] of an account waiting in a room");
+                Console.WriteLine(Usages["start"]);
                 return;
             }
             if (words.Length > 2)
@@ -230,14 +230,14 @@ public partial class ServerStandIn
             }
             StartMatch(room);
         };
-        // invite ACCOUNT FROM: FROM invites ACCOUNT into FROM's room, made for FROM if it has none.
+        Usages["invite"] = "invite ACCOUNT FROM (FROM invites ACCOUNT into FROM's room, made for FROM if it has none)";
         Commands["invite"] = words =>
         {
             Account account = FindAccount(words, 1);
             Account from = FindAccount(words, 2);
             if (account == null || from == null)
             {
-                Console.WriteLine("invite ACCOUNT FROM");
+                Console.WriteLine(Usages["invite"]);
                 return;
             }
             Room room = RoomOf(from.AccId);
@@ -248,13 +248,13 @@ public partial class ServerStandIn
             }
             SendInvitation(room, from, account);
         };
-        // warn ACCOUNT [0]: the warning that the account is about to be kicked from its match, or its end.
+        Usages["warn"] = "warn ACCOUNT [0] (the warning that the account is about to be kicked from its match, or its end)";
         Commands["warn"] = words =>
         {
             Account account = FindAccount(words, 1);
             if (account == null)
             {
-                Console.WriteLine("warn ACCOUNT [0]");
+                Console.WriteLine(Usages["warn"]);
                 return;
             }
             ActionNotify notify = new ActionNotify();
@@ -263,13 +263,13 @@ public partial class ServerStandIn
             notify.will_kick = words.Length > 2 ? uint.Parse(words[2]) : 1u;
             SendTo(account, (uint) Protocol.LOBBY_ACTION_NOTIFY, notify);
         };
-        // clearance ACCOUNT [ID...]: the levels the account has cleared, all of them.
+        Usages["clearance"] = "clearance ACCOUNT [ID...] (the levels the account has cleared, all of them)";
         Commands["clearance"] = words =>
         {
             Account account = FindAccount(words, 1);
             if (account == null)
             {
-                Console.WriteLine("clearance ACCOUNT [ID...]");
+                Console.WriteLine(Usages["clearance"]);
                 return;
             }
             SyncClearanceInfo sync = new SyncClearanceInfo();
@@ -284,9 +284,9 @@ public partial class ServerStandIn
             }
             SendTo(account, (uint) Protocol.LOBBY_SYNC_CLEARANCE_IDS_NOTIFY, sync);
         };
-        // card ITEM: what card draws in rooms give from now on.
+        Usages["card"] = "card ITEM (what card draws in rooms give from now on)";
         Commands["card"] = words => RoomCardItem = words.Length > 1 ? uint.Parse(words[1]) : RoomCardItem;
-        // actionresult CODE: how room actions are answered from now on; 0 carries them out.
+        Usages["actionresult"] = "actionresult CODE (how room actions are answered from now on; 0 carries them out)";
         Commands["actionresult"] = words => ActionResult = words.Length > 1 ? uint.Parse(words[1]) : 0;
     }
 

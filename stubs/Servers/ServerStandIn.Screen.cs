@@ -93,11 +93,12 @@ public partial class ServerStandIn
             return request;
         };
 
+        Usages["chat"] = "chat ACCOUNT TEXT... (what a player of the match says)";
         Commands["chat"] = words =>
         {
             if (words.Length < 3 || GameAccId(words, 1) == 0)
             {
-                Console.WriteLine("chat ACCOUNT TEXT... (what a player of the match says)");
+                Console.WriteLine(Usages["chat"]);
                 return;
             }
             ChatNotify chat = new ChatNotify();
@@ -105,11 +106,12 @@ public partial class ServerStandIn
             chat.info = string.Join(" ", words.Skip(2));
             SendToMatch((uint) Protocol.CHAT_NOTIFY, chat.acc_id, chat);
         };
+        Usages["auto"] = "auto ACCOUNT on|off (the player's auto-play as the match sees it)";
         Commands["auto"] = words =>
         {
             if (words.Length < 3 || GameAccId(words, 1) == 0 || (words[2] != "on" && words[2] != "off"))
             {
-                Console.WriteLine("auto ACCOUNT on|off (the player's auto-play as the match sees it)");
+                Console.WriteLine(Usages["auto"]);
                 return;
             }
             PlayerSetAuto notify = new PlayerSetAuto();
@@ -117,11 +119,12 @@ public partial class ServerStandIn
             notify.type = words[2] == "on" ? PlayerSetAutoType.ENABLE_AUTO : PlayerSetAutoType.DISABLE_AUTO;
             SendToMatch((uint) Protocol.GAME_PLAYER_AUTO_NOTIFY, notify.player_id, notify);
         };
+        Usages["turn"] = "turn ACCOUNT|0 [TARGET [RECOMMEND]] (whose turn, 0 nobody's; the cell the dice send to and the one advised, 0 none)";
         Commands["turn"] = words =>
         {
             if (words.Length < 2 || (GameAccId(words, 1) == 0 && words[1] != "0"))
             {
-                Console.WriteLine("turn ACCOUNT|0 [TARGET [RECOMMEND]] (whose turn, 0 nobody's; the cell the dice send to and the one advised, 0 none)");
+                Console.WriteLine(Usages["turn"]);
                 return;
             }
             PlayerTurnNotify turn = new PlayerTurnNotify();
@@ -130,23 +133,25 @@ public partial class ServerStandIn
             turn.recommend_land = words.Length > 3 ? int.Parse(words[3]) : 0;
             SendToMatch((uint) Protocol.GAME_PLAYER_TURN_NOTIFY, turn.player_id, turn);
         };
+        Usages["sign"] = "sign ACCOUNT CELL (the player signs the cell; 0 takes every sign off)";
         Commands["sign"] = words =>
         {
             int cell;
             if (words.Length < 3 || GameAccId(words, 1) == 0 || !int.TryParse(words[2], out cell))
             {
-                Console.WriteLine("sign ACCOUNT CELL (the player signs the cell; 0 takes every sign off)");
+                Console.WriteLine(Usages["sign"]);
                 return;
             }
             SendSign(GameAccId(words, 1), cell);
         };
+        Usages["tips"] = "tips KIND ACCOUNT [land=N] [tips=N] [num=N] [time=N] (KIND: " + string.Join(" ", TipsKinds.Keys)
+            + "; tips is the row of the game tips table, num the money or 1/0 for the double toll)";
         Commands["tips"] = words =>
         {
             PlayerTipsNotify.TipsType kind;
             if (words.Length < 3 || !TipsKinds.TryGetValue(words[1], out kind) || GameAccId(words, 2) == 0)
             {
-                Console.WriteLine("tips KIND ACCOUNT [land=N] [tips=N] [num=N] [time=N] (KIND: " + string.Join(" ", TipsKinds.Keys)
-                    + "; tips is the row of the game tips table, num the money or 1/0 for the double toll)");
+                Console.WriteLine(Usages["tips"]);
                 return;
             }
             PlayerTipsNotify tips = new PlayerTipsNotify();
@@ -165,12 +170,13 @@ public partial class ServerStandIn
             }
             SendToMatch((uint) Protocol.GAME_PLAYER_TIPS_NOTIFY, tips.player_id, tips);
         };
+        Usages["level"] = "level LEVEL [NPC[:NAME]...] (the level of the solo matches started next, 0 none, and its computer players)";
         Commands["level"] = words =>
         {
             uint level;
             if (words.Length < 2 || !uint.TryParse(words[1], out level))
             {
-                Console.WriteLine("level LEVEL [NPC[:NAME]...] (the level of the solo matches started next, 0 none, and its computer players)");
+                Console.WriteLine(Usages["level"]);
                 return;
             }
             SoloLevel = level;
@@ -180,11 +186,12 @@ public partial class ServerStandIn
                 SoloNpcs[uint.Parse(npc[0])] = npc.Length > 1 ? npc[1] : string.Empty;
             }
         };
+        Usages["passcond"] = "passcond ACCOUNT [CONDITION:PASS...] (how far the solo level's conditions are met; PASS 1 is met)";
         Commands["passcond"] = words =>
         {
             if (words.Length < 2 || GameAccId(words, 1) == 0)
             {
-                Console.WriteLine("passcond ACCOUNT [CONDITION:PASS...] (how far the solo level's conditions are met; PASS 1 is met)");
+                Console.WriteLine(Usages["passcond"]);
                 return;
             }
             UpdateLevelPassCondition update = new UpdateLevelPassCondition();
@@ -194,13 +201,14 @@ public partial class ServerStandIn
             }
             SendToMatch((uint) Protocol.GAME_LEVEL_PASS_CONDITION_NOTIFY, GameAccId(words, 1), update);
         };
+        Usages["result"] = "result ACCOUNT win|lose|draw [gold=N] [honour=N] [chip=N] [winner=ACCOUNT] [wintype=N] [item=TYPE:ID:NUM]"
+            + " (the solo level's end; item TYPE 1 gold, 2 diamonds, 3 a prop card)";
         Commands["result"] = words =>
         {
             LevelGameResult kind;
             if (words.Length < 3 || GameAccId(words, 1) == 0 || !Results.TryGetValue(words[2], out kind))
             {
-                Console.WriteLine("result ACCOUNT win|lose|draw [gold=N] [honour=N] [chip=N] [winner=ACCOUNT] [wintype=N] [item=TYPE:ID:NUM]"
-                    + " (the solo level's end; item TYPE 1 gold, 2 diamonds, 3 a prop card)");
+                Console.WriteLine(Usages["result"]);
                 return;
             }
             NotifyLevelGameResult result = new NotifyLevelGameResult();

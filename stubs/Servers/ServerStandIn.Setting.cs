@@ -44,29 +44,32 @@ public partial class ServerStandIn
             c.Send((uint) Protocol.SUGGESTION_FEEDBACK_RESPONSE, accid, resp);
             return request;
         };
+        Usages["namecost"] = "namecost N (the diamonds a name change costs)";
         Commands["namecost"] = words =>
         {
             NameChangeDiamonds = words.Length > 1 ? int.Parse(words[1]) : 0;
             Console.WriteLine("ok");
         };
+        Usages["feedback"] = "feedback ACCOUNT N (the feedbacks the character has left; an account with a character)";
         Commands["feedback"] = words =>
         {
             Account account;
             SuggestionFeedbackInfo left = words.Length > 2 && Accounts.TryGetValue(words[1], out account) ? FeedbackInfo(account) : null;
             if (left == null)
             {
-                Console.WriteLine("feedback ACCOUNT N (an account with a character)");
+                Console.WriteLine(Usages["feedback"]);
                 return;
             }
             left.times = uint.Parse(words[2]);
             Console.WriteLine("ok");
         };
+        Usages["hp"] = "hp ACCOUNT N (the character's HP, seen at its next sign-in; an account with a character)";
         Commands["hp"] = words =>
         {
             Account account;
             if (words.Length < 3 || !Accounts.TryGetValue(words[1], out account) || account.Character == null)
             {
-                Console.WriteLine("hp ACCOUNT N (an account with a character)");
+                Console.WriteLine(Usages["hp"]);
                 return;
             }
             account.Character.hp = int.Parse(words[2]);

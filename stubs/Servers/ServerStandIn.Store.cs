@@ -66,12 +66,13 @@ public partial class ServerStandIn
             c.Send((uint) Protocol.PLAYER_ADDDIAMOND_RESP, accid, resp);
             return request;
         };
+        Usages["balance"] = "balance ACCOUNT DIAMONDS [BEANS] (an account with a character)";
         Commands["balance"] = words =>
         {
             Account account;
             if (words.Length < 3 || !Accounts.TryGetValue(words[1], out account) || account.Character == null)
             {
-                Console.WriteLine("balance ACCOUNT DIAMONDS [BEANS] (an account with a character)");
+                Console.WriteLine(Usages["balance"]);
                 return;
             }
             account.Character.diamond = int.Parse(words[2]);

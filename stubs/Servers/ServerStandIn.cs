@@ -93,6 +93,11 @@ public partial class ServerStandIn
     /// The console lines each area adds: the first word, then the handler of the words.
     /// </summary>
     public readonly Dictionary<string, Action<string[]>> Commands = new Dictionary<string, Action<string[]>>();
+    /// <summary>
+    /// Each of those lines with its arguments, by first word: the console's answer to a line it
+    /// does not take (help among them).
+    /// </summary>
+    public readonly Dictionary<string, string> Usages = new Dictionary<string, string>();
 
     partial void AddStoreHandlers();
     partial void AddSettingHandlers();

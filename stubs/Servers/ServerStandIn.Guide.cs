@@ -1,7 +1,7 @@
 // Stand-in of the servers' tutorial: each step of a guide or of the guided match that a player
 // reports is answered with the next step, which the character's guide schedule keeps (slot 0 the
 // guided match's, each other slot the step of the guide of its number). A character entering the
-// hall with no step of the practice guide is sent its first; the practice guide's step after its
+// hall is sent the practice guide's kept step, or its first, until it ends; the guide's step after its
 // level waits until the base rules' level has passed. Console lines start a
 // guide at a step, the guided match at a step, mark a practice level passed (seen at the next
 // sign-in) and tell what a draw of the item screen gives.
@@ -16,6 +16,8 @@ public partial class ServerStandIn
     // rules' level (LevelGuideType.BASE_GAME_RULE) whose pass the next step waits for.
     public const int PracticeLevelStep = 4;
     public const int BaseRulesLevel = 1;
+    // The practice guide's last step, its closing tip: a guide kept at it is finished.
+    public const int PracticeLastStep = 6;
 
     // What a draw of the item screen gives, as the console last said.
     public readonly List<Item> DrawItems = new List<Item> { new Item { id = 30001, level = 1 } };
@@ -51,39 +53,38 @@ public partial class ServerStandIn
             c.Send((uint) Protocol.ITEM_EXTRACT_RESPONSE, accid, resp);
             return request;
         };
-        // guide ACCOUNT TYPE STEP: a guide's step, TYPE its name without GT_ (pve, item...) or its
-        // number; -1 opens the full-screen mask of the gift or the mail and task guide.
+        Usages["guide"] = "guide ACCOUNT TYPE STEP (a guide's step; TYPE one of " + string.Join(", ", Enum.GetNames(typeof(GuideType)))
+            + ", without GT_, or its number; -1 opens the full-screen mask of the gift or the mail and task guide)";
         Commands["guide"] = words =>
         {
             Account account = FindAccount(words, 1);
             GuideType type;
             if (account == null || words.Length < 4 || !Enum.TryParse("GT_" + words[2].ToUpperInvariant(), out type) && !Enum.TryParse(words[2], out type))
             {
-                Console.WriteLine("guide ACCOUNT TYPE STEP, TYPE one of " + string.Join(", ", Enum.GetNames(typeof(GuideType))));
+                Console.WriteLine(Usages["guide"]);
                 return;
             }
             SendTo(account, (uint) Protocol.GUIDE_NORMAL_RESPONSE, GuideStep(account, type, int.Parse(words[3])));
         };
-        // levelguide ACCOUNT STEP: the guided match's step; the match played, or the next one, is
-        // the guided one.
+        Usages["levelguide"] = "levelguide ACCOUNT STEP (the guided match's step; the match played, or the next one, is the guided one)";
         Commands["levelguide"] = words =>
         {
             Account account = FindAccount(words, 1);
             if (account == null || words.Length < 3)
             {
-                Console.WriteLine("levelguide ACCOUNT STEP");
+                Console.WriteLine(Usages["levelguide"]);
                 return;
             }
             SendTo(account, (uint) Protocol.GUIDE_LEVEL_RESPONSE, LevelStep(account, uint.Parse(words[2])));
         };
-        // levelpass ACCOUNT TYPE: a practice level that teaches the game passed (1 the base rules); the
-        // practice guide waiting on it goes on.
+        Usages["levelpass"] = "levelpass ACCOUNT TYPE (a practice level that teaches the game passed, 1 the base rules; the practice"
+            + " guide waiting on it goes on; an account with a character)";
         Commands["levelpass"] = words =>
         {
             Account account = FindAccount(words, 1);
             if (account == null || account.Character == null || words.Length < 3)
             {
-                Console.WriteLine("levelpass ACCOUNT TYPE (an account with a character)");
+                Console.WriteLine(Usages["levelpass"]);
                 return;
             }
             account.Character.b_info.level_guide.Add(int.Parse(words[2]));
@@ -93,7 +94,7 @@ public partial class ServerStandIn
             }
             Console.WriteLine("ok");
         };
-        // draw ID[:LEVEL[:EXP]]...: the items a draw of the item screen gives from now on.
+        Usages["draw"] = "draw ID[:LEVEL[:EXP]]... (the items a draw of the item screen gives from now on)";
         Commands["draw"] = words =>
         {
             DrawItems.Clear();
@@ -113,9 +114,9 @@ public partial class ServerStandIn
 
     private void StartPractice(Connection c, Account account)
     {
-        if (account.Character != null && GuideSlot(account, GuideType.GT_PVE) == 0)
+        if (account.Character != null && GuideSlot(account, GuideType.GT_PVE) < PracticeLastStep)
         {
-            c.Send((uint) Protocol.GUIDE_NORMAL_RESPONSE, account.AccId, GuideStep(account, GuideType.GT_PVE, 1));
+            c.Send((uint) Protocol.GUIDE_NORMAL_RESPONSE, account.AccId, GuideStep(account, GuideType.GT_PVE, Math.Max(1, (int) GuideSlot(account, GuideType.GT_PVE))));
         }
     }
 

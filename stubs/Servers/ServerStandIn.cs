@@ -77,7 +77,8 @@ public partial class ServerStandIn
     public readonly List<Connection> Connections = new List<Connection>();
     public int HeartbeatSeconds = 5;
     /// <summary>
-    /// Once not 0, the result the next login or enter reply carries instead of its own.
+    /// Once not 0, the result the next login or enter reply carries instead of its own; 108
+    /// (already online) only the enter reply, as a real server answers it.
     /// </summary>
     public int NextResult;
     public int LoginPort;
@@ -92,6 +93,11 @@ public partial class ServerStandIn
     /// The console lines each area adds: the first word, then the handler of the words.
     /// </summary>
     public readonly Dictionary<string, Action<string[]>> Commands = new Dictionary<string, Action<string[]>>();
+    /// <summary>
+    /// Each of those lines with its arguments, by first word: the console's answer to a line it
+    /// does not take (help among them).
+    /// </summary>
+    public readonly Dictionary<string, string> Usages = new Dictionary<string, string>();
 
     partial void AddStoreHandlers();
     partial void AddSettingHandlers();
@@ -384,7 +390,7 @@ public partial class ServerStandIn
     private void ReplyHandshake(Connection c, Account account, ERROR_CODE? error, uint doRegister)
     {
         int next;
-        if (TakeNextResult(out next))
+        if (NextResult != (int) ERROR_CODE.ACCOUNT_ONLINE && TakeNextResult(out next))
         {
             error = (ERROR_CODE) next;
         }
@@ -439,6 +445,15 @@ public partial class ServerStandIn
             account.OnlineElsewhere = false;
             c.AccId = account.AccId;
             resp.char_info = account.Character;
+            // Each friend as the friend's character stands now (a new name or photo).
+            if (account.Character != null && account.Character.b_friends != null)
+            {
+                List<BaseInfo> friends = account.Character.b_friends.friends;
+                for (int i = 0; i < friends.Count; i++)
+                {
+                    friends[i] = FriendInfo(ById(friends[i].accid));
+                }
+            }
             resp.freshman = account.Character == null ? 1u : 0u;
             // A player whose match has started rejoins it, unless sent straight to the plat.
             resp.in_game = request.direct_in == 0 && MatchOf(account.AccId) != null ? 1u : 0u;

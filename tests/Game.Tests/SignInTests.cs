@@ -229,10 +229,11 @@ public class SignInTests
         Assert.True(GameHost.RunUntil(() => GameObject.Find(Panel + "HallUI/HeadBtn/HeadTex").GetComponent<UITexture>().mainTexture?.name == "woman"));
     }
 
-    [Theory]
-    [InlineData(true)]
-    [InlineData(false)]
-    public void AlreadyOnlineAsksToLoginAgainOrCancel(bool again)
+    /// <summary>
+    /// The box's Cancel is the phone-identity test's.
+    /// </summary>
+    [Fact]
+    public void AlreadyOnlineAsksToLoginAgain()
     {
         StartAtLoginScreen("dave", "pw");
         AddAccount("dave", "pw");
@@ -242,8 +243,8 @@ public class SignInTests
         }
         Player.Click(Login + "Login1/StartGame");
         Assert.True(GameHost.RunUntil(() => Shows("TK đang online, đăng nhập?")));
-        Player.Click(Panel + (again ? "MessageTwochooseUI/ConfirmBtn" : "MessageTwochooseUI/CancelBtn"));
-        Assert.True(GameHost.RunUntil(() => again ? GameObject.Find(Login + "ChooseModelUI") != null : State() == LogoState.StateName));
+        Player.Click(Panel + "MessageTwochooseUI/ConfirmBtn");
+        Assert.True(GameHost.RunUntil(() => GameObject.Find(Login + "ChooseModelUI") != null));
     }
 
     [Fact]
@@ -251,13 +252,16 @@ public class SignInTests
     {
         Boot boot = GameHost.SignInToHall();
         Assert.True(GameHost.RunUntil(() => boot.IsOpenHeartBeatMsg));
+        Boot.mTime = 0;
+        float sent = Time.time;
         lock (GameHost.Servers.Sync)
         {
             GameHost.Servers.Requests.Clear();
             GameHost.Servers.SendHeartbeats();
         }
         Assert.True(GameHost.RunUntil(() => { lock (GameHost.Servers.Sync) { return GameHost.Servers.Requests.Any(r => r.Msg is Heartbeat); } }));
-        Assert.InRange(Boot.mTime - DateTimeOffset.UtcNow.ToUnixTimeSeconds(), 0, 2);
+        // The server's time, a second ahead, then a tick each second of the frames run since.
+        Assert.InRange(Boot.mTime - DateTimeOffset.UtcNow.ToUnixTimeSeconds(), 0, 2 + (long)(Time.time - sent));
 
         GameHost.Run(23f);
         Assert.False(Shows(ConstString.OFFNETTIPS));

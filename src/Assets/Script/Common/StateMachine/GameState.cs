@@ -10,10 +10,12 @@ namespace Assets.Script.Common.StateMachine
         public override void Enter()
         {
             Singleton<GameModule>.Instance.StartGame();
-            // A guide may have opened the game-type screen outside its state, and the guide's mask
-            // points at the button that started the match: neither stays over the match.
+            // A guide may have opened the game-type screen outside its state, the guide's mask
+            // points at the button that started the match, and a sign-in that rejoins a match
+            // leaves its loading mark: none stays over the match.
             Singleton<UISystem>.Instance.CloseGameUI("ChooseGameTypeUI");
             Singleton<UISystem>.Instance.CloseGameUI("ShadeUI");
+            MonoSingleton<HintManager>.Instance.CloseLoad();
             Singleton<UISystem>.Instance.ShowGameUI("GameUI");
         }
 

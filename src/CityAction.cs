@@ -45,12 +45,7 @@ public class CityAction : CeilAction
     /// </summary>
     public int GetCityToll()
     {
-        int toll = 0;
-        foreach (int stage in Builds)
-        {
-            toll += Toll[stage];
-        }
-        return toll;
+        return SumOfBuilt(Toll);
     }
 
     /// <summary>
@@ -58,12 +53,17 @@ public class CityAction : CeilAction
     /// </summary>
     public int GetBuildAsset()
     {
-        int asset = 0;
+        return SumOfBuilt(Price);
+    }
+
+    private int SumOfBuilt(int[] byStage)
+    {
+        int sum = 0;
         foreach (int stage in Builds)
         {
-            asset += Price[stage];
+            sum += byStage[stage];
         }
-        return asset;
+        return sum;
     }
 
     /// <summary>

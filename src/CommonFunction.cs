@@ -38,6 +38,17 @@ public static class CommonFunction
     }
 
     /// <summary>
+    /// Empties a list's grid before it is filled again.
+    /// </summary>
+    public static void DestroyChildren(Transform parent)
+    {
+        for (int i = parent.childCount - 1; i >= 0; i--)
+        {
+            UnityEngine.Object.Destroy(parent.GetChild(i).gameObject);
+        }
+    }
+
+    /// <summary>
     /// The lower-case hex MD5 of a file, or an empty string when it cannot be read.
     /// </summary>
     public static bool GetFileMD5(string path, out string md5)

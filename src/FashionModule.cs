@@ -63,13 +63,18 @@ public class FashionModule : Singleton<FashionModule>
     public void TakeOffAvatar(int part)
     {
         MonoSingleton<Boot>.Instance.NativeUserControl.AvaManager.TakeOff(part);
+        ForgetPart(part);
+        PartIcon(part).mainTexture = null;
+    }
+
+    private void ForgetPart(int part)
+    {
         int i = AvatarPart.IndexOf(part);
         if (i >= 0)
         {
             AvatarPart.RemoveAt(i);
             EquipmentAvatar.RemoveAt(i);
         }
-        PartIcon(part).mainTexture = null;
     }
 
     public void PutOnIcon(int part, string icon)
@@ -91,21 +96,20 @@ public class FashionModule : Singleton<FashionModule>
         model.AvaManager.WearAvatar(model.CreatAvatarbyKey(list[index].AvatarID));
     }
 
-    /// <summary>
-    /// Records a shop outfit as the one worn on its part, with its icon.
-    /// </summary>
     public void UpdateEquipmentAvatar(int index, List<ShopAvatar> list)
     {
-        ShopAvatar avatar = list[index];
-        int i = AvatarPart.IndexOf(avatar.Part);
-        if (i >= 0)
-        {
-            AvatarPart.RemoveAt(i);
-            EquipmentAvatar.RemoveAt(i);
-        }
-        PutOnIcon(avatar.Part, avatar.Icon);
-        EquipmentAvatar.Add(avatar.AvatarID);
-        AvatarPart.Add(avatar.Part);
+        RecordWorn(list[index].AvatarID, list[index].Part, list[index].Icon);
+    }
+
+    /// <summary>
+    /// Records an avatar as the one worn on its part, with its icon.
+    /// </summary>
+    public void RecordWorn(int avatarID, int part, string icon)
+    {
+        ForgetPart(part);
+        PutOnIcon(part, icon);
+        EquipmentAvatar.Add(avatarID);
+        AvatarPart.Add(part);
     }
 
     /// <summary>

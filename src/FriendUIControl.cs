@@ -126,10 +126,7 @@ public class FriendUIControl : UIBase
 
     private void FillList(UIGrid grid, List<BaseInfo> players, bool addable)
     {
-        for (int i = grid.transform.childCount - 1; i >= 0; i--)
-        {
-            Object.Destroy(grid.transform.GetChild(i).gameObject);
-        }
+        CommonFunction.DestroyChildren(grid.transform);
         GameObject itemObj = ResourceLoadManager.Instance.LoadPrefab("Prefabs_UI/ItemPrefabs/FriendItem");
         foreach (BaseInfo player in players)
         {

@@ -84,9 +84,7 @@ public class MyChestModule : Singleton<MyChestModule>
         CharacterControl model = MonoSingleton<Boot>.Instance.NativeUserControl;
         fashion.TakeOffAvatar(avatar.Part);
         model.AvaManager.WearAvatar(model.CreatAvatarbyKey((int) avatar.AvatarID));
-        fashion.PutOnIcon(avatar.Part, avatar.Icon);
-        fashion.EquipmentAvatar.Add((int) avatar.AvatarID);
-        fashion.AvatarPart.Add(avatar.Part);
+        fashion.RecordWorn((int) avatar.AvatarID, avatar.Part, avatar.Icon);
     }
 
     /// <summary>

@@ -69,10 +69,7 @@ public class PropUIControl : UIBase
     public void GoToProps1(GameObject go)
     {
         ShowPage(_ui.PropsPanel);
-        for (int i = _ui.AllItemsGrid.transform.childCount - 1; i >= 0; i--)
-        {
-            Object.Destroy(_ui.AllItemsGrid.transform.GetChild(i).gameObject);
-        }
+        CommonFunction.DestroyChildren(_ui.AllItemsGrid.transform);
         List<Prop> props = Singleton<MainPlayer>.Instance.propsInBag;
         for (int i = 0; i < props.Count; i++)
         {

@@ -63,10 +63,12 @@ public class Boot : MonoSingleton<Boot>
     public RankDetialConfig RankDetialConfigData;
     public LevelGuideConfig LevelGuideConfigData;
     /// <summary>
-    /// Seconds since the Unix epoch. InitializeTime sets it, and after that only the one-second
-    /// scheduler timer advances it; it is never re-read from the clock.
+    /// Seconds since the Unix epoch. InitializeTime sets it, and after that the one-second
+    /// scheduler timer advances it, and a resume adds the time spent in the background; it is
+    /// never re-read from the clock.
     /// </summary>
     public static long mTime = 0;//1秒走一次
+    private DateTime _backgroundStartTime;
 
     // 状态机
     public StateMachine StateMachine = new StateMachine();
@@ -75,6 +77,7 @@ public class Boot : MonoSingleton<Boot>
     void Awake()
     {
         FirstInGame = true;
+        _backgroundStartTime = DateTime.UtcNow;
         // Both ends start at launch, so a resume before any recorded pause measures from startup.
         TNetWork.LoseFocuseEndTime = DateTime.Now;
         TNetWork.LoseFocuseStartTime = DateTime.Now;
@@ -211,7 +214,7 @@ public class Boot : MonoSingleton<Boot>
     {
     }
 
-    private void OnDestory()
+    private void OnDestroy()
     {
         Singleton<NetWorkModule>.Instance.LoginNetWork.Closed();
         Singleton<NetWorkModule>.Instance.PlatNetWork.Closed();
@@ -224,6 +227,12 @@ public class Boot : MonoSingleton<Boot>
     /// </summary>
     public void OnApplicationPause(bool b)
     {
+        // The timer that advances mTime does not tick in the background.
+        if (!b)
+        {
+            mTime += (long)(DateTime.UtcNow - _backgroundStartTime).TotalSeconds;
+        }
+        _backgroundStartTime = DateTime.UtcNow;
         if (_isOpenHeartbeatMsg)
         {
             if (StateMachine.CurrentState() == StateMachine.FindState(LogoState.StateName) || StateMachine.CurrentState() == StateMachine.FindState(LoginState.StateName))

@@ -300,11 +300,17 @@ public class LoadingModule : Singleton<LoadingModule>
     }
 
     /// <summary>
-    /// Character creation succeeded. The reply is repackaged as an EnterPlatResp with in_game
-    /// forced to 0, so the usual player setup runs and the client goes straight to the hall.
+    /// A failed creation shows the server's error and the player stays on character creation. On
+    /// success the reply is repackaged as an EnterPlatResp with in_game forced to 0, so the usual
+    /// player setup runs and the client goes straight to the hall.
     /// </summary>
     public void ModifyCharInfoResp(ModifyCharInfoResp current)
     {
+        if (current.result != 0)
+        {
+            CheckErrortype((int) current.result);
+            return;
+        }
         CommonFunction.DebugLog("After creation, get avatar then enter game ", LogType.Log);
         Singleton<UISystem>.Instance.CloseGameUI("LoginUI");
         EnterPlatResp info = new EnterPlatResp();

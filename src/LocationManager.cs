@@ -102,8 +102,8 @@ public class LocationManager : MonoSingleton<LocationManager>
 
     /// <summary>
     /// Returns the short_name of the last address component in the first result whose first type is
-    /// locality. Returns an empty string when the input, root, status, result or components are
-    /// missing.
+    /// locality. Returns an empty string when the input is not XML or when the input, root, status,
+    /// result or components are missing.
     /// </summary>
     private string GetCityForXML(string str)
     {
@@ -115,7 +115,14 @@ public class LocationManager : MonoSingleton<LocationManager>
 		XmlDocument xmldoc = new XmlDocument();
 		// With no resolver, DTDs and external entities in the reply are not fetched.
 		xmldoc.XmlResolver = null;
-		xmldoc.LoadXml(str);
+		try
+		{
+			xmldoc.LoadXml(str);
+		}
+		catch (XmlException)
+		{
+			return resultStr;
+		}
 		XmlNode root = xmldoc.DocumentElement;
 		if (null == root)
 		{

@@ -351,7 +351,15 @@ public class LoginUIControl : UIBase
     {
         if (_iQuickEnter)
         {
-            string password = SystemInfo.deviceUniqueIdentifier.Substring(0, 6);
+            // The password is a random secret kept on this phone, so knowing the device id is not enough.
+            string password = PlayerPrefs.GetString("QuickEnterPassword", string.Empty);
+            if (password == string.Empty)
+            {
+                byte[] secret = new byte[16];
+                RandomNumberGenerator.Create().GetBytes(secret);
+                password = System.Convert.ToBase64String(secret);
+                PlayerPrefs.SetString("QuickEnterPassword", password);
+            }
             Singleton<LoginModule>.Instance.Login(1, 0, SystemInfo.deviceUniqueIdentifier, password);
             LoginIDManager.SetLoginType(LoginType.QuickGame);
             _iQuickEnter = false;

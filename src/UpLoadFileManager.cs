@@ -101,8 +101,8 @@ public class UpLoadFileManager : MonoSingleton<UpLoadFileManager>
     }
 
     /// <summary>
-    /// Sends the bytes as multipart field fileUpload under _fileName, then caches them locally and
-    /// stores their MD5 as the player's head icon.
+    /// Sends the bytes as multipart field fileUpload under _fileName and, once the server has them,
+    /// caches them locally and stores their MD5 as the player's head icon.
     /// </summary>
     IEnumerator UpLoadFile(byte[] bytes)
     {
@@ -115,13 +115,16 @@ public class UpLoadFileManager : MonoSingleton<UpLoadFileManager>
         if (www.error != null)
         {
             CommonFunction.DebugLog("www.error" + www.error, LogType.Log);
+            // The icon must name a photo the server holds, so a failed upload records nothing.
+            www.Dispose();
+            yield break;
         }
         else
 		{
 			CommonFunction.DebugLog("Finish", LogType.Log);
 		}
-        // The local copy is written whether or not the upload succeeded. _fileName already ends in
-        // ".png", so the no-suffix path is used.
+        www.Dispose();
+        // _fileName already ends in ".png", so the no-suffix path is used.
         string localPath = GetFileLocalPathNoSuffix(_fileName);
         CommonFunction.WriteFile(bytes, localPath);
         // On platforms not listed in GetFileLocalPathNoSuffix the path is empty, and no MD5 is

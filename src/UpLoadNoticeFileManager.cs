@@ -44,13 +44,13 @@ public class UpLoadNoticeFileManager : MonoSingleton<UpLoadNoticeFileManager>
         xml.XmlResolver = null;
         string localFilePath = UpdateVersionManager.Instance.GetFilePath("Notice_Events");
         xml.Load(localFilePath);
-        // Expects a root Data element with one child per entry. ID and Type must parse as int, or
-        // the load throws.
-        XmlNodeList list = xml.SelectSingleNode("Data").ChildNodes;
+        // Expects a root Data element with one child element per entry. ID and Type must parse as
+        // int, or the load throws.
+        XmlNodeList list = xml.SelectSingleNode("Data").SelectNodes("*");
         foreach (XmlElement xl1 in list)//遍历所有子节点  
         {
             UpdateNoticeFileData ufd = new UpdateNoticeFileData();
-            foreach (XmlElement xl2 in xl1)
+            foreach (XmlElement xl2 in xl1.SelectNodes("*"))
             {
                 if (xl2.Name == "ID")
                 {

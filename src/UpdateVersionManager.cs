@@ -41,7 +41,12 @@ public class UpdateVersionManager : MonoSingleton<UpdateVersionManager>
     }
     public void StartUpdate()
     {
-        // Starts the chain. Each step queues the next one through SetChangeState.
+        // Starts the chain. Each step queues the next one through SetChangeState. A run starts from
+        // empty lists, so nothing of an earlier run is fetched or kept again.
+        _serverFileList.Clear();
+        _updateResPathList.Clear();
+        _localFileList.Clear();
+        flieData.Clear();
         _isChangeUpdateStatus = true;
         _state = UpdataFileState.GetSourceList;
     }
@@ -120,10 +125,10 @@ public class UpdateVersionManager : MonoSingleton<UpdateVersionManager>
         tempUrl = tempUrl + PLATFORMTYPE.Android_MELREZA.ToString() + "AssetsList.xml";
         tempPath = tempPath + PLATFORMTYPE.Android_MELREZA.ToString() + "AssetsList.xml";
 
-        // If the load fails, the chain stops here and only UpdateCheckVersionLose is raised.
-        if (_DownLoadManager.LoadFile(tempUrl, tempPath))
+        // If the load fails or the list cannot be read, the chain stops here and only
+        // UpdateCheckVersionLose is raised.
+        if (_DownLoadManager.LoadFile(tempUrl, tempPath) && LoadUpdateList(tempPath))
         {
-            LoadUpdateList(tempPath);
             SetChangeState(UpdataFileState.CheckVersion);
         }
         else
@@ -329,7 +334,7 @@ public class UpdateVersionManager : MonoSingleton<UpdateVersionManager>
     /// 加载本地列表和http上的列表解析获得数据。
     /// </summary>
     /// <param name="vPath">本地列表路径</param>
-    private void LoadUpdateList(string vPath)
+    private bool LoadUpdateList(string vPath)
     {
         XmlDocument xml = new XmlDocument();
         xml.XmlResolver = null;
@@ -340,6 +345,7 @@ public class UpdateVersionManager : MonoSingleton<UpdateVersionManager>
         catch (System.Exception e)
         {
             Debug.LogError(e.Message);
+            return false;
         }
 
         // The root must carry an integer Version attribute. Above 4 the item list is not read.
@@ -349,12 +355,12 @@ public class UpdateVersionManager : MonoSingleton<UpdateVersionManager>
         {
             Debug.Log("Version != ServerVersion");
             CommonFunction.DebugLog("Version != ServerVersion", LogType.Log);
-            return;
+            return true;
         }
 
-        // Each child of Items gives Name, Path and MD5 attributes. A missing attribute reads as an
-        // empty string.
-        XmlNodeList list = xml.SelectSingleNode("Items").ChildNodes;//Items的所有子节点  
+        // Each child element of Items gives Name, Path and MD5 attributes. A missing attribute reads
+        // as an empty string.
+        XmlNodeList list = xml.SelectSingleNode("Items").SelectNodes("*");//Items的所有子节点  
                 // UpdateFileData is a value type, so each Add stores a copy and reusing the
                 // variable leaves earlier entries unchanged.
                 UpdateFileData ufd ;
@@ -369,6 +375,7 @@ public class UpdateVersionManager : MonoSingleton<UpdateVersionManager>
             ufd.FilteMD5 = xl1.GetAttribute("MD5");
             _serverFileList.Add(ufd);
         }
+        return true;
     }
 
     /// <summary>

@@ -27,6 +27,12 @@ public class BootTests
         long clock = Boot.mTime;
         GameHost.Run(2f);
         Assert.InRange(Boot.mTime - clock, 1, 3);
+        // No frame runs in the background; the resume counts the time away.
+        clock = Boot.mTime;
+        Player.Pause(true);
+        System.Threading.Thread.Sleep(2100);
+        Player.Pause(false);
+        Assert.InRange(Boot.mTime - clock, 2, 3);
     }
 
     [Fact]

@@ -81,10 +81,15 @@ public class FilesTests
     }
 
     [Fact]
-    public void AssetUpdateStopsAtANewGameVersionAndRetriesAnUnreachableList()
+    public void AssetUpdateStopsAtANewGameVersionAndRetriesABrokenOrUnreachableList()
     {
         Boot boot = GameHost.Start();
         string list = Path.Combine(GameHost.Http.Folder, "assetbundle_a", "Android", "Android_MELREZAAssetsList.xml");
+        Write(list, "<Items Version=\"1\">");
+        boot.StateMachine.ChangeState(CheckUpdateState.StateName);
+        GameHost.Run(0.5f);
+        Assert.Contains("label=\"" + ConstString.CHECKVERSIONLOSE + "\"", GameHost.Screen());
+
         Write(list, "<Items Version=\"5\" VersionDownLoadUrl=\"http://127.0.0.1/game\"></Items>");
         boot.StateMachine.ChangeState(CheckUpdateState.StateName);
         GameHost.Run(0.5f);
@@ -152,6 +157,13 @@ public class FilesTests
         Assert.True(GameHost.RunUntil(() => head.mainTexture != null));
         Sdk.PickedPhoto = Png(128, 128);
         Player.Click(Panel + "HallUI/HeadBtn");
+        // A failed upload keeps the icon, which must name a photo the server holds.
+        string host = GameSettings.FileHost;
+        GameSettings.FileHost = "http://127.0.0.1:1";
+        Assert.True(Player.Click(Panel + "HallUI/InfoDetails/PhotoBtn"));
+        GameHost.RunUntil(() => false, 1f);
+        GameSettings.FileHost = host;
+        Assert.Equal(string.Empty, Singleton<MainPlayer>.Instance.Icon);
         Assert.True(Player.Click(Panel + "HallUI/InfoDetails/PhotoBtn"));
 
         Assert.True(GameHost.RunUntil(() => Singleton<MainPlayer>.Instance.Icon != string.Empty));

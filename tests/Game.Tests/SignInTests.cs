@@ -146,7 +146,7 @@ public class SignInTests
     }
 
     [Fact]
-    public void QuickEnterSignsInWithTheDevice()
+    public void QuickEnterSignsInWithTheDeviceAndAPasswordOnlyThePhoneKeeps()
     {
         StartAtLoginScreen(string.Empty, string.Empty);
         Player.Click(Login + "Login1/QuickEnter");
@@ -154,8 +154,14 @@ public class SignInTests
         Assert.True(GameHost.RunUntil(() => GameObject.Find(Login + "ChooseModelUI") != null));
         lock (GameHost.Servers.Sync)
         {
-            Assert.True(GameHost.Servers.Accounts.ContainsKey(SystemInfo.deviceUniqueIdentifier));
+            Assert.NotEqual(SystemInfo.deviceUniqueIdentifier.Substring(0, 6), GameHost.Servers.Accounts[SystemInfo.deviceUniqueIdentifier].Password);
         }
+        GameHost.Start(true, Application.persistentDataPath);
+        GameHost.Run(1.1f);
+        Player.Click(Panel + "LogoUI/EnterBox");
+        GameHost.Run(GameHost.FrameTime);
+        Player.Click(Login + "Login1/QuickEnter");
+        Assert.True(GameHost.RunUntil(() => GameObject.Find(Login + "ChooseModelUI") != null));
     }
 
     [Fact]
@@ -198,6 +204,7 @@ public class SignInTests
             GameHost.Servers.Accounts["taken"].Character = new CharInfo { charname = "Taken" };
         }
         GameHost.Run(1.1f);
+        UILabel tip = GameObject.Find(Panel + "LogoUI/Label").GetComponent<UILabel>();
         Player.Click(Panel + "LogoUI/EnterBox");
         Assert.True(GameHost.RunUntil(() => GameObject.Find(Login + "ChooseModelUI") != null));
         Assert.Equal("boy_head1", GameObject.Find(Login + "ChooseModelUI/ChooseH1/Head1").GetComponent<UITexture>().mainTexture.name);
@@ -223,10 +230,29 @@ public class SignInTests
 
         Player.Click(Login + "InputBoxM/RandomName");
         Assert.True(GameHost.RunUntil(() => GameObject.Find(name).GetComponent<UIInput>().value?.StartsWith("Player") == true));
+        // A creation the server refuses shows its error and leaves the player here.
+        ServerStandIn.Account account;
+        lock (GameHost.Servers.Sync)
+        {
+            account = GameHost.Servers.Accounts.Values.First(a => a.Character == null);
+            GameHost.Servers.Accounts.Remove(account.Name);
+        }
+        GameHost.Run(1.1f);
+        Player.Click(Login + "ChooseModelUI/EnterGame");
+        Assert.True(GameHost.RunUntil(() => Shows("TK rỗng")));
+        Assert.NotEqual(HallState.StateName, State());
+        lock (GameHost.Servers.Sync)
+        {
+            GameHost.Servers.Accounts[account.Name] = account;
+        }
         GameHost.Run(1.1f);
         Player.Click(Login + "ChooseModelUI/EnterGame");
         Assert.True(GameHost.RunUntil(() => State() == HallState.StateName));
         Assert.True(GameHost.RunUntil(() => GameObject.Find(Panel + "HallUI/HeadBtn/HeadTex").GetComponent<UITexture>().mainTexture?.name == "woman"));
+        // The closed logo's waiting tip stands still.
+        string shown = tip.text;
+        GameHost.Run(0.5f);
+        Assert.Equal(shown, tip.text);
     }
 
     /// <summary>

@@ -84,7 +84,7 @@ public class LoadingModule : Singleton<LoadingModule>
                 // A returning player with modify_status 0 is sent to character creation like a new
                 // player. The return skips the in-game branches and the location report below,
                 // because ChooseAvatar sends the location itself.
-                if ((int) current.char_info.b_info.modify_status == 0)
+                if (current.char_info.b_info.modify_status == 0)
                 {
                     ChooseAvatar(current);
                     return;

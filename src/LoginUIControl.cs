@@ -218,15 +218,15 @@ public class LoginUIControl : UIBase
     }
     public void ChangeAvatarIcon1(List<int> current)
     {
-        _ui.Head1.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate((int)current[0]).Icon, true) as Texture2D;
-        _ui.Head2.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate((int)current[1]).Icon, true) as Texture2D;
-        _ui.Head3.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate((int)current[2]).Icon, true) as Texture2D;
-        _ui.Head4.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate((int)current[3]).Icon, true) as Texture2D;
+        _ui.Head1.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(current[0]).Icon, true) as Texture2D;
+        _ui.Head2.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(current[1]).Icon, true) as Texture2D;
+        _ui.Head3.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(current[2]).Icon, true) as Texture2D;
+        _ui.Head4.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(current[3]).Icon, true) as Texture2D;
 
-        _ui.Clothing1.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate((int)current[4]).Icon, true) as Texture2D;
-        _ui.Clothing2.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate((int)current[5]).Icon, true) as Texture2D;
-        _ui.Clothing3.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate((int)current[6]).Icon, true) as Texture2D;
-        _ui.Clothing4.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate((int)current[7]).Icon, true) as Texture2D;
+        _ui.Clothing1.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(current[4]).Icon, true) as Texture2D;
+        _ui.Clothing2.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(current[5]).Icon, true) as Texture2D;
+        _ui.Clothing3.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(current[6]).Icon, true) as Texture2D;
+        _ui.Clothing4.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(current[7]).Icon, true) as Texture2D;
 
     }
     private void ChooseHead(GameObject go)
@@ -397,9 +397,9 @@ public class LoginUIControl : UIBase
         ChangeAvatarIcon();
         ChooseBoy(_ui.ChooseModelUI);
         Singleton<UISystem>.Instance.LoginUI._ui.BoyTexture.height = 300;
-        Singleton<UISystem>.Instance.LoginUI._ui.BoyTexture.width = (int)(300 * ((float)Screen.width / (float)Screen.height));
+        Singleton<UISystem>.Instance.LoginUI._ui.BoyTexture.width = (int)(300 * ((float)Screen.width / Screen.height));
         Singleton<UISystem>.Instance.LoginUI._ui.GirlTexture.height = 300;
-        Singleton<UISystem>.Instance.LoginUI._ui.GirlTexture.width = (int)(300 * ((float)Screen.width / (float)Screen.height));
+        Singleton<UISystem>.Instance.LoginUI._ui.GirlTexture.width = (int)(300 * ((float)Screen.width / Screen.height));
     }
     private void OnRegisterAccountClick(GameObject go)
     {

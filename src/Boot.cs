@@ -138,7 +138,7 @@ public class Boot : MonoSingleton<Boot>
         Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		// This repeating one-second timer advances mTime. It only ticks when Scheduler.Update runs
 		// inside Update.
-		Scheduler.Instance.AddTimer(1.0f, true, new Scheduler.OnScheduler(TimeCount));
+		Scheduler.Instance.AddTimer(1.0f, true, TimeCount);
         StateMachine.ChangeState(SchedulePlatformState.StateName);
     }
     public void TimeCount()

@@ -351,8 +351,7 @@ public class LoadingModule : Singleton<LoadingModule>
     {
         if (current.result == 0)
         {
-            GameObject data = null;
-            Singleton<GameModule>.Instance.LogoutAndLoginAnother(data);
+            Singleton<GameModule>.Instance.LogoutAndLoginAnother(null);
             if (!Singleton<UISystem>.Instance.ChooseGameTypeUI.IsNewguidtips)
             {
                 Singleton<UISystem>.Instance.ChooseGameTypeUI.IsNewguidtips = true;
@@ -378,7 +377,7 @@ public class LoadingModule : Singleton<LoadingModule>
     {
         if (!IsTransition)
         {
-            var item = CommonFunction.InstantiateObject(TransitionUI, Singleton<UISystem>.Instance.parentTran);
+            CommonFunction.InstantiateObject(TransitionUI, Singleton<UISystem>.Instance.parentTran);
             IsTransition = true;
         }
     }

@@ -92,8 +92,7 @@ public class LogoUIControl : UIBase
     public void LoopWaitingTip()
     {
         m_factor++;
-        int i = m_factor % 4;
-        _ui.Tips.text = m_waitingTip[i];
+        _ui.Tips.text = m_waitingTip[m_factor % 4];
     }
 
     public void SDKLogIn()

@@ -56,8 +56,8 @@ public class LoadingModule : Singleton<LoadingModule>
             // uses the same IP as the selected login server, but the port comes from the handshake
             // reply.
             Singleton<NetWorkModule>.Instance.LoginNetWork.Closed();
-            LogInServerData Info = NetWorkModule.mLoginServerData[NetWorkModule.CurrentLoginIPIndex];
-            Singleton<NetWorkModule>.Instance.PlatNetWork.ConnectToServer(Info.Ip, (int) current.plat_port);
+            LogInServerData server = NetWorkModule.mLoginServerData[NetWorkModule.CurrentLoginIPIndex];
+            Singleton<NetWorkModule>.Instance.PlatNetWork.ConnectToServer(server.Ip, (int) current.plat_port);
             // Kept so EnterGameRsp can resend the enter request with direct_in set if entering a
             // match fails.
             PlatServerData = current;
@@ -104,8 +104,8 @@ public class LoadingModule : Singleton<LoadingModule>
                 else if (current.in_game == 1) //In Game
                 {
                     Singleton<MainPlayer>.Instance.InitMainPlayMessage(current);
-                    LogInServerData Info = NetWorkModule.mLoginServerData[NetWorkModule.CurrentLoginIPIndex];
-                    Reconnectip = Info.Ip;
+                    LogInServerData server = NetWorkModule.mLoginServerData[NetWorkModule.CurrentLoginIPIndex];
+                    Reconnectip = server.Ip;
                     Reconnectpoint = (int) current.game_port;
 
                     Loadingnetwork.EnterAgain(Reconnectip, Reconnectpoint);
@@ -133,13 +133,13 @@ public class LoadingModule : Singleton<LoadingModule>
     /// again or cancel) instead of the normal one. Unknown codes close the message box that was
     /// just opened, so nothing is left on screen.
     /// </summary>
-    public void CheckErrortype(int current)
+    public void CheckErrortype(int result)
     {
-        if (current != 0 && current != 108)
+        if (result != 0 && result != 108)
         {
             MonoSingleton<HintManager>.Instance.CloseLoad();
             Singleton<UISystem>.Instance.ShowGameUI("MessageBoxUI");
-            switch (current)
+            switch (result)
             {
                 // 102 and 51 share one message, and the password field is cleared as well. The
                 // null checks allow for a login UI that is not loaded yet.
@@ -197,7 +197,7 @@ public class LoadingModule : Singleton<LoadingModule>
                     break;
             }
         }
-        else if (current == 108)
+        else if (result == 108)
         {
             MonoSingleton<HintManager>.Instance.CloseLoad();
             Singleton<UISystem>.Instance.ShowGameUI("MessageTwochooseUI");

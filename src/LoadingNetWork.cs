@@ -29,19 +29,19 @@ public class LoadingNetwork
     /// directin and forcein default to 0. EnterGameRsp resends with direct_in = 1 after a failed
     /// match entry.
     /// </summary>
-    public void EnterServerQuest(QuestCDKeyResp currentIp, uint directin = 0, uint forcein = 0)
+    public void EnterServerQuest(QuestCDKeyResp handshake, uint directin = 0, uint forcein = 0)
     {
         Debug.Log("EnterServerQuest ......... ");
         EnterServer send = new EnterServer();
-        send.acc_id = currentIp.acc_id;
-        send.session_id = currentIp.session_id;
-        send.login_index = currentIp.login_index;
+        send.acc_id = handshake.acc_id;
+        send.session_id = handshake.session_id;
+        send.login_index = handshake.login_index;
         send.direct_in = directin;
         send.force_in = forcein;
         // The account id is recorded here before the request is sent. Later sends that use
         // MainPlayer.AccountID depend on it.
-        Singleton<MainPlayer>.Instance.AccountID = currentIp.acc_id;
-        _currentaccid = currentIp.acc_id;
+        Singleton<MainPlayer>.Instance.AccountID = handshake.acc_id;
+        _currentaccid = handshake.acc_id;
 
         Singleton<NetWorkModule>.Instance.PlatNetWork.SendMsg(0, send, (uint) CSCMD.CSCMD_C_ENTER_SERVER_REQ, send.acc_id);
     }
@@ -110,9 +110,9 @@ public class LoadingNetwork
     /// <summary>
     /// Connects the game socket only. The enter request is sent separately by the caller.
     /// </summary>
-    public void EnterAgain(string ip, int point)
+    public void EnterAgain(string ip, int port)
     {
-        Singleton<NetWorkModule>.Instance.GameNetWork.ConnectToServer(ip, point);
+        Singleton<NetWorkModule>.Instance.GameNetWork.ConnectToServer(ip, port);
     }
 
     public void OnEnterGameResp(uint type, MemoryStream msg, uint accountid, uint length)

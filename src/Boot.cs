@@ -225,10 +225,10 @@ public class Boot : MonoSingleton<Boot>
     /// logo and login states. Example: paused at 10:00:00 and resumed at 10:00:30 gives 30 seconds,
     /// which is at least LoseFocusTime, so the off-net prompt is shown.
     /// </summary>
-    public void OnApplicationPause(bool b)
+    public void OnApplicationPause(bool paused)
     {
         // The timer that advances mTime does not tick in the background.
-        if (!b)
+        if (!paused)
         {
             mTime += (long)(DateTime.UtcNow - _backgroundStartTime).TotalSeconds;
         }
@@ -239,13 +239,13 @@ public class Boot : MonoSingleton<Boot>
             {
                 return;
             }
-            if (!b)
+            if (!paused)
             {
                 TNetWork.LoseFocuseEndTime = DateTime.Now;
-                TimeSpan t1 = TNetWork.LoseFocuseEndTime - TNetWork.LoseFocuseStartTime;
+                TimeSpan away = TNetWork.LoseFocuseEndTime - TNetWork.LoseFocuseStartTime;
                // The cast truncates to whole seconds, so 23.9 seconds counts as 23 and shows
                // nothing.
-               int time=(int)t1.TotalSeconds;
+               int time=(int)away.TotalSeconds;
                 if (time >= LoseFocusTime)
                 {                   
                     //在切回前台的时候长连接很快可以恢复 短链接会去重新连接

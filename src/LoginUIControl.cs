@@ -11,7 +11,7 @@ public class LoginUIControl : UIBase
     public int logincountdowntime;
     public bool _islogin = true;
     public int QuickEntercountdowntime;
-    public bool _iQuickEnter = true;
+    public bool _isQuickEnter = true;
     public int Chooseavatarcountdowntime;
     public bool _isChooseAvatar = true;
     public int RegisterAccountcountdowntime;
@@ -209,24 +209,24 @@ public class LoginUIControl : UIBase
     {
         if (Singleton<LoginModule>.Instance.MyGener == LoginModule.ChooseGener.boy)
         {
-            ChangeAvatarIcon1(Singleton<LoginModule>.Instance.BoyAvatarId);
+            ShowAvatarIcons(Singleton<LoginModule>.Instance.BoyAvatarId);
         }
         else if (Singleton<LoginModule>.Instance.MyGener == LoginModule.ChooseGener.girl)
         {
-            ChangeAvatarIcon1(Singleton<LoginModule>.Instance.GirlAvatarId);
+            ShowAvatarIcons(Singleton<LoginModule>.Instance.GirlAvatarId);
         }
     }
-    public void ChangeAvatarIcon1(List<int> current)
+    public void ShowAvatarIcons(List<int> avatarIds)
     {
-        _ui.Head1.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(current[0]).Icon, true) as Texture2D;
-        _ui.Head2.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(current[1]).Icon, true) as Texture2D;
-        _ui.Head3.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(current[2]).Icon, true) as Texture2D;
-        _ui.Head4.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(current[3]).Icon, true) as Texture2D;
+        _ui.Head1.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(avatarIds[0]).Icon, true) as Texture2D;
+        _ui.Head2.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(avatarIds[1]).Icon, true) as Texture2D;
+        _ui.Head3.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(avatarIds[2]).Icon, true) as Texture2D;
+        _ui.Head4.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(avatarIds[3]).Icon, true) as Texture2D;
 
-        _ui.Clothing1.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(current[4]).Icon, true) as Texture2D;
-        _ui.Clothing2.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(current[5]).Icon, true) as Texture2D;
-        _ui.Clothing3.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(current[6]).Icon, true) as Texture2D;
-        _ui.Clothing4.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(current[7]).Icon, true) as Texture2D;
+        _ui.Clothing1.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(avatarIds[4]).Icon, true) as Texture2D;
+        _ui.Clothing2.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(avatarIds[5]).Icon, true) as Texture2D;
+        _ui.Clothing3.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(avatarIds[6]).Icon, true) as Texture2D;
+        _ui.Clothing4.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(avatarIds[7]).Icon, true) as Texture2D;
 
     }
     private void ChooseHead(GameObject go)
@@ -349,7 +349,7 @@ public class LoginUIControl : UIBase
     }
     public void OnQuickEnterClick(GameObject go)
     {
-        if (_iQuickEnter)
+        if (_isQuickEnter)
         {
             // The password is a random secret kept on this phone, so knowing the device id is not enough.
             string password = PlayerPrefs.GetString("QuickEnterPassword", string.Empty);
@@ -362,7 +362,7 @@ public class LoginUIControl : UIBase
             }
             Singleton<LoginModule>.Instance.Login(1, 0, SystemInfo.deviceUniqueIdentifier, password);
             LoginIDManager.SetLoginType(LoginType.QuickGame);
-            _iQuickEnter = false;
+            _isQuickEnter = false;
             Assets.Script.Common.Scheduler.Instance.AddTimer(1.0f, true, OnQuickEnter);
         }
     }
@@ -373,7 +373,7 @@ public class LoginUIControl : UIBase
         {
             Assets.Script.Common.Scheduler.Instance.RemoveTimer(OnQuickEnter);
             QuickEntercountdowntime = 0;
-            _iQuickEnter = true;
+            _isQuickEnter = true;
         }
     }
     //往选择模型走

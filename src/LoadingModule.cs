@@ -135,7 +135,7 @@ public class LoadingModule : Singleton<LoadingModule>
     /// </summary>
     public void CheckErrortype(int result)
     {
-        if (result != 0 && result != 108)
+        if (result != 0 && result != (int) ERROR_CODE.ACCOUNT_ONLINE)
         {
             MonoSingleton<HintManager>.Instance.CloseLoad();
             Singleton<UISystem>.Instance.ShowGameUI("MessageBoxUI");
@@ -173,18 +173,18 @@ public class LoadingModule : Singleton<LoadingModule>
                     Singleton<UISystem>.Instance.MessageBoxUI.SetInfo("Không tải được TK", "Xác thực Login",
                         "Xác thực Login", Singleton<UISystem>.Instance.LoginUI.RestLoginUI);
                     break;
-                case 109:
+                case (int) ERROR_CODE.ACCOUNT_NOT_EXIST:
                     Singleton<UISystem>.Instance.MessageBoxUI.SetInfo("TK rỗng", "Đăng ký TK", "Xác thực Login",
                         Singleton<UISystem>.Instance.LoginUI.RestLoginUI);
                     break;
-                case 110:
+                case (int) ERROR_CODE.PASSWORD_ERROR:
                     Singleton<UISystem>.Instance.MessageBoxUI.SetInfo("Sai MK", "Đăng ký TK");
                     if (Singleton<UISystem>.Instance.LoginUI != null && Singleton<UISystem>.Instance.LoginUI._ui != null && Singleton<UISystem>.Instance.LoginUI._ui.LabPassword != null)
                     {
                         Singleton<UISystem>.Instance.LoginUI._ui.LabPassword.value = string.Empty;
                     }
                     break;
-                case 111:
+                case (int) ERROR_CODE.ACCOUNT_EXIST:
                     Singleton<UISystem>.Instance.MessageBoxUI.SetInfo("TK đã có", "Đăng ký TK", "Xác thực Login",
                         Singleton<UISystem>.Instance.LoginUI.RestLoginUI, MsgBoxDisType.TEXT, MessageBoxType.None);
                     break;
@@ -197,7 +197,7 @@ public class LoadingModule : Singleton<LoadingModule>
                     break;
             }
         }
-        else if (result == 108)
+        else if (result == (int) ERROR_CODE.ACCOUNT_ONLINE)
         {
             MonoSingleton<HintManager>.Instance.CloseLoad();
             Singleton<UISystem>.Instance.ShowGameUI("MessageTwochooseUI");
@@ -361,7 +361,7 @@ public class LoadingModule : Singleton<LoadingModule>
                 MonoSingleton<ScheduleSDKManager>.Instance.mSDKManager.switchAccount();
             }
         }
-        else if (current.result == 112)
+        else if (current.result == (uint) ERROR_CODE.LOGIN_ELSEWHERE)
         {
             Singleton<UISystem>.Instance.ShowGameUI("MessageBoxUI");
             Singleton<UISystem>.Instance.MessageBoxUI.SetInfo("Tài khoản đăng nhập tại máy khác", "Tài khoản bất thường",

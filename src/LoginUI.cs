@@ -76,7 +76,7 @@ public class LoginUI
         UIBackground1 = _uiRoot.transform.FindChild("UIBackground1").gameObject;
         InputName = _uiRoot.transform.FindChild("InputBoxM/InputName").GetComponent<UIInput>();
         RoleBg = _uiRoot.transform.FindChild("ChooseModelUI/UIBackground2").GetComponent<UITexture>();
-        RoleBgMask = _uiRoot.transform.FindChild("ChooseModelUI/UIBackground2/Background_mask").GetComponent<UITexture>(); ;
+        RoleBgMask = _uiRoot.transform.FindChild("ChooseModelUI/UIBackground2/Background_mask").GetComponent<UITexture>();
         LabAccount = _uiRoot.transform.FindChild("Login1/InputBox/InputAccount").GetComponent<UIInput>();
         LabPassword = _uiRoot.transform.FindChild("Login1/InputBox/InputPassword").GetComponent<UIInput>();
         StartGame = _uiRoot.transform.FindChild("Login1/StartGame").GetComponent<UIButton>();

@@ -73,8 +73,7 @@ public class MyChestBagItemUI : MonoBehaviour
             {
                 Singleton<UISystem>.Instance.FashionUI.DefaultBodyIndex = Index - 1;
             }
-            string str = chestAvatarsList[Index - 1].Icon;
-            IconTex.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + str, true) as Texture2D;
+            IconTex.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + chestAvatarsList[Index - 1].Icon, true) as Texture2D;
             // SurplusTime is taken as hours: under 24 it shows as hours, otherwise as whole days,
             // so 50 shows as 2 days.
             int num = chestAvatarsList[Index - 1].SurplusTime;

@@ -57,8 +57,7 @@ public class OtherBagItem : MonoBehaviour
             DecorateTime.effectColor = Color.black;
             DecorateTime.effectDistance = new Vector2(1f, 1f);
             DecorateTime.color = new Color(162f / 255f, 189f / 255f, 236 / 255f);
-            string str = Singleton<FashionModule>.Instance.MyOtherAvatar[Index - 1].Icon;
-            IconTex.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + str, true) as Texture2D;
+            IconTex.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + Singleton<FashionModule>.Instance.MyOtherAvatar[Index - 1].Icon, true) as Texture2D;
             DecorateTime.text = Singleton<FashionModule>.Instance.MyOtherAvatar[Index - 1]._time + "ngày";
             if (Singleton<FashionModule>.Instance.MyOtherAvatar[Index - 1].paystyle == ShopAvatar.Paystyle.Gold)
             {

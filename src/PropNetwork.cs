@@ -28,8 +28,7 @@ public class PropNetwork
 
     public void OnExtractItemResponse(uint type, MemoryStream msg, uint accountid, uint length)
     {
-        ExtractItemResponse data = Serializer.Deserialize<ExtractItemResponse>(msg);
-        Singleton<PropModule>.Instance.ExtractItemResponse(data);
+        Singleton<PropModule>.Instance.ExtractItemResponse(Serializer.Deserialize<ExtractItemResponse>(msg));
     }
 
     public void RegisterMsg()

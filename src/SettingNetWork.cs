@@ -49,8 +49,7 @@ public class SettingNetwork
     }
     public void SuggestionFeedbackResponse(uint type, System.IO.MemoryStream msg, uint accountid, uint length)
     {
-        SuggestionFeedbackResponse data= Serializer.Deserialize<SuggestionFeedbackResponse>(msg);
-        Singleton<SettingMoudle>.Instance.SendFeedBackResponse(data);
+        Singleton<SettingMoudle>.Instance.SendFeedBackResponse(Serializer.Deserialize<SuggestionFeedbackResponse>(msg));
     }
 
     public void RegisterMsg()

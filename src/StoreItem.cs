@@ -62,8 +62,8 @@ public class StoreItem : MonoBehaviour {
         //加载贴图
         Texture tex = ResourceLoadManager.Instance.LoadTexture("Textures/StoreItem/" + vData.ItemTextureName);
         ItemTex.mainTexture = tex;
-        ItemTex.width = (int)((float)tex.width * 1.1f);
-        ItemTex.height = (int)((float)tex.height * 1.1f);
+        ItemTex.width = (int)(tex.width * 1.1f);
+        ItemTex.height = (int)(tex.height * 1.1f);
         ItemNumber.text = vData.ItemName;
         RefleshRechargeInfo();
     }

@@ -10,7 +10,7 @@ using fogs.proto.msg;
 /// </summary>
 public class LocationManager : MonoSingleton<LocationManager>
 {
-    public delegate void OnFinished(MyLocation vVector);
+    public delegate void OnFinished(MyLocation location);
 
     public OnFinished _onFinished = null;
 

@@ -76,25 +76,25 @@ public class MyChestBagItemUI : MonoBehaviour
             IconTex.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + chestAvatarsList[Index - 1].Icon, true) as Texture2D;
             // SurplusTime is taken as hours: under 24 it shows as hours, otherwise as whole days,
             // so 50 shows as 2 days.
-            int num = chestAvatarsList[Index - 1].SurplusTime;
-            if (num < 24)
+            int hours = chestAvatarsList[Index - 1].SurplusTime;
+            if (hours < 24)
             {
                 // Zero hours with a nonzero DurTime shows as 1 hour, so an item with a timed
                 // duration never reads "0 hours".
-                if (num == 0)
+                if (hours == 0)
                 {
                     if (chestAvatarsList[Index - 1].DurTime > 0)
                     {
-                        num = 1;
+                        hours = 1;
                     }
                 }
                 Label.color = new Color(162f / 255f, 189f / 255f, 236 / 255f);
-                Label.text = string.Format("{0} giờ", num);
+                Label.text = string.Format("{0} giờ", hours);
             }
             else
             {
                 Label.color = new Color(162f / 255f, 189f / 255f, 236 / 255f);
-                Label.text = string.Format("{0} ngày", num / 24);
+                Label.text = string.Format("{0} ngày", hours / 24);
             }
             // Only a timed item (DurTime not 0) whose RemainTime has run out gets the renew
             // button; that also sets continueToBuy, which changes what a click does.

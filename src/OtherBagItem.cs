@@ -132,7 +132,7 @@ public class OtherBagItem : MonoBehaviour
             else
             {
                 myOtherAvatar[Index - 1].IsChoose = false;
-                bool flag = false;
+                bool putBack = false;
                 // Unmarking puts back whatever owned item is worn on that part; only if none is
                 // worn is the part left empty.
                 for (int i = 0, count = Singleton<MyChestModule>.Instance.EquipOnList.Count; i < count; i++)
@@ -145,10 +145,10 @@ public class OtherBagItem : MonoBehaviour
                         Singleton<FashionModule>.Instance.PutOnIcon(equipped.Part, equipped.Icon);
                         Singleton<FashionModule>.Instance.EquipmentAvatar.Add((int) equipped.AvatarID);
                         Singleton<FashionModule>.Instance.AvatarPart.Add(equipped.Part);
-                        flag = true;
+                        putBack = true;
                     }
                 }
-                if (!flag)
+                if (!putBack)
                 {
                     Singleton<FashionModule>.Instance.TakeOffAvatar(myOtherAvatar[Index - 1].Part);
                 }

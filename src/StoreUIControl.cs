@@ -108,7 +108,7 @@ public class StoreUIControl : UIBase
     {
         UIGrid grid=null;
         _ui.DraggableUIScrollView.ResetPosition();
-        List<GameObject> obj;
+        List<GameObject> itemList;
         switch (_storeType)
         {
             case STOREITEMTYPE.Diamond:
@@ -118,7 +118,7 @@ public class StoreUIControl : UIBase
                         //已存在则不重新生成
                         return;
                     grid = _ui.DiamondUIGridUIGrid;
-                    obj = DiamonditemObjList;
+                    itemList = DiamonditemObjList;
                     break;
                 }
             case STOREITEMTYPE.Gold:
@@ -127,7 +127,7 @@ public class StoreUIControl : UIBase
                     if (GolditemObjList.Count > 0)
                         return;
                     grid = _ui.GoldUIGridUIGrid;
-                    obj = GolditemObjList;
+                    itemList = GolditemObjList;
                     break;
                 }
             case STOREITEMTYPE.HP:
@@ -136,7 +136,7 @@ public class StoreUIControl : UIBase
                     if (HPitemObjList.Count > 0)
                         return;
                     grid = _ui.HPUIGridUIGrid;
-                    obj = HPitemObjList;
+                    itemList = HPitemObjList;
                     break;
                 }
             case STOREITEMTYPE.SkillBook:
@@ -145,7 +145,7 @@ public class StoreUIControl : UIBase
                     if (SkillitemObjList.Count > 0)
                         return;
                     grid = _ui.SkillBookUIGridUIGrid;
-                    obj = SkillitemObjList;
+                    itemList = SkillitemObjList;
                     break;
                 }
             case STOREITEMTYPE.Bean:
@@ -154,13 +154,13 @@ public class StoreUIControl : UIBase
                     if (BeanitemObjList.Count > 0)
                         return;
                     grid = _ui.beanUIGridUIGrid;
-                    obj = BeanitemObjList;
+                    itemList = BeanitemObjList;
                     break;
                 }
             default:
                 {
                     _ui.DiamondTabUIToggle.value = true;
-                    obj = DiamonditemObjList;
+                    itemList = DiamonditemObjList;
                     break;
                 }
         }
@@ -175,13 +175,13 @@ public class StoreUIControl : UIBase
         {
             return;
         }
-        int temp = list.Count;
-        for (int i = 0; i < temp; i++)
+        int count = list.Count;
+        for (int i = 0; i < count; i++)
         {
-            GameObject beanItemGameObject = CommonFunction.InstantiateObject(itemObj, grid.transform);
-            beanItemGameObject.GetComponent<StoreItem>().SetInfo(list[i]);
-            obj.Add(beanItemGameObject);
-            UIEventListener.Get(beanItemGameObject).onClick = BuyItem;
+            GameObject item = CommonFunction.InstantiateObject(itemObj, grid.transform);
+            item.GetComponent<StoreItem>().SetInfo(list[i]);
+            itemList.Add(item);
+            UIEventListener.Get(item).onClick = BuyItem;
         }
         grid.repositionNow = true;
         _ui.DraggableUIScrollView.ResetPosition();

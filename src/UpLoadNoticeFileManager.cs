@@ -47,34 +47,34 @@ public class UpLoadNoticeFileManager : MonoSingleton<UpLoadNoticeFileManager>
         // Expects a root Data element with one child element per entry. ID and Type must parse as
         // int, or the load throws.
         XmlNodeList list = xml.SelectSingleNode("Data").SelectNodes("*");
-        foreach (XmlElement xl1 in list)//遍历所有子节点  
+        foreach (XmlElement entry in list)//遍历所有子节点  
         {
             UpdateNoticeFileData ufd = new UpdateNoticeFileData();
-            foreach (XmlElement xl2 in xl1.SelectNodes("*"))
+            foreach (XmlElement field in entry.SelectNodes("*"))
             {
-                if (xl2.Name == "ID")
+                if (field.Name == "ID")
                 {
-                    ufd.ID = int.Parse(xl2.InnerText);
+                    ufd.ID = int.Parse(field.InnerText);
                 }
-                if (xl2.Name == "Type")
+                if (field.Name == "Type")
                 {
-                    ufd.Type = int.Parse(xl2.InnerText);
+                    ufd.Type = int.Parse(field.InnerText);
                 }
-                if (xl2.Name == "Tittle")
+                if (field.Name == "Tittle")
                 {
-                    ufd.Tittle = xl2.InnerText;
+                    ufd.Tittle = field.InnerText;
                 }
-                if (xl2.Name == "Description")
+                if (field.Name == "Description")
                 {
-                    ufd.Description = xl2.InnerText;
+                    ufd.Description = field.InnerText;
                 }
-                if (xl2.Name == "TextureName")
+                if (field.Name == "TextureName")
                 {
-                    ufd.TextureName = xl2.InnerText;
+                    ufd.TextureName = field.InnerText;
                 }
-                if (xl2.Name == "UIName")
+                if (field.Name == "UIName")
                 {
-                    ufd.UIName = xl2.InnerText;
+                    ufd.UIName = field.InnerText;
                 }
             }
             // Every entry goes into the server list, but for a repeated ID only the first is kept
@@ -208,13 +208,13 @@ public class UpLoadNoticeFileManager : MonoSingleton<UpLoadNoticeFileManager>
     /// <summary>
     /// Returns null for an unknown ID.
     /// </summary>
-    public UpdateNoticeFileData GetFileData(int n)
+    public UpdateNoticeFileData GetFileData(int id)
     {
-        if (!ClintFileList.ContainsKey(n))
+        if (!ClintFileList.ContainsKey(id))
         {
             return null;
         }
-        return ClintFileList[n];
+        return ClintFileList[id];
     }
 
     public string GetFilePath(string vName)

@@ -368,11 +368,11 @@ public class UpdateVersionManager : MonoSingleton<UpdateVersionManager>
         ufd.FilePath = string.Empty;
         ufd.FilteMD5 = string.Empty;
 
-        foreach (XmlElement xl1 in list)//遍历所有子节点  
+        foreach (XmlElement item in list)//遍历所有子节点  
         {
-            ufd.FileName = xl1.GetAttribute("Name");
-            ufd.FilePath = xl1.GetAttribute("Path");
-            ufd.FilteMD5 = xl1.GetAttribute("MD5");
+            ufd.FileName = item.GetAttribute("Name");
+            ufd.FilePath = item.GetAttribute("Path");
+            ufd.FilteMD5 = item.GetAttribute("MD5");
             _serverFileList.Add(ufd);
         }
         return true;

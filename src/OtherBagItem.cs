@@ -57,8 +57,7 @@ public class OtherBagItem : MonoBehaviour
             DecorateTime.effectColor = Color.black;
             DecorateTime.effectDistance = new Vector2(1f, 1f);
             DecorateTime.color = new Color(162f / 255f, 189f / 255f, 236 / 255f);
-            string str = Singleton<FashionModule>.Instance.MyOtherAvatar[Index - 1].Icon;
-            IconTex.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + str, true) as Texture2D;
+            IconTex.mainTexture = ResourceLoadManager.Instance.GetResources("avatarICON/" + Singleton<FashionModule>.Instance.MyOtherAvatar[Index - 1].Icon, true) as Texture2D;
             DecorateTime.text = Singleton<FashionModule>.Instance.MyOtherAvatar[Index - 1]._time + "ngày";
             if (Singleton<FashionModule>.Instance.MyOtherAvatar[Index - 1].paystyle == ShopAvatar.Paystyle.Gold)
             {
@@ -133,7 +132,7 @@ public class OtherBagItem : MonoBehaviour
             else
             {
                 myOtherAvatar[Index - 1].IsChoose = false;
-                bool flag = false;
+                bool putBack = false;
                 // Unmarking puts back whatever owned item is worn on that part; only if none is
                 // worn is the part left empty.
                 for (int i = 0, count = Singleton<MyChestModule>.Instance.EquipOnList.Count; i < count; i++)
@@ -146,10 +145,10 @@ public class OtherBagItem : MonoBehaviour
                         Singleton<FashionModule>.Instance.PutOnIcon(equipped.Part, equipped.Icon);
                         Singleton<FashionModule>.Instance.EquipmentAvatar.Add((int) equipped.AvatarID);
                         Singleton<FashionModule>.Instance.AvatarPart.Add(equipped.Part);
-                        flag = true;
+                        putBack = true;
                     }
                 }
-                if (!flag)
+                if (!putBack)
                 {
                     Singleton<FashionModule>.Instance.TakeOffAvatar(myOtherAvatar[Index - 1].Part);
                 }

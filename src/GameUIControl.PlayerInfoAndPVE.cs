@@ -116,16 +116,15 @@ public partial class GameUIControl : UIBase
             _ui.PlayerLocation.text = "Đ/c:" + playerC.GamePlayerData.Location;
         }
 
-        int width = 330;
-        // The texture is sized from the screen aspect ratio, but the computed value goes to width
-        // and the fixed 330 goes to height. On a 1920x1080 screen, height = (int)(330 * 1.777…) =
-        // 586, so the texture ends up 586 wide and 330 tall.
-        int height = (int)(width * ((float)Screen.width / (float)Screen.height));
+        int height = 330;
+        // The texture is 330 tall and as wide as the screen's aspect ratio makes it: on a
+        // 1920x1080 screen, width = (int)(330 * 1.777…) = 586, so it ends up 586 wide.
+        int width = (int)(height * ((float)Screen.width / Screen.height));
         // The render texture is keyed by player ID plus "Info", so each player gets a separate
         // profile render, made at 512x512.
         _ui.PlayerInfoTex.mainTexture = MonoSingleton<RenderTextureManager>.Instance.GetRenderTexture(playerC.GamePlayerData.PlayerID.ToString() + "Info", playerC.ModelTemp, 512, 512, 16, 2);
-        _ui.PlayerInfoTex.height = width;
-        _ui.PlayerInfoTex.width = height;
+        _ui.PlayerInfoTex.height = height;
+        _ui.PlayerInfoTex.width = width;
     }
     /// <summary>
     /// 打开头像大图
@@ -201,8 +200,8 @@ public partial class GameUIControl : UIBase
         }
         // Closing the panel turns auto-play off for the local player. This relies on GetPlayerByID
         // finding the local account, since the result is not null-checked.
-        PlayerController curremt = Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Singleton<MainPlayer>.Instance.AccountID);
-        if (curremt.GamePlayerData.IsAuto)
+        PlayerController localPlayer = Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Singleton<MainPlayer>.Instance.AccountID);
+        if (localPlayer.GamePlayerData.IsAuto)
         {
             Singleton<GameModule>.Instance.GNetWork.SendPlayerSetAuto(PlayerSetAutoType.DISABLE_AUTO);
         }
@@ -221,8 +220,8 @@ public partial class GameUIControl : UIBase
     {
         // As with every panel interaction here, clicking add-friend first turns off the local
         // player's auto-play.
-        PlayerController curremt = Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Singleton<MainPlayer>.Instance.AccountID);
-        if (curremt.GamePlayerData.IsAuto)
+        PlayerController localPlayer = Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Singleton<MainPlayer>.Instance.AccountID);
+        if (localPlayer.GamePlayerData.IsAuto)
         {
             Singleton<GameModule>.Instance.GNetWork.SendPlayerSetAuto(PlayerSetAutoType.DISABLE_AUTO);
         }
@@ -251,8 +250,8 @@ public partial class GameUIControl : UIBase
         {
             return;
         }
-        PlayerController curremt = Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Singleton<MainPlayer>.Instance.AccountID);
-        if (curremt.GamePlayerData.IsAuto)
+        PlayerController localPlayer = Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Singleton<MainPlayer>.Instance.AccountID);
+        if (localPlayer.GamePlayerData.IsAuto)
         {
             Singleton<GameModule>.Instance.GNetWork.SendPlayerSetAuto(PlayerSetAutoType.DISABLE_AUTO);
         }
@@ -277,8 +276,8 @@ public partial class GameUIControl : UIBase
         {
             return;
         }
-        PlayerController curremt = Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Singleton<MainPlayer>.Instance.AccountID);
-        if (curremt.GamePlayerData.IsAuto)
+        PlayerController localPlayer = Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Singleton<MainPlayer>.Instance.AccountID);
+        if (localPlayer.GamePlayerData.IsAuto)
         {
             Singleton<GameModule>.Instance.GNetWork.SendPlayerSetAuto(PlayerSetAutoType.DISABLE_AUTO);
         }
@@ -294,10 +293,10 @@ public partial class GameUIControl : UIBase
         {
             return;
         }
-        PlayerController curremt = Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Singleton<MainPlayer>.Instance.AccountID);
+        PlayerController localPlayer = Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Singleton<MainPlayer>.Instance.AccountID);
         // This toggles auto-play on the server. The auto UI itself changes only when SetAutoUI or
         // CancelAutoUI is called.
-        if (curremt.GamePlayerData.IsAuto)
+        if (localPlayer.GamePlayerData.IsAuto)
         {
             Singleton<GameModule>.Instance.GNetWork.SendPlayerSetAuto(PlayerSetAutoType.DISABLE_AUTO);
         }
@@ -319,8 +318,8 @@ public partial class GameUIControl : UIBase
         {
             return;
         }
-        PlayerController curremt = Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Singleton<MainPlayer>.Instance.AccountID);
-        if (curremt.GamePlayerData.IsAuto)
+        PlayerController localPlayer = Singleton<GameModule>.Instance.GGameRule.GetPlayerByID(Singleton<MainPlayer>.Instance.AccountID);
+        if (localPlayer.GamePlayerData.IsAuto)
         {
             Singleton<GameModule>.Instance.GNetWork.SendPlayerSetAuto(PlayerSetAutoType.DISABLE_AUTO);
         }
@@ -618,8 +617,8 @@ public partial class GameUIControl : UIBase
         // of the current condition states.
         InPassConditionsOpen(_ui.PVEPassConditionsButton.gameObject);
         GameObject shadowObj;
-        // Result 2 is treated as a loss here, the same as in InPVESettlementClose.
-        if (result.result == 2)
+        // A loss shows the failure overlay; any other result shows the success one.
+        if (result.result == (int)LevelGameResult.LevelGameResult_Lose)
         {          
             PlaySoundManager.PlaySoundOneShot("sys_lose");
             shadowObj = _ui.PVEPassFailedObj;
@@ -850,7 +849,7 @@ public partial class GameUIControl : UIBase
         NotifyLevelGameResult result = Singleton<GameModule>.Instance.GGameRule.notifyLevelGameResult;
 
         // A loss leads to the strengthen tips; any other result leads to the prize-box pick.
-        if (result.result == 2)
+        if (result.result == (int)LevelGameResult.LevelGameResult_Lose)
         {
             ShowPropStrengthenTips();
         }
@@ -1003,15 +1002,15 @@ public partial class GameUIControl : UIBase
         }
         // The counter restarts at 0, so the first speaker is the player at index 1.
         _npcTalkCounter = 0;
-        int num = 0;
+        int otherPlayers = 0;
         List<PlayerController> allPlayer = Singleton<GameModule>.Instance.GGameRule.AllPlayers;
         // Chat needs at least one other player besides the local one.
         if (allPlayer == null || allPlayer.Count <= 1)
         {
             return;
         }
-        num = allPlayer.Count - 1;
-        if (num < 1)
+        otherPlayers = allPlayer.Count - 1;
+        if (otherPlayers < 1)
         {
             return;
         }
@@ -1045,15 +1044,15 @@ public partial class GameUIControl : UIBase
         {
             return;
         }
-        int num = allPlayer.Count;
+        int playerCount = allPlayer.Count;
         // The speakers go round in turn, and the local player is skipped by moving one more step.
         // With 4 players and the counter at 0, index 1 speaks; if index 1 is the local player,
         // index 2 speaks instead.
-        _npcTalkCounter = (_npcTalkCounter + 1) % num;
+        _npcTalkCounter = (_npcTalkCounter + 1) % playerCount;
         PlayerController player = allPlayer[_npcTalkCounter];
         if (player.GamePlayerData.PlayerID == Singleton<MainPlayer>.Instance.AccountID)
         {
-            _npcTalkCounter = (_npcTalkCounter + 1) % num;
+            _npcTalkCounter = (_npcTalkCounter + 1) % playerCount;
             player = allPlayer[_npcTalkCounter];
         }
         // The player ID is used as the NPC ID to look up the dialog lines. Players with no dialog

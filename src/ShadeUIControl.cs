@@ -737,36 +737,36 @@ public class ShadeUIControl : UIBase
         _ui.PropQualiy.spriteName = "quality" + tempProp.GetItemQuanlity().ToString();
         _ui.PropName.text = MonoSingleton<Boot>.Instance.PropConfigData.GetPropData(tempProp.GetItemId()).name;
         _ui.PropSr.text = MonoSingleton<Boot>.Instance.PropConfigData.GetPropData(tempProp.GetItemId()).specification;
-        int num = 0;
+        int expToNextLevel = 0;
         // The experience needed for the next level is looked up by the current level. Each quality
         // column holds a different amount.
         PropDate_viceExp propViceExpData = MonoSingleton<Boot>.Instance.PropConfigViceExpData.GetPropViceExpData(tempProp.GetCurLevel());
         switch ((PropUIControl.ItemQuality)tempProp.GetItemQuanlity())
         {
             case PropUIControl.ItemQuality.Quality1:
-                num = propViceExpData.quality1;
+                expToNextLevel = propViceExpData.quality1;
                 break;
             case PropUIControl.ItemQuality.Quality2:
-                num = propViceExpData.quality2;
+                expToNextLevel = propViceExpData.quality2;
                 break;
             case PropUIControl.ItemQuality.Quality3:
-                num = propViceExpData.quality3;
+                expToNextLevel = propViceExpData.quality3;
                 break;
             case PropUIControl.ItemQuality.Quality4:
-                num = propViceExpData.quality4;
+                expToNextLevel = propViceExpData.quality4;
                 break;
             case PropUIControl.ItemQuality.Quality5:
-                num = propViceExpData.quality5;
+                expToNextLevel = propViceExpData.quality5;
                 break;
             case PropUIControl.ItemQuality.Quality6:
-                num = propViceExpData.quality6;
+                expToNextLevel = propViceExpData.quality6;
                 break;
         }
-        // If num comes out 0, for example for a quality not in the switch, this divides a float by
-        // zero. The bar then gets Infinity or NaN instead of an exception. At max level, the bar
-        // and label are overwritten just below.
-        _ui.PropExp_line.value = (float)tempProp.GetCurExp() * 1f / (float)num;
-        _ui.Currentexp.text = string.Format("{0}/{1}", tempProp.GetCurExp(), num);
+        // If expToNextLevel comes out 0, for example for a quality not in the switch, this divides a
+        // float by zero. The bar then gets Infinity or NaN instead of an exception. At max level,
+        // the bar and label are overwritten just below.
+        _ui.PropExp_line.value = (float)tempProp.GetCurExp() / expToNextLevel;
+        _ui.Currentexp.text = string.Format("{0}/{1}", tempProp.GetCurExp(), expToNextLevel);
         // At max level, the "current/needed" text is replaced with MAX and the bar is set full.
         // This check must stay after the normal fill so that it wins.
         if (tempProp.GetCurLevel() == tempProp.item_maxLevel)

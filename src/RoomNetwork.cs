@@ -134,10 +134,10 @@ public class RoomNetwork
     public void CardInRoomquest()
     {
         CommonFunction.DebugLog("发送房间抽卡请求", LogType.Log);
-        ExtractItemRequest taskrequstUI = new ExtractItemRequest();
+        ExtractItemRequest request = new ExtractItemRequest();
         // Draw type 5 is the value this client sends for a draw made inside a room.
-        taskrequstUI.extracttype = 5;
-        Singleton<NetWorkModule>.Instance.PlatNetWork.SendMsg<ExtractItemRequest>(0, taskrequstUI, (uint)Protocol.LOBBY_EXTRACTITEM_REQUEST, (uint)Singleton<MainPlayer>.Instance.AccountID);
+        request.extracttype = 5;
+        Singleton<NetWorkModule>.Instance.PlatNetWork.SendMsg<ExtractItemRequest>(0, request, (uint)Protocol.LOBBY_EXTRACTITEM_REQUEST, Singleton<MainPlayer>.Instance.AccountID);
     }
 
     /// <summary>
@@ -246,7 +246,7 @@ public class RoomNetwork
     public void OnStandAloneGameResp(uint type, MemoryStream msg, uint accountid, uint length)
     {
         EnterStandAloneGameResp data = Serializer.Deserialize<EnterStandAloneGameResp>(msg);
-        MonoSingleton<HintManager>.Instance.ErrorCodeHint((int)data.result); 
+        MonoSingleton<HintManager>.Instance.ErrorCodeHint(data.result); 
       
     }
  

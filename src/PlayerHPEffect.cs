@@ -12,7 +12,7 @@ public class PlayerHPEffect : MonoBehaviour
     GameObject _hpEffect;
 	float currentTime;
     public List<Transform> _pos = new List<Transform>();
-    private int index = -1;
+    private int anchorCount = -1;
     private float IntervalTime = 1f;
 
     void Start()
@@ -47,24 +47,24 @@ public class PlayerHPEffect : MonoBehaviour
         // only anchor 0 or 1 can be picked. _pos must not be empty while Hp is positive.
         if (Singleton<MainPlayer>.Instance.Hp <= 0)
         {
-            index = -1;
+            anchorCount = -1;
         } 
         else if (Singleton<MainPlayer>.Instance.Hp >= _pos.Count)
         {
-            index = _pos.Count;
+            anchorCount = _pos.Count;
         } else
         {
-            index = Singleton<MainPlayer>.Instance.Hp;
+            anchorCount = Singleton<MainPlayer>.Instance.Hp;
         }
-        if (index < 0) return;
+        if (anchorCount < 0) return;
 
         currentTime = Time.time;
-        int num = UnityEngine.Random.Range(0, index);
+        int anchor = UnityEngine.Random.Range(0, anchorCount);
         IntervalTime = UnityEngine.Random.Range(3f, 4f);
         // At most one effect instance is ever made. Later calls only re-roll the timer.
         if (_hpEffect == null && hpeffectObj != null)
         {
-            _hpEffect = CommonFunction.InstantiateObject(hpeffectObj, _pos[num]);
+            _hpEffect = CommonFunction.InstantiateObject(hpeffectObj, _pos[anchor]);
         }
     }
 }

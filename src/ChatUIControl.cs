@@ -6,11 +6,11 @@ using UnityEngine;
 public class ChatUIControl : UIBase
 {
     /// <summary>
-    /// Lays a chat line out on the label under parent: the sender's name, then the text.
+    /// Lays a chat line out on target's label: the sender's name, then the text.
     /// </summary>
-    public void ParseStr(string sender, string info, Transform parent, int depth, int maxWidth)
+    public void ParseStr(string sender, string info, Transform target, int depth, int maxWidth)
     {
-        UILabel label = parent.GetComponent<UILabel>();
+        UILabel label = target.GetComponent<UILabel>();
         label.text = sender + info;
         label.width = maxWidth;
     }

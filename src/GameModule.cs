@@ -123,7 +123,7 @@ public class GameModule : Singleton<GameModule>
             QuitGame();
         }
         Singleton<UISystem>.Instance.ShowGameUI("PropUI");
-        Singleton<UISystem>.Instance.PropUI.GoToStrengthen1(null);
+        Singleton<UISystem>.Instance.PropUI.GoToStrengthen(null);
     }
 
     /// <summary>

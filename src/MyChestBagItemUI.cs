@@ -36,13 +36,13 @@ public class MyChestBagItemUI : MonoBehaviour
         IconTex = PropIcon.GetComponent<UITexture>();
         // Subscribing before the first draw means later list changes also reach this slot;
         // OnDestroy removes the same handler.
-        Singleton<MyChestModule>.Instance.UpdateItemUI += new MyChestModule.UpdateMyChestBag(UpdateItem);
+        Singleton<MyChestModule>.Instance.UpdateItemUI += UpdateItem;
         UpdateItem();
     }
 
     public void OnDestroy()
     {
-        Singleton<MyChestModule>.Instance.UpdateItemUI -= new MyChestModule.UpdateMyChestBag(UpdateItem);
+        Singleton<MyChestModule>.Instance.UpdateItemUI -= UpdateItem;
         // Every destroyed slot clears the shared list, so the data has to be loaded again before a
         // new grid can show anything.
         Singleton<MyChestModule>.Instance.ChestAvatarsList.Clear();

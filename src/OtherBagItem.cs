@@ -34,14 +34,14 @@ public class OtherBagItem : MonoBehaviour
         IsNewproduct = gameObject.transform.FindChild("newproduct").gameObject;
         DiscountObj = gameObject.transform.FindChild("Discount").gameObject;
         IconTex = PropIcon.GetComponent<UITexture>();
-        Singleton<FashionModule>.Instance.UpdateOtherItem += new FashionModule.UpdateOtherBag(UpdateItem);
+        Singleton<FashionModule>.Instance.UpdateOtherItem += UpdateItem;
         // This raises the whole event, so every subscribed slot redraws, not only this one.
         Singleton<FashionModule>.Instance.UpdateOtherItem();
     }
 
     public void OnDestroy()
     {
-        Singleton<FashionModule>.Instance.UpdateOtherItem -= new FashionModule.UpdateOtherBag(UpdateItem);
+        Singleton<FashionModule>.Instance.UpdateOtherItem -= UpdateItem;
     }
 
     private void UpdateItem()

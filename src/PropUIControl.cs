@@ -42,8 +42,8 @@ public class PropUIControl : UIBase
         itemPrefabs = ResourceLoadManager.Instance.LoadPrefab("Prefabs_UI/ItemPrefabs/PropItem");
         UIEventListener.Get(_ui.SwitchBtn).onClick = GoToSwitch;
         UIEventListener.Get(_ui.GetCardBtn).onClick = GoToGetCard;
-        UIEventListener.Get(_ui.PropsBtn).onClick = GoToProps1;
-        UIEventListener.Get(_ui.StrengthenBtn).onClick = GoToStrengthen1;
+        UIEventListener.Get(_ui.PropsBtn).onClick = GoToProps;
+        UIEventListener.Get(_ui.StrengthenBtn).onClick = GoToStrengthen;
         UIEventListener.Get(_ui.BackBtn).onClick = OnBack;
         GoToSwitch(_ui.SwitchBtn);
     }
@@ -66,7 +66,7 @@ public class PropUIControl : UIBase
     /// <summary>
     /// The bag's list, an entry for each item.
     /// </summary>
-    public void GoToProps1(GameObject go)
+    public void GoToProps(GameObject go)
     {
         ShowPage(_ui.PropsPanel);
         CommonFunction.DestroyChildren(_ui.AllItemsGrid.transform);
@@ -81,7 +81,7 @@ public class PropUIControl : UIBase
         _ui.AllItemsGrid.Reposition();
     }
 
-    public void GoToStrengthen1(GameObject go)
+    public void GoToStrengthen(GameObject go)
     {
         ShowPage(_ui.StrengthenPanel);
     }

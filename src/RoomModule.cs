@@ -12,7 +12,7 @@ public class RoomModule : Singleton<RoomModule>
     public RoomNetwork Roomnetwork;
     public List<RoomPlayer> RoomPlayers = new List<RoomPlayer>();
     /// <summary>
-    /// Seconds since a kick warning arrived in the match, counted by OnTimerMaster1.
+    /// Seconds since a kick warning arrived in the match, counted by OnTimerMaster.
     /// </summary>
     public int _countdowntime;
     public bool isgetcountdowntime;
@@ -194,10 +194,10 @@ public class RoomModule : Singleton<RoomModule>
     public void AddGetActionNotifytime()
     {
         isgetcountdowntime = true;
-        Scheduler.Instance.AddTimer(1.0f, true, OnTimerMaster1);
+        Scheduler.Instance.AddTimer(1.0f, true, OnTimerMaster);
     }
 
-    public void OnTimerMaster1()
+    public void OnTimerMaster()
     {
         _countdowntime++;
     }

@@ -118,7 +118,7 @@ public class RoomNetwork
             }
             else
             {
-                Scheduler.Instance.RemoveTimer(Singleton<RoomModule>.Instance.OnTimerMaster1);              
+                Scheduler.Instance.RemoveTimer(Singleton<RoomModule>.Instance.OnTimerMaster);              
                 Singleton<RoomModule>.Instance._countdowntime = 0;
                 Singleton<RoomModule>.Instance.isgetcountdowntime =false; 
             }

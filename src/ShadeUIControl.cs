@@ -250,7 +250,7 @@ public class ShadeUIControl : UIBase
                     Singleton<UISystem>.Instance.ShowGameUI("MessageTwochooseUI");
                     // Confirming calls ExtractItemRequestConfirm, which sends the draw request and
                     // covers the screen until the reply arrives.
-                    Singleton<UISystem>.Instance.MessageTwoChooseBoxUI.SetInfo(string.Format("Tiêu [ff0000]{0} {1}[-] rút {2} lần?", MonoSingleton<Boot>.Instance.GetCardQualityCostDate.GetCostData(1).costnum.ToString(), "Vàng", 5), new UIEventListener.VoidDelegate(this.ExtractItemRequestConfirm), null, null, null, true);
+                    Singleton<UISystem>.Instance.MessageTwoChooseBoxUI.SetInfo(string.Format("Tiêu [ff0000]{0} {1}[-] rút {2} lần?", MonoSingleton<Boot>.Instance.GetCardQualityCostDate.GetCostData(1).costnum.ToString(), "Vàng", 5), ExtractItemRequestConfirm, null, null, null, true);
                 }
                 Singleton<UISystem>.Instance.CloseGameUI("ShadeUI");
                 Singleton<UISystem>.Instance.ShowGameUI("ShadeUI");
@@ -266,7 +266,7 @@ public class ShadeUIControl : UIBase
                 if (!Singleton<UISystem>.Instance.OpeningUI.Contains("MessageTwochooseUI"))
                 {
                     Singleton<UISystem>.Instance.ShowGameUI("MessageTwochooseUI");
-                    Singleton<UISystem>.Instance.MessageTwoChooseBoxUI.SetInfo(string.Format("Tiêu [ff0000]{0} {1}[-] rút {2} lần?", MonoSingleton<Boot>.Instance.GetCardQualityCostDate.GetCostData(1).costnum.ToString(), "Vàng", 5), new UIEventListener.VoidDelegate(this.ExtractItemRequestConfirm), null, null, null, true);
+                    Singleton<UISystem>.Instance.MessageTwoChooseBoxUI.SetInfo(string.Format("Tiêu [ff0000]{0} {1}[-] rút {2} lần?", MonoSingleton<Boot>.Instance.GetCardQualityCostDate.GetCostData(1).costnum.ToString(), "Vàng", 5), ExtractItemRequestConfirm, null, null, null, true);
                 }
                 Singleton<UISystem>.Instance.CloseGameUI("ShadeUI");
                 Singleton<UISystem>.Instance.ShowGameUI("ShadeUI");
@@ -296,7 +296,7 @@ public class ShadeUIControl : UIBase
                 Singleton<UISystem>.Instance.ShowGameUI("PropUI");
                 Singleton<UISystem>.Instance.CloseGameUI("ShadeUI");
                 Singleton<UISystem>.Instance.ShowGameUI("ShadeUI");
-                Singleton<UISystem>.Instance.PropUI.GoToProps1(_ui.SetShade);
+                Singleton<UISystem>.Instance.PropUI.GoToProps(_ui.SetShade);
                 Singleton<MainPlayer>.Instance.Guide_schedule[3] = (uint)next_schedule;
                 Singleton<UISystem>.Instance.PropUI._ui.ItemcardTog.value = true;
                 _ui.GoPropShade.SetActive(false);
@@ -324,7 +324,7 @@ public class ShadeUIControl : UIBase
                 Singleton<UISystem>.Instance.ShowGameUI("PropUI");
                 Singleton<UISystem>.Instance.CloseGameUI("ShadeUI");
                 Singleton<UISystem>.Instance.ShowGameUI("ShadeUI");
-                Singleton<UISystem>.Instance.PropUI.GoToProps1(_ui.SetShade);
+                Singleton<UISystem>.Instance.PropUI.GoToProps(_ui.SetShade);
                 Singleton<MainPlayer>.Instance.Guide_schedule[3] = (uint)next_schedule;
                 _ui.EquipPropShade.SetActive(false);
                 ShowTips("Chúc mừng bạn đã học cách trang bị, giờ hãy học cách C.Hóa!");
@@ -344,7 +344,7 @@ public class ShadeUIControl : UIBase
                 Singleton<UISystem>.Instance.ShowGameUI("PropUI");
                 Singleton<UISystem>.Instance.CloseGameUI("ShadeUI");
                 Singleton<UISystem>.Instance.ShowGameUI("ShadeUI");
-                Singleton<UISystem>.Instance.PropUI.GoToStrengthen1(_ui.SetShade);
+                Singleton<UISystem>.Instance.PropUI.GoToStrengthen(_ui.SetShade);
                 Singleton<MainPlayer>.Instance.Guide_schedule[3] = (uint)next_schedule;
                 _ui.GoStrengthShade.SetActive(false);
                 ShowTips("C.Hóa Đạo cụ cần nguyên liệu. Hãy chọn Đạo cụ.");
@@ -391,7 +391,7 @@ public class ShadeUIControl : UIBase
                 Singleton<UISystem>.Instance.ShowGameUI("PropUI");
                 Singleton<UISystem>.Instance.CloseGameUI("ShadeUI");
                 Singleton<UISystem>.Instance.ShowGameUI("ShadeUI");
-                Singleton<UISystem>.Instance.PropUI.GoToStrengthen1(_ui.SetShade);
+                Singleton<UISystem>.Instance.PropUI.GoToStrengthen(_ui.SetShade);
                 _ui.StrengthShade.SetActive(false);
                 _ui.Property.SetActive(true);
                 CommonFunction.DebugLog(Singleton<MainPlayer>.Instance.propsInBag.Count, LogType.Log);

@@ -46,28 +46,28 @@ public class LoadingModule : Singleton<LoadingModule>
     /// A result of 0 means the handshake succeeded. Any other value is passed to CheckErrortype to
     /// show a message box.
     /// </summary>
-    public void LoginHandshakeResonpse(QuestCDKeyResp current)
+    public void LoginHandshakeResonpse(QuestCDKeyResp reply)
     {
-        Debug.Log("LoginHandshakeResonpse ......... current.result " + current.result);
-        if (current.result == 0) //Login info is ok
+        Debug.Log("LoginHandshakeResonpse ......... reply.result " + reply.result);
+        if (reply.result == 0) //Login info is ok
         {
-            SaveQuestCDKeyResp = current;
+            SaveQuestCDKeyResp = reply;
             // The login connection is closed before the plat connection opens. The plat server
             // uses the same IP as the selected login server, but the port comes from the handshake
             // reply.
             Singleton<NetWorkModule>.Instance.LoginNetWork.Closed();
             LogInServerData server = NetWorkModule.mLoginServerData[NetWorkModule.CurrentLoginIPIndex];
-            Singleton<NetWorkModule>.Instance.PlatNetWork.ConnectToServer(server.Ip, (int) current.plat_port);
+            Singleton<NetWorkModule>.Instance.PlatNetWork.ConnectToServer(server.Ip, (int) reply.plat_port);
             // Kept so EnterGameRsp can resend the enter request with direct_in set if entering a
             // match fails.
-            PlatServerData = current;
+            PlatServerData = reply;
             // The enter request goes out on PlatNetWork, so it relies on the ConnectToServer call
             // just above.
-            Loadingnetwork.EnterServerQuest(current);
+            Loadingnetwork.EnterServerQuest(reply);
         }
         else
         {
-            CheckErrortype(current.result);
+            CheckErrortype(reply.result);
         }
     }
 
@@ -75,23 +75,23 @@ public class LoadingModule : Singleton<LoadingModule>
     /// Success paths fall through to CheckErrortype at the end. That call does nothing for result
     /// 0, so only failures reach a message box.
     /// </summary>
-    public void EnterPlatResonpse(EnterPlatResp current)
+    public void EnterPlatResonpse(EnterPlatResp reply)
     {
-        if (current.result == 0)
+        if (reply.result == 0)
         {
-            if (current.freshman == 0) //old player
+            if (reply.freshman == 0) //old player
             {
                 // A returning player with modify_status 0 is sent to character creation like a new
                 // player. The return skips the in-game branches and the location report below,
                 // because ChooseAvatar sends the location itself.
-                if (current.char_info.b_info.modify_status == 0)
+                if (reply.char_info.b_info.modify_status == 0)
                 {
-                    ChooseAvatar(current);
+                    ChooseAvatar(reply);
                     return;
                 }
-                if (current.in_game == 0)
+                if (reply.in_game == 0)
                 {
-                    Singleton<MainPlayer>.Instance.InitMainPlayMessage(current);
+                    Singleton<MainPlayer>.Instance.InitMainPlayMessage(reply);
 
                     MonoSingleton<HintManager>.Instance.CloseLoad();
                     MonoSingleton<Boot>.Instance.StateMachine.ChangeState(Assets.Script.Common.StateMachine.HallState.StateName);
@@ -101,12 +101,12 @@ public class LoadingModule : Singleton<LoadingModule>
                     }
                     NewGuidenetWork.Initialize();
                 }
-                else if (current.in_game == 1) //In Game
+                else if (reply.in_game == 1) //In Game
                 {
-                    Singleton<MainPlayer>.Instance.InitMainPlayMessage(current);
+                    Singleton<MainPlayer>.Instance.InitMainPlayMessage(reply);
                     LogInServerData server = NetWorkModule.mLoginServerData[NetWorkModule.CurrentLoginIPIndex];
                     Reconnectip = server.Ip;
-                    Reconnectpoint = (int) current.game_port;
+                    Reconnectpoint = (int) reply.game_port;
 
                     Loadingnetwork.EnterAgain(Reconnectip, Reconnectpoint);
                     Singleton<RoomModule>.Instance.Roomnetwork.SendEnterGameServer();
@@ -118,14 +118,14 @@ public class LoadingModule : Singleton<LoadingModule>
 
                 MonoSingleton<LocationManager>.Instance.GetLocationPoint(Loadingnetwork.SendMyLocation);
             }
-            else if (current.freshman == 1) //new player goto LoginUI to select avtar
+            else if (reply.freshman == 1) //new player goto LoginUI to select avtar
             {
-                ChooseAvatar(current);
+                ChooseAvatar(reply);
             }
         }
         // Also runs after a successful reply. It is a no-op for 0 and shows an error for any other
         // result.
-        CheckErrortype(current.result);
+        CheckErrortype(reply.result);
     }
 
     /// <summary>
@@ -210,12 +210,12 @@ public class LoadingModule : Singleton<LoadingModule>
     /// Opens the login UI in model selection with the server-proposed name. Gender starts as boy,
     /// and the first-choice flag is set.
     /// </summary>
-    public void ChooseAvatar(EnterPlatResp current)
+    public void ChooseAvatar(EnterPlatResp reply)
     {
         Singleton<UISystem>.Instance.ShowGameUI("LoginUI");
         Singleton<LoginModule>.Instance.MyGener = LoginModule.ChooseGener.boy;
         Singleton<LoginModule>.Instance.IsFirstChooseGender = true;//turn on
-        Singleton<UISystem>.Instance.LoginUI.GotoChoosemodel(current.original_name);
+        Singleton<UISystem>.Instance.LoginUI.GotoChoosemodel(reply.original_name);
         MonoSingleton<LocationManager>.Instance.GetLocationPoint(Loadingnetwork.SendMyLocation);
     }
 
@@ -223,20 +223,20 @@ public class LoadingModule : Singleton<LoadingModule>
     /// On failure the client does not stay in the match flow. It resends EnterServer with direct_in
     /// = 1 using the saved handshake data, which returns the player to the plat.
     /// </summary>
-    public void EnterGameRsp(EnterGameResp current)
+    public void EnterGameRsp(EnterGameResp reply)
     {
-        CommonFunction.DebugLog(" EnterGameResp current.scene_id " + current.scene_id + ";mapID = " + Singleton<GameModule>.Instance.CurrentMapID +
-                       ";current.model = " + current.model + ";type = " + current.type + ";current.difficulty = " + current.difficulty, 
+        CommonFunction.DebugLog(" EnterGameResp reply.scene_id " + reply.scene_id + ";mapID = " + Singleton<GameModule>.Instance.CurrentMapID +
+                       ";reply.model = " + reply.model + ";type = " + reply.type + ";reply.difficulty = " + reply.difficulty, 
                        LogType.Log);
-        if (current.result == 0)
+        if (reply.result == 0)
         {
-            Singleton<GameModule>.Instance.CurrentMap = current.scene_id;
-            Singleton<GameModule>.Instance.CurrentLevel = current.level_id;
-            GameRule.TotalRound = current.max_bout;
-            GameRule.TotalTime = current.max_time;
+            Singleton<GameModule>.Instance.CurrentMap = reply.scene_id;
+            Singleton<GameModule>.Instance.CurrentLevel = reply.level_id;
+            GameRule.TotalRound = reply.max_bout;
+            GameRule.TotalTime = reply.max_time;
             // scene_id is a string. int.Parse throws on a non-numeric value, and that would abort
             // this handler before any match state is set.
-            Singleton<GameModule>.Instance.CurrentMapID = int.Parse(current.scene_id);
+            Singleton<GameModule>.Instance.CurrentMapID = int.Parse(reply.scene_id);
             var info = Singleton<PVEDataManager>.Instance.LandConfigData.GetMapInfoByID(Singleton<GameModule>.Instance.CurrentMapID);
 
             // An unknown map stops here. The round, time and map fields set above have already
@@ -247,13 +247,13 @@ public class LoadingModule : Singleton<LoadingModule>
                 return;
             }
 
-            Singleton<ChooseGameTypeModule>.Instance.MainGameModel = current.model;
-            Singleton<ChooseGameTypeModule>.Instance.MainGameDiffculty = current.difficulty;
-            Singleton<ChooseGameTypeModule>.Instance.MainGameType = current.type;
+            Singleton<ChooseGameTypeModule>.Instance.MainGameModel = reply.model;
+            Singleton<ChooseGameTypeModule>.Instance.MainGameDiffculty = reply.difficulty;
+            Singleton<ChooseGameTypeModule>.Instance.MainGameType = reply.type;
             int modeOut = 0;
             // CurrentMode is left at its previous value when the config has no mode for this map
             // and difficulty.
-            if (MonoSingleton<Boot>.Instance.PVPMapConfig.GetMode(int.Parse(current.scene_id), current.difficulty,
+            if (MonoSingleton<Boot>.Instance.PVPMapConfig.GetMode(int.Parse(reply.scene_id), reply.difficulty,
                 out modeOut))
             {
                 Singleton<GameModule>.Instance.CurrentMode = modeOut;
@@ -266,29 +266,29 @@ public class LoadingModule : Singleton<LoadingModule>
             // A normal entry just rebuilds the player list. A reconnect also stores the full reply
             // for later state restore and reinitializes the room module. It refreshes the local
             // player from the entry whose accid matches this account.
-            if (current.is_reconnect == 0)
+            if (reply.is_reconnect == 0)
             {
                 Singleton<RoomModule>.Instance.EnterGame(info.mMapdata.MapResourceName);
                 Singleton<GameModule>.Instance.GamePlayersData.Clear();
-                for (int i = 0; i < current.players.Count; i++)
+                for (int i = 0; i < reply.players.Count; i++)
                 {
-                    Singleton<GameModule>.Instance.GamePlayersData.Add(current.players[i].member_info);
+                    Singleton<GameModule>.Instance.GamePlayersData.Add(reply.players[i].member_info);
                 }
             }
             else
             {
                 Singleton<RoomModule>.Instance.EnterGame(info.mMapdata.MapResourceName);
                 Singleton<GameModule>.Instance.IsReconnect = true;
-                Singleton<GameModule>.Instance.ReconnectData = current;
+                Singleton<GameModule>.Instance.ReconnectData = reply;
                 Singleton<RoomModule>.Instance.Initialize();
                 Singleton<GameModule>.Instance.GamePlayersData.Clear();
-                for (int i = 0; i < current.players.Count; i++)
+                for (int i = 0; i < reply.players.Count; i++)
                 {
-                    if (current.players[i].member_info.accid == Singleton<MainPlayer>.Instance.AccountID)
+                    if (reply.players[i].member_info.accid == Singleton<MainPlayer>.Instance.AccountID)
                     {
-                        Singleton<MainPlayer>.Instance.ReconnectInitMainPlayMessage(current.players[i].member_info);
+                        Singleton<MainPlayer>.Instance.ReconnectInitMainPlayMessage(reply.players[i].member_info);
                     }
-                    Singleton<GameModule>.Instance.GamePlayersData.Add(current.players[i].member_info);
+                    Singleton<GameModule>.Instance.GamePlayersData.Add(reply.players[i].member_info);
                 }
             }
         }
@@ -304,23 +304,23 @@ public class LoadingModule : Singleton<LoadingModule>
     /// success the reply is repackaged as an EnterPlatResp with in_game forced to 0, so the usual
     /// player setup runs and the client goes straight to the hall.
     /// </summary>
-    public void ModifyCharInfoResp(ModifyCharInfoResp current)
+    public void ModifyCharInfoResp(ModifyCharInfoResp reply)
     {
-        if (current.result != 0)
+        if (reply.result != 0)
         {
-            CheckErrortype((int) current.result);
+            CheckErrortype((int) reply.result);
             return;
         }
         CommonFunction.DebugLog("After creation, get avatar then enter game ", LogType.Log);
         Singleton<UISystem>.Instance.CloseGameUI("LoginUI");
         EnterPlatResp info = new EnterPlatResp();
-        info.acc_id = current.acc_id;
-        info.result = (int) current.result;
-        info.char_info = current.char_info;
-        info.props_native = current.props_native;
-        info.props_avatar = current.props_avatar;
-        info.props_item = current.props_item;
-        info.props_final = current.props_final;
+        info.acc_id = reply.acc_id;
+        info.result = (int) reply.result;
+        info.char_info = reply.char_info;
+        info.props_native = reply.props_native;
+        info.props_avatar = reply.props_avatar;
+        info.props_item = reply.props_item;
+        info.props_final = reply.props_final;
         info.in_game = 0;
         Singleton<MainPlayer>.Instance.InitMainPlayMessage(info);
         Singleton<LoginModule>.Instance.CloseModel();
@@ -332,9 +332,9 @@ public class LoadingModule : Singleton<LoadingModule>
     /// <summary>
     /// Fills the name box with a server-suggested name. This assumes the login UI view exists.
     /// </summary>
-    public void CharNameResp(CharNameResp current)
+    public void CharNameResp(CharNameResp reply)
     {
-        Singleton<UISystem>.Instance.LoginUI._ui.InputName.value = current.name;
+        Singleton<UISystem>.Instance.LoginUI._ui.InputName.value = reply.name;
     }
 
     public void SendLogoutReq(GameObject go)
@@ -347,9 +347,9 @@ public class LoadingModule : Singleton<LoadingModule>
     /// SDK, if present, to switch account. 112 means the account was logged in elsewhere; closing
     /// that message also logs out. Other codes are ignored.
     /// </summary>
-    public void LogoutResp(LogoutResp current)
+    public void LogoutResp(LogoutResp reply)
     {
-        if (current.result == 0)
+        if (reply.result == 0)
         {
             Singleton<GameModule>.Instance.LogoutAndLoginAnother(null);
             if (!Singleton<UISystem>.Instance.ChooseGameTypeUI.IsNewguidtips)
@@ -361,7 +361,7 @@ public class LoadingModule : Singleton<LoadingModule>
                 MonoSingleton<ScheduleSDKManager>.Instance.mSDKManager.switchAccount();
             }
         }
-        else if (current.result == (uint) ERROR_CODE.LOGIN_ELSEWHERE)
+        else if (reply.result == (uint) ERROR_CODE.LOGIN_ELSEWHERE)
         {
             Singleton<UISystem>.Instance.ShowGameUI("MessageBoxUI");
             Singleton<UISystem>.Instance.MessageBoxUI.SetInfo("Tài khoản đăng nhập tại máy khác", "Tài khoản bất thường",

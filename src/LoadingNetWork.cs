@@ -19,10 +19,10 @@ public class LoadingNetwork
 
     public void OnLoginHandshakeResonpse(uint type, MemoryStream msg, uint accountid, uint length)
     {
-        QuestCDKeyResp current = Serializer.Deserialize<QuestCDKeyResp>(msg);
+        QuestCDKeyResp reply = Serializer.Deserialize<QuestCDKeyResp>(msg);
         // The login index is stored before handing off, so later requests can use it.
-        Singleton<MainPlayer>.Instance.LoginIndex = current.login_index;
-        Singleton<LoadingModule>.Instance.LoginHandshakeResonpse(current);
+        Singleton<MainPlayer>.Instance.LoginIndex = reply.login_index;
+        Singleton<LoadingModule>.Instance.LoginHandshakeResonpse(reply);
     }
 
     /// <summary>
@@ -49,8 +49,8 @@ public class LoadingNetwork
     public void OnEnterPlatResonpse(uint type, MemoryStream msg, uint accountid, uint length)
     {
         Debug.Log("OnEnterPlatResonpse ......... ");
-        EnterPlatResp current = Serializer.Deserialize<EnterPlatResp>(msg);
-        Singleton<LoadingModule>.Instance.EnterPlatResonpse(current);
+        EnterPlatResp reply = Serializer.Deserialize<EnterPlatResp>(msg);
+        Singleton<LoadingModule>.Instance.EnterPlatResonpse(reply);
     }
 
     public void CnacelLogin()
@@ -78,20 +78,20 @@ public class LoadingNetwork
 
     public void OnModifyCharInfoResp(uint type, MemoryStream msg, uint accountid, uint length)
     {
-        ModifyCharInfoResp current = Serializer.Deserialize<ModifyCharInfoResp>(msg);
+        ModifyCharInfoResp reply = Serializer.Deserialize<ModifyCharInfoResp>(msg);
         // A duplicate name and a name that is too long are handled here. They never reach
         // LoadingModule, so the player stays on character creation.
-        if (current.result == (uint) ERROR_CODE.ACCOUNT_NAME_EXIST)
+        if (reply.result == (uint) ERROR_CODE.ACCOUNT_NAME_EXIST)
         {
             Singleton<UISystem>.Instance.LoginUI.InCorrectName();
         }
-        else if (current.result == (uint) ERROR_CODE.LONG_NAME)
+        else if (reply.result == (uint) ERROR_CODE.LONG_NAME)
         {
             MonoSingleton<HintManager>.Instance.AddHintStr("Hãy đặt tên tối đa dài 11 ký tự");
         }
         else
         {
-            Singleton<LoadingModule>.Instance.ModifyCharInfoResp(current);
+            Singleton<LoadingModule>.Instance.ModifyCharInfoResp(reply);
         }
     }
 
@@ -103,8 +103,8 @@ public class LoadingNetwork
 
     public void OnCharNameResp(uint type, MemoryStream msg, uint accountid, uint length)
     {
-        CharNameResp current = Serializer.Deserialize<CharNameResp>(msg);
-        Singleton<LoadingModule>.Instance.CharNameResp(current);
+        CharNameResp reply = Serializer.Deserialize<CharNameResp>(msg);
+        Singleton<LoadingModule>.Instance.CharNameResp(reply);
     }
 
     /// <summary>
@@ -117,8 +117,8 @@ public class LoadingNetwork
 
     public void OnEnterGameResp(uint type, MemoryStream msg, uint accountid, uint length)
     {
-        EnterGameResp current = Serializer.Deserialize<EnterGameResp>(msg);
-        Singleton<LoadingModule>.Instance.EnterGameRsp(current);
+        EnterGameResp reply = Serializer.Deserialize<EnterGameResp>(msg);
+        Singleton<LoadingModule>.Instance.EnterGameRsp(reply);
     }
 
     public void SendHartbeatMsg(Heartbeat data)
@@ -133,9 +133,9 @@ public class LoadingNetwork
     /// </summary>
     public void OnHeartMsg(uint type, MemoryStream msg, uint accountid, uint length)
     {
-        Heartbeat current = Serializer.Deserialize<Heartbeat>(msg);
-        Boot.mTime = current.server_time + 1;
-        SendHartbeatMsg(current);
+        Heartbeat reply = Serializer.Deserialize<Heartbeat>(msg);
+        Boot.mTime = reply.server_time + 1;
+        SendHartbeatMsg(reply);
         MonoSingleton<Boot>.Instance.ReceiveHeartBeatMsg();
     }
 
@@ -153,8 +153,8 @@ public class LoadingNetwork
 
     public void OnLogoutResp(uint type, MemoryStream msg, uint accountid, uint length)
     {
-        LogoutResp current = Serializer.Deserialize<LogoutResp>(msg);
-        Singleton<LoadingModule>.Instance.LogoutResp(current);
+        LogoutResp reply = Serializer.Deserialize<LogoutResp>(msg);
+        Singleton<LoadingModule>.Instance.LogoutResp(reply);
     }
 
     public void OnCreateGameResp(uint type, MemoryStream msg, uint accountid, uint length)
@@ -171,8 +171,8 @@ public class LoadingNetwork
 
     public void OnPrivilegeCodeResponse(uint type, MemoryStream msg, uint accountid, uint length)
     {
-        PrivilegeCodeResponse current = Serializer.Deserialize<PrivilegeCodeResponse>(msg);
-        Singleton<UISystem>.Instance.SystemSettingsUI.ExchangeCDKeyResult(current);
+        PrivilegeCodeResponse reply = Serializer.Deserialize<PrivilegeCodeResponse>(msg);
+        Singleton<UISystem>.Instance.SystemSettingsUI.ExchangeCDKeyResult(reply);
     }
 
     public void SendAntiAddiction(uint code)

@@ -59,10 +59,10 @@ public class ShadeUIControl : UIBase
         _ui.AllShadeBtn.gameObject.SetActive(display);
     }
     //شرح سطر واحد
-    public void ShowTips(string current)
+    public void ShowTips(string text)
     {
         _ui.ShadeTips.SetActive(true);
-        _ui.ShadeTipslabel.text = current;
+        _ui.ShadeTipslabel.text = text;
     }
     /// <summary>
     /// This closes every full-screen mask that ShowTipsBG(true) was opened with, including the gift
